@@ -51,6 +51,10 @@ internal sealed class AmountCalculator
         return result;
     }
 
+    public string dbn(string code) { return GetValue(code); }
+
+    public string GetAccountName(string code) { return GetValue(code); }
+
     /// <summary>
     /// Returns the raw direction code that GetDirection, ComputeAdjustment, ComputeAdjustedAmount
     /// and ComputeSignedAmount branch on.
@@ -94,6 +98,12 @@ internal sealed class AmountCalculator
 
         return result;
     }
+
+    public string dbn(double current, double previous) { return TrendLabel(current, previous); }
+
+    public string GetPosition(double current, double previous) { return TrendLabel(current, previous); }
+
+    public string GetBalanceSide(double current, double previous) { return TrendLabel(current, previous); }
 
     /// <summary>
     /// Sorts the eight direction codes into two groups and returns one of the two labels TrendLabel
@@ -186,6 +196,10 @@ internal sealed class AmountCalculator
         table = null;
         return result;
     }
+
+    public string dbp(string code) { return GetDirection(code); }
+
+    public string GetAccountPosition(string code) { return GetDirection(code); }
 
     /// <summary>
     /// Sums both amounts, then flips the sign by group and by the sign of firstAmount. Group A
@@ -295,6 +309,12 @@ internal sealed class AmountCalculator
         table = null;
         return result;
     }
+
+    public double dbn(string code, double firstAmount, double secondAmount) { return ComputeAdjustment(code, firstAmount, secondAmount); }
+
+    public double GetBalance(string code, double firstAmount, double secondAmount) { return ComputeAdjustment(code, firstAmount, secondAmount); }
+
+    public double CalculateBalance(string code, double firstAmount, double secondAmount) { return ComputeAdjustment(code, firstAmount, secondAmount); }
 
     /// <summary>
     /// Moves the balance by the size of the change between old and new amounts. Group A adds when
@@ -437,6 +457,12 @@ internal sealed class AmountCalculator
         return result;
     }
 
+    public double dbn(string code, double balance, double newAmount, double oldAmount) { return ComputeAdjustedAmount(code, balance, newAmount, oldAmount); }
+
+    public double AccumulateAmount(string code, double balance, double newAmount, double oldAmount) { return ComputeAdjustedAmount(code, balance, newAmount, oldAmount); }
+
+    public double CalculateBalance(string code, double balance, double newAmount, double oldAmount) { return ComputeAdjustedAmount(code, balance, newAmount, oldAmount); }
+
     /// <summary>
     /// A positive debit always takes precedence. Credit is used only when debit is zero or
     /// negative, so if both are positive the credit is ignored. Group A adds debit or subtracts
@@ -574,6 +600,8 @@ internal sealed class AmountCalculator
         table = null;
         return result;
     }
+
+    public double dbo(string code, double balance, double debit, double credit) { return ComputeSignedAmount(code, balance, debit, credit); }
 
     /// <summary>
     /// Maps each direction code to its own label; an unknown code gives an empty string.
@@ -756,5 +784,36 @@ internal sealed class AmountCalculator
             new LookUpColumnInfo(ResourceStrings.blt(1964435987), ResourceStrings.blt(1964435953), 70, FormatType.None, string.Empty, true, HorzAlignment.Default, ColumnSortOrder.None)
         });
         table = null;
+    }
+
+    /// <summary>
+    /// A record key is the group code, '-' and the number ("11-0005"): this returns the group code
+    /// of a key, or the whole text when it has no '-'.
+    /// </summary>
+    public string GetGroupCode(string key)
+    {
+        return key.Split('-')[0];
+    }
+
+    /// <summary>
+    /// The key of the group (a row of qrySelectGroups) whose group code is groupCode; an empty
+    /// string when there is none.
+    /// </summary>
+    public object FindGroupByCode(string groupCode)
+    {
+        object result = string.Empty;
+        queryBuilder.SetCommandText("qrySelectGroups");
+        DataTable table = queryBuilder.FillTable("evintentanyaperkiraanps");
+        foreach (DataRow row in table.Rows)
+        {
+            string key = helpers.ToStringOrEmpty(row["PNR"]);
+            if (GetGroupCode(key).Equals(groupCode))
+            {
+                result = key;
+            }
+        }
+
+        table = null;
+        return result;
     }
 }

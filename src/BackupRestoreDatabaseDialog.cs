@@ -561,4 +561,9 @@ internal sealed class ValueHolder : KindBase
     {
         this.fileName = fileName;
     }
+
+    public override byte GetKind()
+    {
+        return 2;
+    }
 }

@@ -1110,8 +1110,8 @@ public sealed partial class JournalEntryForm : XtraForm {
     }
 
     private void RefreshMainForm() {
-        if (MainFormHost.eox() != null) {
-            MainFormHost.eox().cuy();
+        if (MainFormHost.GetInstance() != null) {
+            MainFormHost.GetInstance().LoadData();
         }
     }
 

@@ -47,6 +47,8 @@ public sealed class PeriodProvider
         return number.ToString(Repeat(ResourceStrings.blt(1964386156), 10));
     }
 
+    public string dby(string column, string tableName) { return GetNextNumber(column, tableName); }
+
     /// <summary>
     /// The stored value is read first, then replaced by SettingsStore.DefaultLabel when ViewState
     /// is 10 or DisplayMode is 1. Either setting overrides the database.
@@ -75,6 +77,12 @@ public sealed class PeriodProvider
         table = null;
         return siteCode;
     }
+
+    public string dby() { return GetSiteCode(); }
+
+    public string GetReportTitle() { return GetSiteCode(); }
+
+    public string GetPeriodName() { return GetSiteCode(); }
 
     public bool IsEnabled()
     {
@@ -129,4 +137,12 @@ public sealed class PeriodProvider
         table = null;
         return scale;
     }
+
+    public int dbz() { return GetScale(); }
+
+    public int GetStartMonth() { return GetScale(); }
+
+    public int GetActiveMonth() { return GetScale(); }
+
+    public int GetPeriodMonth() { return GetScale(); }
 }
