@@ -17,6 +17,10 @@ abstract partial class ByteStreamBase : IDisposable
 		System.Int32 origin);
 
 	public abstract void SetPosition(System.Int64 position);
+
+	public abstract Int32 Read(Byte[] buffer, Int32 offset, Int32 count);
+
+	public abstract void Write(Byte[] buffer, Int32 offset, Int32 count);
 	protected ByteStreamBase() {}
 
 	public void Dispose()

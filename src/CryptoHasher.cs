@@ -91,6 +91,21 @@ internal sealed class CryptoHasher : CipherAlgorithm, IDisposable
         get { return suffixLength; }
     }
 
+    int CipherAlgorithm.InputBlockSize()
+    {
+        return InputBlockSize;
+    }
+
+    int CipherAlgorithm.OutputBlockSize()
+    {
+        return SuffixLength;
+    }
+
+    int CipherAlgorithm.TransformBlock(byte[] input, int offset, int count, byte[] output, int start)
+    {
+        return ProcessBlock(input, offset, count, output, start);
+    }
+
     private void SetSuffixLength(int length)
     {
         suffixLength = length;

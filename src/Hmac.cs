@@ -22,8 +22,8 @@ internal sealed class Hmac
 
 	public Hmac()
 	{
-		this.hashSize = this.engine.abg();
-		this.blockSize = this.engine.elz();
+		this.hashSize = this.engine.GetHashSize();
+		this.blockSize = this.engine.GetInputBlockSize();
 		this.innerPad = new byte[this.blockSize];
 		// Extra hashSize bytes hold the inner digest, so the outer hash reads pad and digest as
 		// one contiguous span.
@@ -32,13 +32,13 @@ internal sealed class Hmac
 
 	public void SetKey(byte[] key)
 	{
-		this.engine.emb();
+		this.engine.Reset();
 		int num = key.Length;
 		// A key longer than one block is hashed first and its digest used as the key.
 		if (num > this.blockSize)
 		{
-			this.engine.abf(key, 0, num);
-			this.engine.emc(this.innerPad, 0);
+			this.engine.UpdateBytes(key, 0, num);
+			this.engine.WriteDigest(this.innerPad, 0);
 			num = this.hashSize;
 		}
 		else
@@ -50,10 +50,10 @@ internal sealed class Hmac
 		Array.Copy(this.innerPad, 0, this.outerPad, 0, this.blockSize);
 		XorPad(this.innerPad, this.blockSize, 54);
 		XorPad(this.outerPad, this.blockSize, 92);
-		this.outerState = this.engine.ema();
-		this.outerState.abf(this.outerPad, 0, this.blockSize);
-		this.engine.abf(this.innerPad, 0, this.innerPad.Length);
-		this.innerState = this.engine.ema();
+		this.outerState = this.engine.Clone();
+		this.outerState.UpdateBytes(this.outerPad, 0, this.blockSize);
+		this.engine.UpdateBytes(this.innerPad, 0, this.innerPad.Length);
+		this.innerState = this.engine.Clone();
 	}
 
 	public int GetHashSize()
@@ -63,21 +63,21 @@ internal sealed class Hmac
 
 	public void HashCore(byte[] input, int offset, int length)
 	{
-		this.engine.abf(input, offset, length);
+		this.engine.UpdateBytes(input, offset, length);
 	}
 
 	public int HashFinal(byte[] output, int offset)
 	{
 		// Inner digest lands after the outer pad, then the engine restarts from the saved outer
 		// state.
-		this.engine.emc(this.outerPad, this.blockSize);
-		this.engine.abg(this.outerState);
-		this.engine.abf(this.outerPad, this.blockSize, this.engine.abg());
-		int num = this.engine.emc(output, offset);
+		this.engine.WriteDigest(this.outerPad, this.blockSize);
+		this.engine.CopyFrom(this.outerState);
+		this.engine.UpdateBytes(this.outerPad, this.blockSize, this.engine.GetHashSize());
+		int num = this.engine.WriteDigest(output, offset);
 		// Clear the digest and restore the inner state so the next message can be hashed without
 		// calling SetKey again.
 		Array.Clear(this.outerPad, this.blockSize, this.hashSize);
-		this.engine.abg(this.innerState);
+		this.engine.CopyFrom(this.innerState);
 		return num;
 	}
 

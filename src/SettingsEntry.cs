@@ -42,7 +42,7 @@ internal sealed class SettingsEntry : KindBase
 	/// <summary>
 	/// Fixed kind value that identifies this entry type.
 	/// </summary>
-	public override byte __n271aa3787b11cdadf85f6eab()
+	public override byte GetKind()
 	{
 		return 4;
 	}

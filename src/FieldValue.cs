@@ -1,0 +1,6 @@
+/// <summary>
+/// A value of one of FieldValueContainer's fields.
+/// </summary>
+internal sealed class FieldValue
+{
+}
