@@ -54,13 +54,6 @@ internal sealed class BalanceUpdater
 		// Adding 1439 minutes covers the whole last day; for a midnight period end of 31 January
 		// 00:00 this gives 31 January 23:59.
 		DateTime endAdd1MenitHariSaldo = periodEnd.AddMinutes(1439);
-		// For a single-day period the opening range stretches to the end of that day and the
-		// period pass starts from beginDate.
-		if (periodStart == periodEnd)
-		{
-			rangeEnd = periodEnd.AddMinutes(1439);
-			beginTrans = beginDate;
-		}
 		// Existing rows for this currency are cleared first so the inserts below do not duplicate
 		// earlier runs.
 		queryBuilder.Begin(QueryKind.Delete, "TempSaldo");
@@ -74,9 +67,9 @@ internal sealed class BalanceUpdater
 		{
 			errors = string.Concat(errors, ex.Message, "\n");
 		}
-		sql = " ";
+		sql = "SELECT KodeCurr FROM Currency_M WHERE IsDefaultLocalCurrency = 1 ";
 		queryBuilder.SetCommandText(sql);
-		dataTable = queryBuilder.FillTable("SELECT KodeCurr FROM Currency_M WHERE IsDefaultLocalCurrency = 1 ");
+		dataTable = queryBuilder.FillTable("Currency_M");
 		// With no default local currency, localCurrency stays empty and the difference step
 		// targets an empty account code.
 		if (dataTable.Rows.Count > 0)
@@ -99,9 +92,9 @@ internal sealed class BalanceUpdater
 		if (recalculate)
 		{
 			dataTable = null;
-			sql = " SELECT TrSaldoAktivaD.KodeAkun, TrSaldoAktivaD.JumlahD AS JumlahD, TrSaldoAktivaD.JumlahK AS JumlahK  FROM TrSaldoAktivaD, ACC_ActivaRekening";
+			sql = " SELECT TrSaldoAktivaD.KodeAkun, sum(TrSaldoAktivaD.JumlahD) AS JumlahD, sum(TrSaldoAktivaD.JumlahK) AS JumlahK  FROM TrSaldoAktivaD, ACC_ActivaRekening";
 			sql = string.Concat(sql, " WHERE  ACC_ActivaRekening.KodeAkun = TrSaldoAktivaD.KodeAkun AND @RangeBegin <= TrSaldoAktivaD.Tanggal ");
-			sql = string.Concat(sql, "AND TrSaldoAktivaD.Tanggal <= @RangeEnd AND Pos = 'N'  ");
+			sql = string.Concat(sql, "AND TrSaldoAktivaD.Tanggal <= @RangeEnd AND Pos = 'N' GROUP BY TrSaldoAktivaD.KodeAkun ");
 			queryBuilder.SetCommandText(sql);
 			queryBuilder.AddParameter("RangeBegin", rangeBegin);
 			queryBuilder.AddParameter("RangeEnd", rangeEnd);
@@ -194,12 +187,12 @@ internal sealed class BalanceUpdater
 			if (difference != 0)
 			{
 				dataTable = null;
-				sql = " SELECT * FROM ACC_ActivaRekening";
+				sql = " SELECT MAX(Level) AS Level FROM ACC_ActivaRekening";
 				sql = string.Concat(sql, " WHERE Pos = 'N' AND Posisi = @Posisi AND Under = 1  ");
 				queryBuilder.SetCommandText(sql);
 				queryBuilder.AddParameter("Posisi", localCurrency);
 				queryBuilder.AddParameter("KodeCurr", AuthenticationService.ProductVersion2);
-				dataTable = queryBuilder.FillTable("SELECT MAX(Level) AS Level FROM ACC_ActivaRekening");
+				dataTable = queryBuilder.FillTable("ACC_ActivaRekening");
 				level = -1;
 				foreach (DataRow dataRow in dataTable.Rows)
 				{
@@ -354,7 +347,7 @@ internal sealed class BalanceUpdater
 			}
 		}
 		dataTable = null;
-		sql = " SELECT * FROM TempSaldo";
+		sql = " SELECT * FROM TempSaldo WHERE KodeCurr = @KodeCurr";
 		queryBuilder.SetCommandText(sql);
 		queryBuilder.AddParameter("KodeCurr", AuthenticationService.ProductVersion2);
 		dataTable = queryBuilder.FillTable(tableName);

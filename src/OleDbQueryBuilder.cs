@@ -234,7 +234,7 @@ public sealed partial class OleDbQueryBuilder
 		Int32 j;
 		Int32 m;
 		String format;
-		format = "INSERT INTO {0} " + "(" + "{1}" + ") " + "VALUES" + "(" + "{2}" + ")";
+		format = "UPDATE {0} SET {1} WHERE {2}";
 		setList = String.Empty;
 		whereList = String.Empty;
 		count = 0;

@@ -23,7 +23,7 @@ namespace System.Data.OleDb
                 try
                 { return command.ExecuteNonQuery(); }
                 catch (SqliteException ex)
-                { throw new OleDbException(ex.Message, (int)ex.ErrorCode); }
+                { throw OleDbException.From(ex); }
             }
         }
 
@@ -146,7 +146,7 @@ namespace System.Data.OleDb
                 try
                 { return adapter.Fill(dataTable); }
                 catch (SqliteException ex)
-                { throw new OleDbException(ex.Message, (int)ex.ErrorCode); }
+                { throw OleDbException.From(ex); }
             }
         }
     }

@@ -42,7 +42,7 @@ namespace System.Data.OleDb
             catch (SqliteException ex)
             {
                 Close();
-                throw new OleDbException(ex.Message, (int)ex.ErrorCode);
+                throw OleDbException.From(ex);
             }
         }
 
@@ -95,6 +95,14 @@ namespace System.Data.OleDb
     {
         public OleDbException(string message, int errorCode) : base(message, errorCode)
         {
+        }
+
+        /// <summary>
+        /// The engine's own words, without SQLite's "SQLite error" first line.
+        /// </summary>
+        internal static OleDbException From(SqliteException ex)
+        {
+            return new OleDbException(ex.Message.Substring(ex.Message.IndexOf('\n') + 1).Trim(), (int)ex.ErrorCode);
         }
     }
 }

@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// A fresh database made from db/schema.sql in a temporary folder, with the rows a test adds.
 /// </summary>
@@ -16,7 +18,7 @@ static class TestDb
         string folder = Path.Combine(Path.GetTempPath(), "akuntansi-tests", Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(folder);
         string path = Path.Combine(folder, "data.mdb");
-        string schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql"));
+        string schema = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(TestDb).Assembly.Location), "schema.sql"));
         using (SqliteConnection connection = new SqliteConnection("Data Source=" + path))
         {
             connection.Open();
