@@ -53,8 +53,6 @@ internal sealed class AmountCalculator
 
     public string dbn(string code) { return GetValue(code); }
 
-    public string GetAccountName(string code) { return GetValue(code); }
-
     /// <summary>
     /// Returns the raw direction code that GetDirection, ComputeAdjustment, ComputeAdjustedAmount
     /// and ComputeSignedAmount branch on.
@@ -793,6 +791,25 @@ internal sealed class AmountCalculator
     public string GetGroupCode(string key)
     {
         return key.Split('-')[0];
+    }
+
+    /// <summary>
+    /// The description (KET) of the record whose key (PNR) is given, as the account list shows it;
+    /// an empty string when there is none.
+    /// </summary>
+    public string GetAccountName(string key)
+    {
+        string result = string.Empty;
+        queryBuilder.SetCommandText("qrySelectByIdx");
+        queryBuilder.AddParameter("IDX", key);
+        DataTable table = queryBuilder.FillTable("evintentanyaperkiraanps");
+        if (table.Rows.Count > 0)
+        {
+            result = helpers.ToStringOrEmpty(table.Rows[0]["KET"]);
+        }
+
+        table = null;
+        return result;
     }
 
     /// <summary>

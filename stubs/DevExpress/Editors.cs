@@ -56,8 +56,10 @@ namespace DevExpress.XtraEditors
 {
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
 
-    public class XtraForm : Form
+    public class XtraForm : Form, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
@@ -67,8 +69,10 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
     }
 
-    public class SimpleButton : Button
+    public class SimpleButton : Button, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public BorderStyles ButtonStyle { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -76,16 +80,20 @@ namespace DevExpress.XtraEditors
         public new ContentAlignment ImageAlign { get { return base.ImageAlign; } set { base.ImageAlign = value; } }
     }
 
-    public class LabelControl : Label
+    public class LabelControl : Label, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new BorderStyles BorderStyle { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -102,8 +110,10 @@ namespace DevExpress.XtraEditors
     /// The base of the editors: holds EditValue and Properties, and shows the value in an inner
     /// WinForms control made by CreateInner.
     /// </summary>
-    public class BaseEdit : Control
+    public class BaseEdit : Control, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private object editValue;
         private bool showing;
         protected readonly Control inner;

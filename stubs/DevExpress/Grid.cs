@@ -34,8 +34,10 @@ namespace DevExpress.Data
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : UserControl
+    public class GridControl : UserControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private object dataSource;
         private BaseView mainView;
         internal readonly DataGridView Grid = new DataGridView

@@ -238,14 +238,18 @@ namespace DevExpress.XtraTab
         public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
-    public class XtraTabPage : TabPage
+    public class XtraTabPage : TabPage, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool PageVisible { get; set; } = true;
     }
 
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private XtraTabPage previous;
         private XtraTabPage wanted;
 

@@ -17,6 +17,8 @@ namespace System.Data.OleDb
             DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
             builder.ConnectionString = connectionString;
             dataSource = builder.ContainsKey("Data Source") ? (string)builder["Data Source"] : string.Empty;
+            // A Windows path names the same file here.
+            dataSource = dataSource.Replace('\\', IO.Path.DirectorySeparatorChar);
         }
 
         public ConnectionState State
