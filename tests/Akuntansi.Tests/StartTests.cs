@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -18,6 +19,8 @@ public class StartTests
     {
         Exception error = Thrown();
         string shown = null;
+        // Forms left by other tests could refuse to close and so stop the exit.
+        foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) { open.Dispose(); }
         Form window = new Form();
         window.Show();
         using (new Modals(form =>

@@ -51,6 +51,28 @@ static class TestDb
     }
 }
 
+static class Private
+{
+    /// <summary>
+    /// A private field of a form or class, as its own handlers use it.
+    /// </summary>
+    public static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
+    }
+
+    /// <summary>
+    /// Runs a private handler or method as the form's own events would.
+    /// </summary>
+    public static object Call(object owner, string name, params object[] arguments)
+    {
+        MethodInfo method = owner.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public)
+            .First(m => m.Name == name && m.GetParameters().Length == arguments.Length);
+        try { return method.Invoke(owner, arguments); }
+        catch (TargetInvocationException ex) { throw ex.InnerException; }
+    }
+}
+
 /// <summary>
 /// Answers the modal windows a job opens (message boxes and dialogs) from Application.Idle, and
 /// keeps what each one said.
