@@ -576,7 +576,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
             nama = helpers.ToStringOrEmpty(dr["nama"]);
 
             link = helpers.ToDoubleOrZero(dr["link"]);
-            level = helpers.ToDateOrNull(dr["level"]);
+            level = helpers.ToDoubleOrZero(dr["level"]);
             child = helpers.ToDoubleOrZero(dr["child"]);
 
             // The value order must match the column order of treeAccounts: kode, nama, type,
@@ -615,7 +615,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
             nama = helpers.ToStringOrEmpty(dr["nama"]);
 
             link = helpers.ToDoubleOrZero(dr["link"]);
-            level = helpers.ToDateOrNull(dr["level"]);
+            level = helpers.ToDoubleOrZero(dr["level"]);
             child = helpers.ToDoubleOrZero(dr["child"]);
 
             DevExpress.XtraTreeList.Nodes.TreeListNode cn = tl.AppendNode(new object[] { kode, nama, type, level, child, link }, pn);
@@ -654,7 +654,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
             nama = helpers.ToStringOrEmpty(dr["nama"]);
 
             link = helpers.ToDoubleOrZero(dr["link"]);
-            level = helpers.ToDateOrNull(dr["level"]);
+            level = helpers.ToDoubleOrZero(dr["level"]);
             child = helpers.ToDoubleOrZero(dr["child"]);
 
             tl.AppendNode(new object[] { kode, nama, type, level, child, link }, rootParent);

@@ -666,7 +666,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm {
 			this.queryBuilder.AddUpdateColumn("Saldo", this.balanceEdit.EditValue);
 			// The row is located by its old key, because PNR itself may be renamed in this same
 			// statement.
-			this.queryBuilder.AddWhereClause("PNR", "evintentanyaperkiraanpsy", this.recordKey, string.Empty);
+			this.queryBuilder.AddWhereClause("PNR", "=", this.recordKey, string.Empty);
 			try {
 				result = -1;
 				result = this.queryBuilder.ExecuteQuery();
@@ -696,7 +696,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm {
 	private void UpdateRecordKey(string oldKey, string newKey, out string errors) {
 		this.queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Edit, "evintentanyaperkiraanps");
 		this.queryBuilder.AddUpdateColumn("TJD", newKey);
-		this.queryBuilder.AddWhereClause("TJD", "evintentanyaperkiraanpsy", oldKey, string.Empty);
+		this.queryBuilder.AddWhereClause("TJD", "=", oldKey, string.Empty);
 		try {
 			this.queryBuilder.ExecuteQuery();
 			errors = string.Empty;
