@@ -391,7 +391,7 @@ public sealed class ProfileEditorForm : XtraForm
     {
         #region Simpan Data Klassifikasi Slip Baru
         // The UPDATE has no WHERE clause, so every row of the table gets these values.
-        din.Begin(OleDbQueryBuilder.QueryKind.Update, "UPDATE tbKonfPenda SET ");
+        din.Begin(OleDbQueryBuilder.QueryKind.Update, "konfpenda");
         din.AddUpdateColumn("id1", lupPenSliDriKas.EditValue);
         din.AddUpdateColumn("id2", lupPenSliSliKas.EditValue);
 
@@ -408,7 +408,7 @@ public sealed class ProfileEditorForm : XtraForm
 
         // The second update is a separate statement, so if it fails the folder ids are already
         // saved.
-        din.Begin(OleDbQueryBuilder.QueryKind.Update, "UPDATE konfpenda SET  ");
+        din.Begin(OleDbQueryBuilder.QueryKind.Update, "konfpenda");
         din.AddUpdateColumn("tipeimg", rbgTipImg.EditValue);
 
         if (ptbPenImg.Image != null)
