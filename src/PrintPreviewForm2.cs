@@ -849,7 +849,7 @@ public sealed class PrintPreviewForm2 : XtraForm
 		report.SetSubtitle("Tanggal: " + this.dateFrom.DateTime.ToString("dd-MM-yyyy") + " s.d. " + this.dateTo.DateTime.ToString("dd-MM-yyyy"));
 		cmdText = "SELECT IDPaket, TglMasukDariESB, SUM(QtyDiterima) AS QtyDiterima";
 		cmdText += " FROM T_PODetail";
-		cmdText += " WHERE FlagAktif = 1 AND TglMasukDariESB BETWEEN @TglAwal AND @TglAkhir";
+		cmdText += " WHERE FlagAktif = 1 AND TglMasukDariESB BETWEEN @TglAwal AND @TglAkhir GROUP BY IDPaket, TglMasukDariESB";
 		// Convert.ToDateTime on a null EditValue yields DateTime.MinValue, so a cleared date box
 		// does not throw here.
 		t = System.Convert.ToDateTime(this.dateTo.EditValue);

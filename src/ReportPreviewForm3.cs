@@ -1278,7 +1278,7 @@ public sealed class ReportPreviewForm3 : XtraForm
         // Earlier rows for this branch are removed first, so repeated previews do not stack
         // duplicate rows. A failure here is only logged and the rebuild continues.
         queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Delete, @"spTaxPPhTrans");
-        queryBuilder.AddWhereClause("FBranchCode", "Nvarchar", AuthenticationService.ProductVersion2, string.Empty);
+        queryBuilder.AddWhereClause("FBranchCode", "=", AuthenticationService.ProductVersion2, string.Empty);
         try
         {
             result = -1;
@@ -1557,8 +1557,8 @@ public sealed class ReportPreviewForm3 : XtraForm
             // FSaldoSell keeps the signed running balance, while the side columns hold its
             // absolute value.
             queryBuilder.AddUpdateColumn("FSaldoSell", balance);
-            queryBuilder.AddWhereClause("FTransCode", "Nvarchar", transCode, string.Empty);
-            queryBuilder.AddWhereClause("FBranchCode", "Nvarchar", AuthenticationService.ProductVersion2, string.Empty);
+            queryBuilder.AddWhereClause("FTransCode", "=", transCode, "AND");
+            queryBuilder.AddWhereClause("FBranchCode", "=", AuthenticationService.ProductVersion2, string.Empty);
             try
             {
                 result = -1;
