@@ -80,12 +80,32 @@ namespace DevExpress.XtraEditors
         public new ContentAlignment ImageAlign { get { return base.ImageAlign; } set { base.ImageAlign = value; } }
     }
 
+    /// <summary>
+    /// A label that sizes itself to its text as AutoSizeMode says: in width by default, in height
+    /// (wrapping in its width) for Vertical, not at all for None.
+    /// </summary>
     public class LabelControl : Label, ISupportInitialize
     {
+        private LabelAutoSizeMode autoSizeMode;
+
+        public LabelControl() { AutoSize = true; }
         public void BeginInit() { }
         public void EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
+
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return autoSizeMode; }
+            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; FitHeight(); }
+        }
+
+        private void FitHeight()
+        {
+            MinimumSize = autoSizeMode == LabelAutoSizeMode.Vertical ? new Size(0, GetPreferredSize(new Size(Width, 0)).Height) : Size.Empty;
+        }
+
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); FitHeight(); }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitHeight(); }
         public BorderStyles BorderStyle { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
