@@ -54,6 +54,12 @@ internal sealed class BalanceUpdater
 		// Adding 1439 minutes covers the whole last day; for a midnight period end of 31 January
 		// 00:00 this gives 31 January 23:59.
 		DateTime endAdd1MenitHariSaldo = periodEnd.AddMinutes(1439);
+		// For the balance of a single day (the opening pass only) the opening range stretches to
+		// the end of that day.
+		if (periodStart == periodEnd && openingOnly)
+		{
+			rangeEnd = periodEnd.AddMinutes(1439);
+		}
 		// Existing rows for this currency are cleared first so the inserts below do not duplicate
 		// earlier runs.
 		queryBuilder.Begin(QueryKind.Delete, "TempSaldo");
