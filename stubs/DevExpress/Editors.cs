@@ -484,7 +484,7 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue(object value)
         {
             NumericUpDown box = (NumericUpDown)inner;
-            box.DecimalPlaces = Properties.IsFloatValue ? 2 : 0;
+            box.DecimalPlaces = Properties.IsFloatValue && Value != decimal.Truncate(Value) ? 2 : 0;
             box.Value = Value;
         }
 
