@@ -9,12 +9,10 @@ using System.Collections.Generic;
 public sealed class KeySuffixGenerator
 {
     private static readonly Dictionary<string, long> lastTicks = new Dictionary<string, long>();
-    private AppContext context;
     private string tag;
 
     public KeySuffixGenerator(AppContext context, string tag)
     {
-        this.context = context;
         this.tag = tag;
     }
 

@@ -71,7 +71,7 @@ namespace DevExpress.XtraBars
 
     public class BarSubItem : BarItem
     {
-        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
+        public List<LinkPersistInfo> LinksPersistInfo { get; } = new List<LinkPersistInfo>();
     }
 
     public class BarToolbarsListItem : BarItem
@@ -84,11 +84,6 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public BarItem Item { get; }
         public bool BeginGroup { get; }
-    }
-
-    public class LinksInfo : List<LinkPersistInfo>
-    {
-        public void AddRange(LinkPersistInfo[] links) { base.AddRange(links); }
     }
 
     public class BarOptions
@@ -110,7 +105,7 @@ namespace DevExpress.XtraBars
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; }
         public BarOptions OptionsBar { get; } = new BarOptions();
-        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
+        public List<LinkPersistInfo> LinksPersistInfo { get; } = new List<LinkPersistInfo>();
     }
 
     public class BarDockControl : Control
@@ -118,19 +113,14 @@ namespace DevExpress.XtraBars
         public bool CausesValidation2 { get; set; }
     }
 
-    public class ItemCollection<T> : List<T>
-    {
-        public void AddRange(T[] items) { base.AddRange(items); }
-    }
-
     public class BarManager : Component, ISupportInitialize
     {
         public BarManager() { }
         public BarManager(IContainer container) { container.Add(this); }
-        public ItemCollection<Bar> Bars { get; } = new ItemCollection<Bar>();
-        public ItemCollection<BarItem> Items { get; } = new ItemCollection<BarItem>();
-        public ItemCollection<BarDockControl> DockControls { get; } = new ItemCollection<BarDockControl>();
-        public ItemCollection<RepositoryItem> RepositoryItems { get; } = new ItemCollection<RepositoryItem>();
+        public List<Bar> Bars { get; } = new List<Bar>();
+        public List<BarItem> Items { get; } = new List<BarItem>();
+        public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
+        public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
         public Control Form { get; set; }
         public object ImageStream { get; set; }
         public object Images { get; set; }

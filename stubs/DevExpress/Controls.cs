@@ -28,12 +28,10 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButtonCollection : List<EditorButton>
     {
-        public void AddRange(EditorButton[] buttons) { base.AddRange(buttons); }
     }
 
     public class ComboBoxItemCollection : List<object>
     {
-        public void AddRange(object[] items) { base.AddRange(items); }
     }
 
     public class LookUpColumnInfo
@@ -55,7 +53,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class LookUpColumnInfoCollection : List<LookUpColumnInfo>
     {
-        public void AddRange(LookUpColumnInfo[] columns) { base.AddRange(columns); }
     }
 
     public class RadioGroupItem
@@ -68,7 +65,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class RadioGroupItemCollection : List<RadioGroupItem>
     {
-        public void AddRange(RadioGroupItem[] items) { base.AddRange(items); }
     }
 
     public class ChangingEventArgs : CancelEventArgs

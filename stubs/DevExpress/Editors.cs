@@ -106,7 +106,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); FitHeight(); }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitHeight(); }
-        public BorderStyles BorderStyle { get; set; }
+        public new BorderStyles BorderStyle { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 

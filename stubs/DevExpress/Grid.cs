@@ -57,8 +57,8 @@ namespace DevExpress.XtraGrid
             Controls.Add(Grid);
         }
 
-        public List<BaseView> ViewCollection { get; } = new ViewList();
-        public List<RepositoryItem> RepositoryItems { get; } = new RepositoryList();
+        public List<BaseView> ViewCollection { get; } = new List<BaseView>();
+        public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public bool UseEmbeddedNavigator { get; set; }
 
@@ -83,16 +83,6 @@ namespace DevExpress.XtraGrid
         }
 
         public void RefreshDataSource() { mainView?.OnDataSourceChanged(); }
-    }
-
-    public class ViewList : List<BaseView>
-    {
-        public void AddRange(BaseView[] views) { base.AddRange(views); }
-    }
-
-    public class RepositoryList : List<RepositoryItem>
-    {
-        public void AddRange(RepositoryItem[] items) { base.AddRange(items); }
     }
 }
 
@@ -139,7 +129,6 @@ namespace DevExpress.XtraGrid.Columns
 
     public class GridColumnCollection : List<GridColumn>
     {
-        public void AddRange(GridColumn[] columns) { base.AddRange(columns); }
         public GridColumn this[string fieldName] { get { return Find(c => c.FieldName == fieldName); } }
         public GridColumn ColumnByFieldName(string fieldName) { return this[fieldName]; }
     }
@@ -153,7 +142,6 @@ namespace DevExpress.XtraGrid.Columns
 
     public class GridColumnSortInfoCollection : List<GridColumnSortInfo>
     {
-        public void AddRange(GridColumnSortInfo[] infos) { base.AddRange(infos); }
         public void ClearAndAddRange(GridColumnSortInfo[] infos, int groupCount) { Clear(); base.AddRange(infos); }
     }
 }

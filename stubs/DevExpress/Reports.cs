@@ -76,15 +76,10 @@ namespace DevExpress.XtraReports.UI
         public XRColumnSortOrder SortOrder { get; set; }
     }
 
-    public class XRCollection<T> : List<T>
-    {
-        public void AddRange(T[] items) { base.AddRange(items); }
-    }
-
-    public class XRControlCollection : XRCollection<XRControl> { }
-    public class XRBindingCollection : XRCollection<XRBinding> { }
-    public class BandCollection : XRCollection<Band> { }
-    public class GroupFieldCollection : XRCollection<GroupField> { }
+    public class XRControlCollection : List<XRControl> { }
+    public class XRBindingCollection : List<XRBinding> { }
+    public class BandCollection : List<Band> { }
+    public class GroupFieldCollection : List<GroupField> { }
 
     public class XRControl : Component
     {
@@ -257,6 +252,8 @@ namespace DevExpress.XtraReports.UI
             groupSums.Clear();
             currentRow = null;
             List<DataRow> rows = DataRows().ToList();
+            List<XRLabel> summaryLabels = Bands.SelectMany(b => b.Descendants()).OfType<XRLabel>()
+                .Where(label => label.Summary != null && label.Summary.Running != SummaryRunning.None).ToList();
             GroupHeaderBand groupHeader = BandOf<GroupHeaderBand>();
             GroupFooterBand groupFooter = BandOf<GroupFooterBand>();
             DataRow first = rows.FirstOrDefault();
@@ -280,7 +277,7 @@ namespace DevExpress.XtraReports.UI
                     PrintBand(groupHeader, page);
                 }
                 groupKey = key;
-                Accumulate(currentRow);
+                Accumulate(summaryLabels, currentRow);
                 PrintBand(BandOf<DetailBand>(), page);
             }
             if (groupHeader != null && rows.Count > 0) { PrintBand(groupFooter, page); }
@@ -299,11 +296,10 @@ namespace DevExpress.XtraReports.UI
         /// <summary>
         /// Adds the row's values to the running sums of every label with a group or report summary.
         /// </summary>
-        private void Accumulate(DataRow row)
+        private void Accumulate(List<XRLabel> summaryLabels, DataRow row)
         {
-            foreach (XRLabel label in Bands.SelectMany(b => b.Descendants()).OfType<XRLabel>())
+            foreach (XRLabel label in summaryLabels)
             {
-                if (label.Summary == null || label.Summary.Running == SummaryRunning.None) { continue; }
                 XRBinding binding = TextBinding(label);
                 if (binding == null || !row.Table.Columns.Contains(binding.FieldName) || row[binding.FieldName] == DBNull.Value) { continue; }
                 double value = Convert.ToDouble(row[binding.FieldName]);

@@ -50,17 +50,7 @@ namespace System.Data.OleDb
         /// </summary>
         private string InlineSavedQueries(string sql)
         {
-            Dictionary<string, string> saved = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            try
-            {
-                using (SqliteCommand lookup = new SqliteCommand("SELECT Name, SQL FROM MSysQueries", Connection.Sqlite))
-                using (SqliteDataReader reader = lookup.ExecuteReader())
-                {
-                    while (reader.Read()) { saved[reader.GetString(0)] = reader.GetString(1); }
-                }
-            }
-            catch (SqliteException)
-            { return sql; }
+            Dictionary<string, string> saved = Connection.SavedQueries;
             return Regex.Replace(sql, @"\b(FROM|JOIN)\s+(\w+)(\s+(?!(?:WHERE|ORDER|GROUP|INNER|LEFT|RIGHT|JOIN|ON|UNION|HAVING)\b)(?:AS\s+)?(\w+))?",
                 match => saved.TryGetValue(match.Groups[2].Value, out string text)
                     ? match.Groups[1].Value + " (" + text + ") AS " + (match.Groups[4].Success ? match.Groups[4].Value : match.Groups[2].Value)

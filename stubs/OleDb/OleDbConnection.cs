@@ -1,6 +1,7 @@
 // Stand-in for the Jet OLE DB engine (System.Data.OleDb over an .mdb file). It hands on to SQLite
 // through Mono.Data.Sqlite: the file named by the connection string's Data Source is a SQLite
 // database. Only the members that the program calls are here.
+using System.Collections.Generic;
 using System.Data.Common;
 using Mono.Data.Sqlite;
 
@@ -9,6 +10,7 @@ namespace System.Data.OleDb
     public sealed class OleDbConnection : IDisposable
     {
         private string dataSource;
+        private Dictionary<string, string> savedQueries;
 
         internal SqliteConnection Sqlite { get; private set; }
 
@@ -48,8 +50,35 @@ namespace System.Data.OleDb
             }
         }
 
+        /// <summary>
+        /// The saved parameter queries (MSysQueries) by name, read once while the file is open;
+        /// none when the database keeps no such table.
+        /// </summary>
+        internal Dictionary<string, string> SavedQueries
+        {
+            get
+            {
+                if (savedQueries == null)
+                {
+                    savedQueries = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                    try
+                    {
+                        using (SqliteCommand lookup = new SqliteCommand("SELECT Name, SQL FROM MSysQueries", Sqlite))
+                        using (SqliteDataReader reader = lookup.ExecuteReader())
+                        {
+                            while (reader.Read()) { savedQueries[reader.GetString(0)] = reader.GetString(1); }
+                        }
+                    }
+                    catch (SqliteException)
+                    { }
+                }
+                return savedQueries;
+            }
+        }
+
         public void Close()
         {
+            savedQueries = null;
             if (Sqlite != null)
             {
                 Sqlite.Dispose();
