@@ -101,7 +101,7 @@ namespace DevExpress.XtraEditors
 
         private void FitHeight()
         {
-            MinimumSize = autoSizeMode == LabelAutoSizeMode.Vertical ? new Size(0, GetPreferredSize(new Size(Width, 0)).Height) : Size.Empty;
+            MinimumSize = new Size(0, autoSizeMode == LabelAutoSizeMode.Vertical ? GetPreferredSize(new Size(Width, 0)).Height : autoSizeMode == LabelAutoSizeMode.None ? TextRenderer.MeasureText(" ", Font).Height : 0);
         }
 
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); FitHeight(); }
