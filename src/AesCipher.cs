@@ -47,17 +47,23 @@ public sealed class AesCipher : SymmetricAlgorithm
 
     public override void GenerateIV() 
     {
-        IV = new byte[16] ;
+        byte[] iv = new byte[16] ;
+        using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
+        {
+            rng.GetBytes(iv) ;
+        }
+        IV = iv ;
     }
 
     public override void GenerateKey() 
     {
         // The key length follows the current KeySize, so a 128-bit size gives 16 bytes.
-        Key = new byte[KeySize / 8] ;
-        for (int ctr = Key.GetLowerBound(0) ; ctr < Key.GetUpperBound(0) ; ctr ++)
+        byte[] key = new byte[KeySize / 8] ;
+        using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
         {
-            Key[ctr] = 0 ;
+            rng.GetBytes(key) ;
         }
+        Key = key ;
     }
 
     public override CipherMode Mode 
