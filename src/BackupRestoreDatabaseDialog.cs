@@ -502,8 +502,8 @@ public sealed class FileActionDialog : DevExpress.XtraEditors.XtraForm
         try
         {
             // From here on, the current database file is removed before the backup is copied in.
-            // If the copy fails, the timestamped safety copy made above is the remaining copy of
-            // the old data.
+            // If the copy fails, the timestamped safety copy made above is copied back in place
+            // of the database file.
             File.Delete(filepath);
             File.Copy(inputFile, filepath);
             MessageBox.Show("Restore database berhasil.", AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -516,6 +516,13 @@ public sealed class FileActionDialog : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
+            try
+            {
+                File.Copy(outputFile, filepath, true);
+            }
+            catch (Exception)
+            {
+            }
             MessageBox.Show("Restore database gagal: " + ex.Message, AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
