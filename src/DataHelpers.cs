@@ -229,7 +229,7 @@ public sealed class DataHelpers
             // The range is the twelve months ending with the given month. For month 3 of 2024 the
             // end is 31 Mar 2024, and 12 months earlier is 31 Mar 2023.
             DateTime monthEnd = new DateTime(year, month, lastDay);
-            DateTime rangeStart = monthEnd.AddMonths(-12);
+            DateTime rangeStart = new DateTime(year, month, 1).AddMonths(-11).AddDays(-1);
             // One day is added so the start does not overlap the month before; 31 Mar 2023 becomes
             // 1 Apr 2023.
             rangeStart = rangeStart.AddDays(1);

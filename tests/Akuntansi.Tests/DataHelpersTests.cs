@@ -21,6 +21,9 @@ public class DataHelpersTests
         helpers.GetMonthRange(3, 2024, ref start, ref end);
         Assert.Equal(new DateTime(2023, 4, 1), start);
         Assert.Equal(new DateTime(2024, 3, 31, 23, 59, 0), end);
+        // The year after a leap year: the range starts on 1 March, not on 29 February.
+        helpers.GetMonthRange(2, 2025, ref start, ref end);
+        Assert.Equal(new DateTime(2024, 3, 1), start);
     }
 
     [Fact]
