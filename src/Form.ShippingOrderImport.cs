@@ -657,8 +657,7 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
         try
         {
             // The detail table is replaced only when the query succeeds. After a failure it keeps
-            // the value from the previous source row, because the posting steps declare it once,
-            // outside their loops.
+            // the value the caller passed in.
             detail = this.sourceQuery.FillTable(ResourceStrings.Get(1964403375));
         }
         catch (DataAccessException ex)
@@ -686,6 +685,7 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
             // errorPrefix is placed in front of the database message so that failures of these
             // lookups can be told apart in the final list.
             errors = errors + errorPrefix + ex.Message;
+            return value;
         }
 
         // When several rows come back, the value from the last row wins. With no rows, 0 is
@@ -1370,8 +1370,8 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                 done++;
                 this.showProgress(done, total, ref lastPercent);
 
-                // The fee, bill and paid values are reset for every row, while detail itself keeps
-                // the table from the previous row when no detail query runs.
+                // The fee, bill and paid values and the detail table are reset for every row.
+                detail = null;
                 fee = 0d;
                 billValue = 0d;
                 paidValue = 0d;
@@ -1420,9 +1420,9 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                 if (choice != 3)
                 {
 
-                    // The delete uses the bare number, while the check above and the lines written
-                    // below use the combined document number.
-                    this.deleteJournal(number, ref errors);
+                    // The check above, the delete and the lines written below all use the combined
+                    // document number.
+                    this.deleteJournal(docNumber, ref errors);
                     this.writeJournalLine(ref lineNo, docNumber, date, account2, true, amount, ResourceStrings.Get(1964401804) + reference, ref errors);
                     this.writeJournalLine(ref lineNo, docNumber, date, account1, false, amount, ResourceStrings.Get(1964401804) + reference, ref errors);
 
@@ -1965,6 +1965,7 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
 
                 // The detail values and the state are reset per row, so a row without a reference
                 // is posted with the fallback accounts.
+                detail = null;
                 detailType = String.Empty;
                 detailValue = 0d;
                 detailBill = 0d;
@@ -1997,7 +1998,7 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                     }
 
                     // The detail query runs only for the two known reference kinds. For any other
-                    // kind, detail keeps whatever an earlier row loaded.
+                    // kind, no detail is loaded for this row.
                     if (refKind.Equals(ResourceStrings.Get(1964392475)) || refKind.Equals(ResourceStrings.Get(1964394264)))
                     {
                         this.readDetail(command, reference, ref detail, ref errors);
@@ -2184,6 +2185,7 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                 done++;
                 this.showProgress(done, total, ref lastPercent);
 
+                detail = null;
                 fee = 0d;
                 billValue = 0d;
                 paidValue = 0d;
@@ -2233,7 +2235,7 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                 if (choice != 3)
                 {
 
-                    this.deleteJournal(number, ref errors);
+                    this.deleteJournal(docNumber, ref errors);
                     this.writeJournalLine(ref lineNo, docNumber, date, account1, true, amount, ResourceStrings.Get(1964400338) + reference, ref errors);
                     this.writeJournalLine(ref lineNo, docNumber, date, account2, false, amount, ResourceStrings.Get(1964400338) + reference, ref errors);
 
