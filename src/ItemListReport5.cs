@@ -88,7 +88,7 @@ public sealed class ItemListReport5 : XtraReport
 		this.groupHeaderBand.GroupFields.AddRange(new GroupField[] { new GroupField("KodeAkun", XRColumnSortOrder.Ascending) });
 		this.groupHeaderBand.Height = 40;
 		this.groupHeaderBand.Name = "GroupHeader1";
-		this.groupValueLabel.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "ACC_ActivaRincian.JumlahUang", string.Empty) });
+		this.groupValueLabel.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "ACC_ActivaRekening.NamaAkun", string.Empty) });
 		this.groupValueLabel.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
 		this.groupValueLabel.Location = new Point(211, 15);
 		this.groupValueLabel.Name = "xrLabel23";
