@@ -1094,7 +1094,7 @@ public sealed partial class JournalEntryForm : XtraForm {
                 }
             }
 
-            if (result == 0) {
+            if (result == 0 && errors.Equals(string.Empty)) {
                 System.Windows.Forms.MessageBox.Show(string.Format(ResourceStrings.blt(1964379116), referenceEdit.EditValue), AppMessages.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 // After a successful edit the entry is reloaded under the reference as saved. If
                 // the reference was changed on this screen, the form then shows the renamed entry.
@@ -1162,6 +1162,9 @@ public sealed partial class JournalEntryForm : XtraForm {
                 errors = errors + ex.Message + ResourceStrings.blt(1964390812);
             }
         }
+        if (!errors.Equals(string.Empty)) {
+            System.Windows.Forms.MessageBox.Show(errors, AppMessages.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+        }
     }
 
     /// <summary>
@@ -1174,7 +1177,7 @@ public sealed partial class JournalEntryForm : XtraForm {
         string rowState;
         if (e.Column.FieldName.Equals(ResourceStrings.blt(1964388962))) {
             // Picking an account also fills the read-only name column from the account code.
-            string accountName = amountCalculator.dbn(value.ToString());
+            string accountName = value == null ? string.Empty : amountCalculator.dbn(value.ToString());
             journalView.SetRowCellValue(e.RowHandle, ResourceStrings.blt(1964388919), accountName);
         }
 
