@@ -356,7 +356,7 @@ public sealed class LedgerProcessor
 		progressBar.Position = 60;
 		// A failure shows the collected messages once, after all steps have run. Nothing is rolled
 		// back.
-		if (result != 0)
+		if (result != 0 || errors.Length > 0)
 		{
 			MessageBox.Show(string.Format(ResourceStrings.GetString(1964377556), (object)errors), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
@@ -478,6 +478,10 @@ public sealed class LedgerProcessor
 				}
 			}
 		}
+		if (errors.Length > 0)
+		{
+			MessageBox.Show(string.Format(ResourceStrings.GetString(1964377556), (object)errors), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+		}
 	}
 
 	/// <summary>
@@ -593,6 +597,10 @@ public sealed class LedgerProcessor
 				}
 			}
 		}
+		if (errors.Length > 0)
+		{
+			MessageBox.Show(string.Format(ResourceStrings.GetString(1964377556), (object)errors), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+		}
 	}
 
 	/// <summary>
@@ -664,9 +672,10 @@ public sealed class LedgerProcessor
 			AccumulateBalance(accountCode, ref total);
 			queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, ResourceStrings.GetString(1964397343));
 			queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964396673) + column.ToString(), (object)total);
-			// This update filters on the code only, not on the user column, so it applies to every
+			// This update filters on the code and the user column, so it applies only to this
 			// user's row with that code.
-			queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), (object)fullCode, string.Empty);
+			queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), (object)fullCode, ResourceStrings.GetString(1964397442));
+			queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), (object)AuthenticationService.ProductVersion2, string.Empty);
 			try {
 				queryBuilder.ExecuteQuery();
 			} catch (DataAccessException ex) {
@@ -710,8 +719,9 @@ public sealed class LedgerProcessor
 		netProfit = grossProfit - operatingExpenses + otherIncome - otherExpenses;
 		queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, ResourceStrings.GetString(1964397343));
 		queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964396673) + column.ToString(), (object)grossProfit);
-		// The summary rows are matched by code only, like the subtotal update above.
-		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), (object)ResourceStrings.GetString(1964397030), string.Empty);
+		// The summary rows are matched by code and user, like the subtotal update above.
+		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), (object)ResourceStrings.GetString(1964397030), ResourceStrings.GetString(1964397442));
+		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), (object)AuthenticationService.ProductVersion2, string.Empty);
 		try {
 			queryBuilder.ExecuteQuery();
 		} catch (DataAccessException ex) {
@@ -719,11 +729,16 @@ public sealed class LedgerProcessor
 		}
 		queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, ResourceStrings.GetString(1964397343));
 		queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964396673) + column.ToString(), (object)netProfit);
-		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), (object)ResourceStrings.GetString(1964397012), string.Empty);
+		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), (object)ResourceStrings.GetString(1964397012), ResourceStrings.GetString(1964397442));
+		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), (object)AuthenticationService.ProductVersion2, string.Empty);
 		try {
 			queryBuilder.ExecuteQuery();
 		} catch (DataAccessException ex) {
 			errors = errors + ex.Message + ResourceStrings.GetString(1964390812);
+		}
+		if (errors.Length > 0)
+		{
+			MessageBox.Show(string.Format(ResourceStrings.GetString(1964377556), (object)errors), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 	}
 }
