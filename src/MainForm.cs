@@ -772,7 +772,7 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
         }
         // A row is refused when coa still has rows naming it as parent, because deleting it would
         // leave those children unreachable from any root.
-        if (nodeType.Equals("tabDaftarAkun") && this.queryBuilder.RecordExistsWithParameter("coa", "parent", glc) == 1)
+        if (this.queryBuilder.RecordExistsWithParameter("coa", "parent", glc) == 1)
         {
             System.Windows.Forms.MessageBox.Show(string.Format("Node {0} tidak bisa di Duplikat!", glc), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
