@@ -426,9 +426,9 @@ public sealed class MainForm3 : DevExpress.XtraEditors.XtraForm
     private void MainForm3_Resize(object sender, System.EventArgs e)
     {
         // Keeps the close button 5 pixels inside the bottom-right corner whenever the form is
-        // resized. Form width 872 and button width 102 give Left = 765.
-        btnClose.Left = this.Width - btnClose.Width - 5 ;
-        btnClose.Top = this.Height - btnClose.Height - 5 ;
+        // resized. Client width 872 and button width 102 give Left = 765.
+        btnClose.Left = this.ClientSize.Width - btnClose.Width - 5 ;
+        btnClose.Top = this.ClientSize.Height - btnClose.Height - 5 ;
         btnGanti.Left = this.Width - btnClose.Width - 5 ;
         // Centres the button panel on the form. Form height 532 and panel height 246 give Top =
         // 266 - 123 = 143.
