@@ -807,7 +807,7 @@ public sealed partial class MainForm4:XtraForm{
 
                 // result holds only the outcome of the last statement run. Messages from earlier
                 // failures are collected in er and shown only on the failure path.
-                if(result == 0) {
+                if(result == 0 && er.Equals(string.Empty)) {
                     btnBaru.ImageIndex = 0;
                     btnBaru.Text = ResourceStrings.blt(1964435925);
                     MessageBox.Show(string.Format(ResourceStrings.blt(1964436980),sNama), 
@@ -841,6 +841,14 @@ public sealed partial class MainForm4:XtraForm{
             IsiPerkiraan();
         }catch(DataAccessException ex){er = er + ex.Message + ResourceStrings.blt(1964390812);}
 
+        if(result != 0){
+            MessageBox.Show(string.Format(ResourceStrings.blt(1964436832),
+                sNama, er), AppMessages.AppName, 
+                MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            mode = EditMode.View; VISI_USEL();
+            return;
+        }
+
         i = 1;
         foreach(System.Data.DataRow row in dt.Rows){
             query.Begin(OleDbQueryBuilder.QueryKind.Isi,daftar);
@@ -856,7 +864,7 @@ public sealed partial class MainForm4:XtraForm{
                     result = -1;result = query.ExecuteQuery();i++;
                 }catch(DataAccessException ex){er = er + ex.Message + ResourceStrings.blt(1964390812);}
         }
-        if(result == 0) {
+        if(result == 0 && er.Equals(string.Empty)) {
             btnBaru.ImageIndex = 0;
             btnBaru.Text = ResourceStrings.blt(1964435925);
             MessageBox.Show(string.Format(ResourceStrings.blt(1964436980) ,sNama), 
@@ -881,7 +889,7 @@ public sealed partial class MainForm4:XtraForm{
     private void gvBesarPembantu_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e){
         object value = e.Value;
         if(e.Column.FieldName.Equals(ResourceStrings.blt(1964388962))){
-            string sNamaPerkiraan = amountCalculator.dbn(value.ToString());
+            string sNamaPerkiraan = value == null ? string.Empty : amountCalculator.dbn(value.ToString());
             gvBesarPembantu.SetRowCellValue(e.RowHandle, ResourceStrings.blt(1964388919), sNamaPerkiraan);
         }
     }
