@@ -92,6 +92,7 @@ public sealed class PasswordPromptForm : XtraForm
         this.textEdit1.Location = new System.Drawing.Point(199, 30);
         this.textEdit1.Name = "textEdit1";
         this.textEdit1.Properties.MaxLength = 20;
+        this.textEdit1.Properties.PasswordChar = '*';
         this.textEdit1.Properties.ValidateOnEnterKey = true;
         this.textEdit1.Size = new System.Drawing.Size(126, 20);
         this.textEdit1.TabIndex = 1;
