@@ -231,6 +231,7 @@ public sealed partial class PermissionEditForm : DevExpress.XtraEditors.XtraForm
         DataTable groupTable = (DataTable)AksesGridControl.DataSource;
         DataTable menuTable = (DataTable)MenuGridControl.DataSource;
         kode = string.Empty;
+        string userIdLama = userId;
         userId = NamaText.Text.Trim();
 
         string kolomKode = ResourceStrings.GetString(1964433397);
@@ -247,7 +248,7 @@ public sealed partial class PermissionEditForm : DevExpress.XtraEditors.XtraForm
             query.AddUpdateColumn(kolomUser, userId);
             query.AddUpdateColumn(ResourceStrings.GetString(1964437641), PasswordText.Text.Trim());
             query.AddUpdateColumn(ResourceStrings.GetString(1964388919), NamaLengkapText.Text.Trim());
-            query.AddWhereClause(kolomUser, ResourceStrings.GetString(1964378921), userId, ResourceStrings.GetString(1964384656));
+            query.AddWhereClause(kolomUser, ResourceStrings.GetString(1964378921), userIdLama, ResourceStrings.GetString(1964384656));
         }
         else if (editMode == EditMode.Baru)
         {
@@ -265,6 +266,22 @@ public sealed partial class PermissionEditForm : DevExpress.XtraEditors.XtraForm
         {
             pesan = pesan + ex.Message + ResourceStrings.GetString(1964390812);
             er++;
+        }
+
+        if (er == 0 && editMode == EditMode.Ubah && !userIdLama.Equals(userId))
+        {
+            query.Begin(QueryKind.Update, ResourceStrings.GetString(1964441267));
+            query.AddUpdateColumn(kolomUser, userId);
+            query.AddWhereClause(kolomUser, ResourceStrings.GetString(1964378921), userIdLama, ResourceStrings.GetString(1964384656));
+            try
+            {
+                query.ExecuteQuery();
+            }
+            catch (DataAccessException ex)
+            {
+                pesan = pesan + ex.Message + ResourceStrings.GetString(1964390812);
+                er++;
+            }
         }
 
         foreach (DataRow baris in groupTable.Rows)
