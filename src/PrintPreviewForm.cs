@@ -1305,6 +1305,10 @@ public sealed class PrintPreviewForm : DevExpress.XtraEditors.XtraForm
                 }
             }
         }
+        if (errors.Length > 0)
+        {
+            MessageBox.Show(errors, AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
     }
 
     private void fill_Detail(string parentNo)
@@ -1459,6 +1463,10 @@ public sealed class PrintPreviewForm : DevExpress.XtraEditors.XtraForm
             }
         }
         groupLevel--;
+        if (errors.Length > 0)
+        {
+            MessageBox.Show(errors, AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
     }
 
     /// <summary>
@@ -1531,7 +1539,8 @@ public sealed class PrintPreviewForm : DevExpress.XtraEditors.XtraForm
             sum_Detail(accountNo, ref total);
             queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, "AK_REP_JURNAL");
             queryBuilder.AddUpdateColumn("saldo", total);
-            queryBuilder.AddWhereClause("acc_no", "=", totalNo, String.Empty);
+            queryBuilder.AddWhereClause("acc_no", "=", totalNo, "AND");
+            queryBuilder.AddWhereClause("pc", "=", AuthenticationService.ProductVersion2, String.Empty);
             try
             {
                 queryBuilder.ExecuteQuery();
@@ -1576,7 +1585,8 @@ public sealed class PrintPreviewForm : DevExpress.XtraEditors.XtraForm
         grandTotal = firstTotal + secondTotal;
         queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, "AK_REP_JURNAL");
         queryBuilder.AddUpdateColumn("saldo", grandTotal);
-        queryBuilder.AddWhereClause("acc_no", "=", "9ZZZ", String.Empty);
+        queryBuilder.AddWhereClause("acc_no", "=", "9ZZZ", "AND");
+        queryBuilder.AddWhereClause("pc", "=", AuthenticationService.ProductVersion2, String.Empty);
         try
         {
             queryBuilder.ExecuteQuery();
@@ -1584,6 +1594,10 @@ public sealed class PrintPreviewForm : DevExpress.XtraEditors.XtraForm
         catch (DataAccessException ex)
         {
             errors = errors + ex.Message + "\n";
+        }
+        if (errors.Length > 0)
+        {
+            MessageBox.Show(errors, AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
     }
 
