@@ -1306,6 +1306,10 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 				}
 			}
 		}
+		if (sError.Length > 0)
+		{
+			MessageBox.Show(sError, AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
 	}
 
 	/// <summary>
@@ -1446,6 +1450,10 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// Balances the increment at the start of this method, so the value tracks recursion depth
 		// while the method runs.
 		kodeSubAccountPendapatan--;
+		if (sError.Length > 0)
+		{
+			MessageBox.Show(sError, AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
 	}
 
 	/// <summary>
@@ -1520,7 +1528,8 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 			SumChildBalances(sAccountNo, ref dTotal);
 			PAR.Begin(QueryKind.Update, ResourceStrings.blt(1964397343));
 			PAR.AddUpdateColumn(ResourceStrings.blt(1964396673) + iColumn.ToString(), dTotal);
-			PAR.AddWhereClause(ResourceStrings.blt(1964388962), ResourceStrings.blt(1964378921), sFullAccountNo, string.Empty);
+			PAR.AddWhereClause(ResourceStrings.blt(1964388962), ResourceStrings.blt(1964378921), sFullAccountNo, ResourceStrings.blt(1964397442));
+			PAR.AddWhereClause(ResourceStrings.blt(1964389406), ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 			try
 			{
 				PAR.ExecuteQuery();
@@ -1562,7 +1571,8 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		dSum = dFirst + dSecond;
 		PAR.Begin(QueryKind.Update, ResourceStrings.blt(1964397343));
 		PAR.AddUpdateColumn(ResourceStrings.blt(1964396673) + iColumn.ToString(), dSum);
-		PAR.AddWhereClause(ResourceStrings.blt(1964388962), ResourceStrings.blt(1964378921), ResourceStrings.blt(1964409662), string.Empty);
+		PAR.AddWhereClause(ResourceStrings.blt(1964388962), ResourceStrings.blt(1964378921), ResourceStrings.blt(1964409662), ResourceStrings.blt(1964397442));
+		PAR.AddWhereClause(ResourceStrings.blt(1964389406), ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 		try
 		{
 			PAR.ExecuteQuery();
@@ -1570,6 +1580,10 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		catch (DataAccessException e1)
 		{
 			sError = sError + e1.Message + ResourceStrings.blt(1964390812);
+		}
+		if (sError.Length > 0)
+		{
+			MessageBox.Show(sError, AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 	}
 
