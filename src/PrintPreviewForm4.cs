@@ -1470,9 +1470,9 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
             }
         }
         this.ProgresLoad.Position = 60;
-        // Only the result of the last statement executed decides whether the warning appears. The
+        // The warning appears when the last statement failed or any error was collected above. The
         // message lists every error collected above.
-        if ((intReturnVal != 0)) {
+        if ((intReturnVal != 0) || (strError.Length > 0)) {
             System.Windows.Forms.MessageBox.Show(string.Format("Jurnal Neraca gagal dilakukan!\n{0}", strError), AppMessages.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
         }
     }
@@ -1779,6 +1779,9 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
                 }
             }
         }
+        if ((strError.Length > 0)) {
+            System.Windows.Forms.MessageBox.Show(strError, AppMessages.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+        }
     }
 
     private void AddChildRows(string strParent) {
@@ -1905,6 +1908,9 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
                 }
             }
         }
+        if ((strError.Length > 0)) {
+            System.Windows.Forms.MessageBox.Show(strError, AppMessages.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+        }
         // Restores the depth for the caller's next sibling. Returning early without this line
         // would shift every later row one level deeper.
         this.i--;
@@ -1981,7 +1987,8 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
             this.SumChildRows(strKode, ref fTotal);
             this.clsTransaksi.Begin(OleDbQueryBuilder.QueryKind.Update, ResourceStrings.blt(1964422882));
             this.clsTransaksi.AddUpdateColumn(ResourceStrings.blt(1964396673), fTotal);
-            this.clsTransaksi.AddWhereClause("kode_perkiraan", ResourceStrings.blt(1964378921), strKodeAsal, string.Empty);
+            this.clsTransaksi.AddWhereClause("kode_perkiraan", ResourceStrings.blt(1964378921), strKodeAsal, ResourceStrings.blt(1964397442));
+            this.clsTransaksi.AddWhereClause("user", ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
             try {
                 this.clsTransaksi.ExecuteQuery();
             }
@@ -2033,7 +2040,8 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
         // The first grand-total row receives the difference. The second, updated below, receives
         // the combined result.
         this.clsTransaksi.AddUpdateColumn(ResourceStrings.blt(1964396673), fSelisih);
-        this.clsTransaksi.AddWhereClause("kode_perkiraan", ResourceStrings.blt(1964378921), ResourceStrings.blt(1964397030), string.Empty);
+        this.clsTransaksi.AddWhereClause("kode_perkiraan", ResourceStrings.blt(1964378921), ResourceStrings.blt(1964397030), ResourceStrings.blt(1964397442));
+        this.clsTransaksi.AddWhereClause("user", ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
         try {
             this.clsTransaksi.ExecuteQuery();
         }
@@ -2042,12 +2050,16 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
         }
         this.clsTransaksi.Begin(OleDbQueryBuilder.QueryKind.Update, ResourceStrings.blt(1964422882));
         this.clsTransaksi.AddUpdateColumn(ResourceStrings.blt(1964396673), fHasil);
-        this.clsTransaksi.AddWhereClause("kode_perkiraan", ResourceStrings.blt(1964378921), ResourceStrings.blt(1964397012), string.Empty);
+        this.clsTransaksi.AddWhereClause("kode_perkiraan", ResourceStrings.blt(1964378921), ResourceStrings.blt(1964397012), ResourceStrings.blt(1964397442));
+        this.clsTransaksi.AddWhereClause("user", ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
         try {
             this.clsTransaksi.ExecuteQuery();
         }
         catch (DataAccessException ex) {
             strError = strError + ex.Message + "\n";
+        }
+        if ((strError.Length > 0)) {
+            System.Windows.Forms.MessageBox.Show(strError, AppMessages.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
         }
     }
 
