@@ -1234,8 +1234,8 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
             try
             {
                 // -1 marks "not run" and stays if ExecuteQuery throws. In this first pass hasil is
-                // never tested, so failures here show up only in the second pass's warning,
-                // because hasil_pesan carries over.
+                // never tested; failures here are shown from hasil_pesan once the pass ends, and
+                // hasil_pesan also carries over into the second pass's warning.
                 hasil = -1;  // tidak dijalankan
                 hasil = queryBuilder.ExecuteQuery();
 
@@ -1245,6 +1245,11 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
                 hasil_pesan = hasil_pesan + v.Message + "; ";
             }
 
+        }
+
+        if (hasil_pesan != "")
+        {
+            MessageBox.Show(String.Format("Ada error {0}, periksa", hasil_pesan), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         // The progress values are fixed milestones (70, 80, 90, 100), not measured progress.
