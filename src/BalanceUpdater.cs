@@ -268,6 +268,10 @@ internal sealed class BalanceUpdater
 		}
 		if (openingOnly)
 		{
+			if (errors.Length > 0)
+			{
+				MessageBox.Show(string.Format("Gagal memperbarui saldo:\n{0}", errors), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			}
 			return;
 		}
 		dataTable = null;
@@ -393,9 +397,9 @@ internal sealed class BalanceUpdater
 				errors = string.Concat(errors, ex6.Message, "\n");
 			}
 		}
-		// result holds only the last statement's return, so earlier failures show only when the
-		// last call also left it non-zero.
-		if (result != 0)
+		// The collected failures show when the last statement left result non-zero or any
+		// earlier statement failed.
+		if (result != 0 || errors.Length > 0)
 		{
 			MessageBox.Show(string.Format("Gagal memperbarui saldo:\n{0}", errors), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}

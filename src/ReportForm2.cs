@@ -453,10 +453,9 @@ public sealed class ReportForm2 : XtraForm
         }
         //Langkah kesimpulan
         progressBar.Position = 100;
-        // Only the result of the delete decides this. Any value other than 0, including -1 left by
-        // an exception, shows the warning with all collected errors. Errors from earlier steps
-        // alone do not trigger it.
-        if (result != 0)
+        // Any delete result other than 0, including -1 left by an exception, shows the warning
+        // with all collected errors. Errors from earlier steps also trigger it.
+        if (result != 0 || errors.Length > 0)
         {
             System.Windows.Forms.MessageBox.Show(String.Format("Modul Memposting tidak berhasil dilaksanakan.\r\n${0}", errors), AppMessages.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
         }

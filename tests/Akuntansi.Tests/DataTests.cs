@@ -130,4 +130,12 @@ public class BalanceUpdaterTests
         Assert.Equal(2, failures.Length);
         Assert.All(failures, line => Assert.Contains("#1964392065", line));
     }
+
+    [Fact]
+    public void AnOpeningOnlyRunReportsItsFailuresToo()
+    {
+        AppContext context = TestDb.Open(Accounts);
+        // The DELETE of the user's old rows fails on the hidden prefix before the early return.
+        Assert.NotEmpty(Failures(context, new DateTime(2024, 1, 1), new DateTime(2024, 1, 1), new DateTime(2024, 1, 31), true));
+    }
 }
