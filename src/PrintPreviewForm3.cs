@@ -477,20 +477,20 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// documentMapItem
 		// 
 		this.documentMapItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-		this.documentMapItem.Caption = "Previous Page";
+		this.documentMapItem.Caption = "Document Map";
 		this.documentMapItem.Command = PrintingSystemCommand.DocumentMap;
 		this.documentMapItem.Enabled = false;
-		this.documentMapItem.Hint = "Previous Page";
+		this.documentMapItem.Hint = "Document Map";
 		this.documentMapItem.Id = 3;
 		this.documentMapItem.ImageIndex = 19;
 		this.documentMapItem.Name = "pi_pre";
 		// 
 		// findItem
 		// 
-		this.findItem.Caption = "Two Pages";
+		this.findItem.Caption = "Find...";
 		this.findItem.Command = PrintingSystemCommand.Find;
 		this.findItem.Enabled = false;
-		this.findItem.Hint = "Two Pages";
+		this.findItem.Hint = "Find...";
 		this.findItem.Id = 4;
 		this.findItem.ImageIndex = 20;
 		this.findItem.Name = "pi_show";
@@ -499,10 +499,10 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// customizeItem
 		// 
 		this.customizeItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-		this.customizeItem.Caption = "Watermark";
+		this.customizeItem.Caption = "Customize";
 		this.customizeItem.Command = PrintingSystemCommand.Customize;
 		this.customizeItem.Enabled = false;
-		this.customizeItem.Hint = "Watermark";
+		this.customizeItem.Hint = "Customize";
 		this.customizeItem.Id = 5;
 		this.customizeItem.ImageIndex = 14;
 		this.customizeItem.Name = "pi_wate";
@@ -511,20 +511,20 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// printItem
 		// 
 		this.printItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-		this.printItem.Caption = "Zoom In";
+		this.printItem.Caption = "&Print...";
 		this.printItem.Command = PrintingSystemCommand.Print;
 		this.printItem.Enabled = false;
-		this.printItem.Hint = "Zoom In";
+		this.printItem.Hint = "Print";
 		this.printItem.Id = 6;
 		this.printItem.ImageIndex = 0;
 		this.printItem.Name = "pi_in";
 		// 
 		// quickPrintItem
 		// 
-		this.quickPrintItem.Caption = "Background";
+		this.quickPrintItem.Caption = "P&rint";
 		this.quickPrintItem.Command = PrintingSystemCommand.PrintDirect;
 		this.quickPrintItem.Enabled = false;
-		this.quickPrintItem.Hint = "Background";
+		this.quickPrintItem.Hint = "Print Direct";
 		this.quickPrintItem.Id = 7;
 		this.quickPrintItem.ImageIndex = 1;
 		this.quickPrintItem.Name = "pi_back";
@@ -532,20 +532,20 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// pageSetupItem
 		// 
 		this.pageSetupItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-		this.pageSetupItem.Caption = "Edit Page";
+		this.pageSetupItem.Caption = "Page Set&up...";
 		this.pageSetupItem.Command = PrintingSystemCommand.PageSetup;
 		this.pageSetupItem.Enabled = false;
-		this.pageSetupItem.Hint = "Edit Page";
+		this.pageSetupItem.Hint = "Page Setup";
 		this.pageSetupItem.Id = 8;
 		this.pageSetupItem.ImageIndex = 2;
 		this.pageSetupItem.Name = "pi_ed";
 		// 
 		// headerFooterItem
 		// 
-		this.headerFooterItem.Caption = "Zoom Out";
+		this.headerFooterItem.Caption = "Header and Footer";
 		this.headerFooterItem.Command = PrintingSystemCommand.EditPageHF;
 		this.headerFooterItem.Enabled = false;
-		this.headerFooterItem.Hint = "Zoom Out";
+		this.headerFooterItem.Hint = "Header and Footer";
 		this.headerFooterItem.Id = 9;
 		this.headerFooterItem.ImageIndex = 15;
 		this.headerFooterItem.Name = "pi_zoom";
@@ -554,10 +554,10 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// handToolItem
 		// 
 		this.handToolItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-		this.handToolItem.Caption = "Open";
+		this.handToolItem.Caption = "Hand Tool";
 		this.handToolItem.Command = PrintingSystemCommand.HandTool;
 		this.handToolItem.Enabled = false;
-		this.handToolItem.Hint = "Open";
+		this.handToolItem.Hint = "Hand Tool";
 		this.handToolItem.Id = 10;
 		this.handToolItem.ImageIndex = 16;
 		this.handToolItem.Name = "pi_op";
@@ -565,20 +565,20 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// magnifierItem
 		// 
 		this.magnifierItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-		this.magnifierItem.Caption = "Save";
+		this.magnifierItem.Caption = "Magnifier";
 		this.magnifierItem.Command = PrintingSystemCommand.Magnifier;
 		this.magnifierItem.Enabled = false;
-		this.magnifierItem.Hint = "Save";
+		this.magnifierItem.Hint = "Magnifier";
 		this.magnifierItem.Id = 11;
 		this.magnifierItem.ImageIndex = 3;
 		this.magnifierItem.Name = "pi_sav";
 		// 
 		// zoomOutItem
 		// 
-		this.zoomOutItem.Caption = "Print";
+		this.zoomOutItem.Caption = "Zoom Out";
 		this.zoomOutItem.Command = PrintingSystemCommand.ZoomOut;
 		this.zoomOutItem.Enabled = false;
-		this.zoomOutItem.Hint = "Print";
+		this.zoomOutItem.Hint = "Zoom Out";
 		this.zoomOutItem.Id = 12;
 		this.zoomOutItem.ImageIndex = 5;
 		this.zoomOutItem.Name = "pi_print";
@@ -604,50 +604,50 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// 
 		// zoomInItem
 		// 
-		this.zoomInItem.Caption = "List Printer";
+		this.zoomInItem.Caption = "Zoom In";
 		this.zoomInItem.Command = PrintingSystemCommand.ZoomIn;
 		this.zoomInItem.Enabled = false;
-		this.zoomInItem.Hint = "List Printer";
+		this.zoomInItem.Hint = "Zoom In";
 		this.zoomInItem.Id = 14;
 		this.zoomInItem.ImageIndex = 4;
 		this.zoomInItem.Name = "pi_serv";
 		// 
 		// firstPageItem
 		// 
-		this.firstPageItem.Caption = "Edit Pager";
+		this.firstPageItem.Caption = "First Page";
 		this.firstPageItem.Command = PrintingSystemCommand.ShowFirstPage;
 		this.firstPageItem.Enabled = false;
-		this.firstPageItem.Hint = "Edit Pager";
+		this.firstPageItem.Hint = "First Page";
 		this.firstPageItem.Id = 15;
 		this.firstPageItem.ImageIndex = 7;
 		this.firstPageItem.Name = "pi_custom";
 		// 
 		// previousPageItem
 		// 
-		this.previousPageItem.Caption = "Find";
+		this.previousPageItem.Caption = "Previous Page";
 		this.previousPageItem.Command = PrintingSystemCommand.ShowPrevPage;
 		this.previousPageItem.Enabled = false;
-		this.previousPageItem.Hint = "Find";
+		this.previousPageItem.Hint = "Previous Page";
 		this.previousPageItem.Id = 16;
 		this.previousPageItem.ImageIndex = 8;
 		this.previousPageItem.Name = "pi_Fi";
 		// 
 		// nextPageItem
 		// 
-		this.nextPageItem.Caption = "Customize";
+		this.nextPageItem.Caption = "Next Page";
 		this.nextPageItem.Command = PrintingSystemCommand.ShowNextPage;
 		this.nextPageItem.Enabled = false;
-		this.nextPageItem.Hint = "Customize";
+		this.nextPageItem.Hint = "Next Page";
 		this.nextPageItem.Id = 17;
 		this.nextPageItem.ImageIndex = 9;
 		this.nextPageItem.Name = "pi_save";
 		// 
 		// lastPageItem
 		// 
-		this.lastPageItem.Caption = "Pager Settings";
+		this.lastPageItem.Caption = "Last Page";
 		this.lastPageItem.Command = PrintingSystemCommand.ShowLastPage;
 		this.lastPageItem.Enabled = false;
-		this.lastPageItem.Hint = "Pager Settings";
+		this.lastPageItem.Hint = "Last Page";
 		this.lastPageItem.Id = 18;
 		this.lastPageItem.ImageIndex = 10;
 		this.lastPageItem.Name = "pi_opir";
@@ -703,10 +703,10 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// 
 		// watermarkItem
 		// 
-		this.watermarkItem.Caption = "Customized Pager";
+		this.watermarkItem.Caption = "Watermark...";
 		this.watermarkItem.Command = PrintingSystemCommand.Watermark;
 		this.watermarkItem.Enabled = false;
-		this.watermarkItem.Hint = "Customized Pager";
+		this.watermarkItem.Hint = "Watermark";
 		this.watermarkItem.Id = 21;
 		this.watermarkItem.ImageIndex = 21;
 		this.watermarkItem.Name = "pi_S";
@@ -714,10 +714,10 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// exportItem
 		// 
 		this.exportItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
-		this.exportItem.Caption = "Single Page";
+		this.exportItem.Caption = "Export...";
 		this.exportItem.Command = PrintingSystemCommand.ExportFile;
 		this.exportItem.Enabled = false;
-		this.exportItem.Hint = "Single Page";
+		this.exportItem.Hint = "Export...";
 		this.exportItem.Id = 22;
 		this.exportItem.ImageIndex = 18;
 		this.exportItem.Name = "pi_SPag";
@@ -725,10 +725,10 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// sendItem
 		// 
 		this.sendItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
-		this.sendItem.Caption = "Page Width";
+		this.sendItem.Caption = "Send via E-Mail...";
 		this.sendItem.Command = PrintingSystemCommand.SendFile;
 		this.sendItem.Enabled = false;
-		this.sendItem.Hint = "Page Width";
+		this.sendItem.Hint = "Send via E-Mail...";
 		this.sendItem.Id = 23;
 		this.sendItem.ImageIndex = 17;
 		this.sendItem.Name = "pi_witdh";
@@ -825,7 +825,7 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// 
 		// fileSubItem
 		// 
-		this.fileSubItem.Caption = "&Preview";
+		this.fileSubItem.Caption = "&File";
 		this.fileSubItem.Command = PrintingSystemCommand.File;
 		this.fileSubItem.Id = 25;
 		this.fileSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
@@ -839,7 +839,7 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// 
 		// viewSubItem
 		// 
-		this.viewSubItem.Caption = "&Help";
+		this.viewSubItem.Caption = "&View";
 		this.viewSubItem.Command = PrintingSystemCommand.View;
 		this.viewSubItem.Id = 26;
 		this.viewSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
@@ -849,7 +849,7 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// 
 		// pageLayoutSubItem
 		// 
-		this.pageLayoutSubItem.Caption = "Print &Preferences";
+		this.pageLayoutSubItem.Caption = "Page La&yout";
 		this.pageLayoutSubItem.Command = PrintingSystemCommand.PageLayout;
 		this.pageLayoutSubItem.Id = 28;
 		this.pageLayoutSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
@@ -860,7 +860,7 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// facingItem
 		// 
 		this.facingItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-		this.facingItem.Caption = "Page Setup";
+		this.facingItem.Caption = "&Facing";
 		this.facingItem.Command = PrintingSystemCommand.PageLayoutFacing;
 		this.facingItem.Enabled = false;
 		this.facingItem.GroupIndex = 100;
@@ -870,7 +870,7 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// continuousItem
 		// 
 		this.continuousItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-		this.continuousItem.Caption = "Printer Setting";
+		this.continuousItem.Caption = "&Continuous";
 		this.continuousItem.Command = PrintingSystemCommand.PageLayoutContinuous;
 		this.continuousItem.Enabled = false;
 		this.continuousItem.GroupIndex = 100;
@@ -885,7 +885,7 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// 
 		// backgroundSubItem
 		// 
-		this.backgroundSubItem.Caption = "&File";
+		this.backgroundSubItem.Caption = "Page &Background";
 		this.backgroundSubItem.Command = PrintingSystemCommand.Background;
 		this.backgroundSubItem.Id = 27;
 		this.backgroundSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
@@ -895,153 +895,153 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// 
 		// exportPdfItem
 		// 
-		this.exportPdfItem.Caption = "One Page";
+		this.exportPdfItem.Caption = "PDF File";
 		this.exportPdfItem.Checked = true;
 		this.exportPdfItem.Command = PrintingSystemCommand.ExportPdf;
 		this.exportPdfItem.Enabled = false;
 		this.exportPdfItem.GroupIndex = 2;
-		this.exportPdfItem.Hint = "One Page";
+		this.exportPdfItem.Hint = "PDF File";
 		this.exportPdfItem.Id = 32;
 		this.exportPdfItem.Name = "piOL";
 		// 
 		// exportHtmItem
 		// 
-		this.exportHtmItem.Caption = "Two Page";
+		this.exportHtmItem.Caption = "HTML File";
 		this.exportHtmItem.Command = PrintingSystemCommand.ExportHtm;
 		this.exportHtmItem.Enabled = false;
 		this.exportHtmItem.GroupIndex = 2;
-		this.exportHtmItem.Hint = "Two Page";
+		this.exportHtmItem.Hint = "HTML File";
 		this.exportHtmItem.Id = 33;
 		this.exportHtmItem.Name = "Pi_pgh";
 		// 
 		// exportMhtItem
 		// 
-		this.exportMhtItem.Caption = "Print toward to forward";
+		this.exportMhtItem.Caption = "MHT File";
 		this.exportMhtItem.Command = PrintingSystemCommand.ExportMht;
 		this.exportMhtItem.Enabled = false;
 		this.exportMhtItem.GroupIndex = 2;
-		this.exportMhtItem.Hint = "Print toward to forward";
+		this.exportMhtItem.Hint = "MHT File";
 		this.exportMhtItem.Id = 34;
 		this.exportMhtItem.Name = "Pi_ooog";
 		// 
 		// exportRtfItem
 		// 
-		this.exportRtfItem.Caption = "Print Forward to Back";
+		this.exportRtfItem.Caption = "RTF File";
 		this.exportRtfItem.Command = PrintingSystemCommand.ExportRtf;
 		this.exportRtfItem.Enabled = false;
 		this.exportRtfItem.GroupIndex = 2;
-		this.exportRtfItem.Hint = "Print Forward to Back";
+		this.exportRtfItem.Hint = "RTF File";
 		this.exportRtfItem.Id = 35;
 		this.exportRtfItem.Name = "Pi_gus";
 		// 
 		// exportXlsItem
 		// 
-		this.exportXlsItem.Caption = "Pages 2/3/4/5";
+		this.exportXlsItem.Caption = "Excel File";
 		this.exportXlsItem.Command = PrintingSystemCommand.ExportXls;
 		this.exportXlsItem.Enabled = false;
 		this.exportXlsItem.GroupIndex = 2;
-		this.exportXlsItem.Hint = "Pages 2/3/4/5";
+		this.exportXlsItem.Hint = "Excel File";
 		this.exportXlsItem.Id = 36;
 		this.exportXlsItem.Name = "Pi_zn";
 		// 
 		// exportCsvItem
 		// 
-		this.exportCsvItem.Caption = "Blank Page";
+		this.exportCsvItem.Caption = "CSV File";
 		this.exportCsvItem.Command = PrintingSystemCommand.ExportCsv;
 		this.exportCsvItem.Enabled = false;
 		this.exportCsvItem.GroupIndex = 2;
-		this.exportCsvItem.Hint = "Blank Page";
+		this.exportCsvItem.Hint = "CSV File";
 		this.exportCsvItem.Id = 37;
 		this.exportCsvItem.Name = "Pi_uuon";
 		// 
 		// exportTxtItem
 		// 
-		this.exportTxtItem.Caption = "Print Landscape";
+		this.exportTxtItem.Caption = "Text File";
 		this.exportTxtItem.Command = PrintingSystemCommand.ExportTxt;
 		this.exportTxtItem.Enabled = false;
 		this.exportTxtItem.GroupIndex = 2;
-		this.exportTxtItem.Hint = "Print Landscape";
+		this.exportTxtItem.Hint = "Text File";
 		this.exportTxtItem.Id = 38;
 		this.exportTxtItem.Name = "Pi_oth";
 		// 
 		// exportGraphicItem
 		// 
-		this.exportGraphicItem.Caption = "Print Vertical";
+		this.exportGraphicItem.Caption = "Image File";
 		this.exportGraphicItem.Command = PrintingSystemCommand.ExportGraphic;
 		this.exportGraphicItem.Enabled = false;
 		this.exportGraphicItem.GroupIndex = 2;
-		this.exportGraphicItem.Hint = "Print Vertical";
+		this.exportGraphicItem.Hint = "Image File";
 		this.exportGraphicItem.Id = 39;
 		this.exportGraphicItem.Name = "PI_vot";
 		// 
 		// sendPdfItem
 		// 
-		this.sendPdfItem.Caption = "One Page";
+		this.sendPdfItem.Caption = "PDF File";
 		this.sendPdfItem.Checked = true;
 		this.sendPdfItem.Command = PrintingSystemCommand.SendPdf;
 		this.sendPdfItem.Enabled = false;
 		this.sendPdfItem.GroupIndex = 1;
-		this.sendPdfItem.Hint = "One Page";
+		this.sendPdfItem.Hint = "PDF File";
 		this.sendPdfItem.Id = 40;
 		this.sendPdfItem.Name = "Pi_tmmn";
 		// 
 		// sendMhtItem
 		// 
-		this.sendMhtItem.Caption = "Print toward to forward";
+		this.sendMhtItem.Caption = "MHT File";
 		this.sendMhtItem.Command = PrintingSystemCommand.SendMht;
 		this.sendMhtItem.Enabled = false;
 		this.sendMhtItem.GroupIndex = 1;
-		this.sendMhtItem.Hint = "Print toward to forward";
+		this.sendMhtItem.Hint = "MHT File";
 		this.sendMhtItem.Id = 41;
 		this.sendMhtItem.Name = "Pi_hsn";
 		// 
 		// sendRtfItem
 		// 
-		this.sendRtfItem.Caption = "Print Forward to Back";
+		this.sendRtfItem.Caption = "RTF File";
 		this.sendRtfItem.Command = PrintingSystemCommand.SendRtf;
 		this.sendRtfItem.Enabled = false;
 		this.sendRtfItem.GroupIndex = 1;
-		this.sendRtfItem.Hint = "Print Forward to Back";
+		this.sendRtfItem.Hint = "RTF File";
 		this.sendRtfItem.Id = 42;
 		this.sendRtfItem.Name = "Pi_poqn";
 		// 
 		// sendXlsItem
 		// 
-		this.sendXlsItem.Caption = "Pages 2/3/4/5";
+		this.sendXlsItem.Caption = "Excel File";
 		this.sendXlsItem.Command = PrintingSystemCommand.SendXls;
 		this.sendXlsItem.Enabled = false;
 		this.sendXlsItem.GroupIndex = 1;
-		this.sendXlsItem.Hint = "Pages 2/3/4/5";
+		this.sendXlsItem.Hint = "Excel File";
 		this.sendXlsItem.Id = 43;
 		this.sendXlsItem.Name = "Pi_snene";
 		// 
 		// sendCsvItem
 		// 
-		this.sendCsvItem.Caption = "Blank Page";
+		this.sendCsvItem.Caption = "CSV File";
 		this.sendCsvItem.Command = PrintingSystemCommand.SendCsv;
 		this.sendCsvItem.Enabled = false;
 		this.sendCsvItem.GroupIndex = 1;
-		this.sendCsvItem.Hint = "Blank Page";
+		this.sendCsvItem.Hint = "CSV File";
 		this.sendCsvItem.Id = 44;
 		this.sendCsvItem.Name = "Pi_hn";
 		// 
 		// sendTxtItem
 		// 
-		this.sendTxtItem.Caption = "Print Landscape";
+		this.sendTxtItem.Caption = "Text File";
 		this.sendTxtItem.Command = PrintingSystemCommand.SendTxt;
 		this.sendTxtItem.Enabled = false;
 		this.sendTxtItem.GroupIndex = 1;
-		this.sendTxtItem.Hint = "Print Landscape";
+		this.sendTxtItem.Hint = "Text File";
 		this.sendTxtItem.Id = 45;
 		this.sendTxtItem.Name = "Pi_ouOn";
 		// 
 		// sendGraphicItem
 		// 
-		this.sendGraphicItem.Caption = "Print Vertical";
+		this.sendGraphicItem.Caption = "Image File";
 		this.sendGraphicItem.Command = PrintingSystemCommand.SendGraphic;
 		this.sendGraphicItem.Enabled = false;
 		this.sendGraphicItem.GroupIndex = 1;
-		this.sendGraphicItem.Hint = "Print Vertical";
+		this.sendGraphicItem.Hint = "Image File";
 		this.sendGraphicItem.Id = 46;
 		this.sendGraphicItem.Name = ResourceStrings.blt(1964422992);
 		// 

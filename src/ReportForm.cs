@@ -458,20 +458,20 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // documentMapItem
         // 
         this.documentMapItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.documentMapItem.Caption = "Print";
+        this.documentMapItem.Caption = "Document Map";
         this.documentMapItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.DocumentMap;
         this.documentMapItem.Enabled = false;
-        this.documentMapItem.Hint = "Print";
+        this.documentMapItem.Hint = "Document Map";
         this.documentMapItem.Id = 3;
         this.documentMapItem.ImageIndex = 19;
         this.documentMapItem.Name = "bciPrint";
         // 
         // findItem
         // 
-        this.findItem.Caption = "Print Direct";
+        this.findItem.Caption = "Find...";
         this.findItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.Find;
         this.findItem.Enabled = false;
-        this.findItem.Hint = "Print Direct";
+        this.findItem.Hint = "Find...";
         this.findItem.Id = 4;
         this.findItem.ImageIndex = 20;
         this.findItem.Name = "bciPrintDirect";
@@ -480,10 +480,10 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // customizeItem
         // 
         this.customizeItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.customizeItem.Caption = "Page Setup";
+        this.customizeItem.Caption = "Customize";
         this.customizeItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.Customize;
         this.customizeItem.Enabled = false;
-        this.customizeItem.Hint = "Page Setup";
+        this.customizeItem.Hint = "Customize";
         this.customizeItem.Id = 5;
         this.customizeItem.ImageIndex = 14;
         this.customizeItem.Name = "bciPageSetup";
@@ -492,20 +492,20 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // printItem
         // 
         this.printItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.printItem.Caption = "Reset Document";
+        this.printItem.Caption = "&Print...";
         this.printItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.Print;
         this.printItem.Enabled = false;
-        this.printItem.Hint = "Clear Content";
+        this.printItem.Hint = "Print";
         this.printItem.Id = 6;
         this.printItem.ImageIndex = 0;
         this.printItem.Name = "bciClearContent";
         // 
         // printDirectItem
         // 
-        this.printDirectItem.Caption = "Export Document";
+        this.printDirectItem.Caption = "P&rint";
         this.printDirectItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.PrintDirect;
         this.printDirectItem.Enabled = false;
-        this.printDirectItem.Hint = "Export Document";
+        this.printDirectItem.Hint = "Print Direct";
         this.printDirectItem.Id = 7;
         this.printDirectItem.ImageIndex = 1;
         this.printDirectItem.Name = "bciExportFile";
@@ -513,20 +513,20 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // pageSetupItem
         // 
         this.pageSetupItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.pageSetupItem.Caption = "Send via E-Mail";
+        this.pageSetupItem.Caption = "Page Set&up...";
         this.pageSetupItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.PageSetup;
         this.pageSetupItem.Enabled = false;
-        this.pageSetupItem.Hint = "Send via E-Mail";
+        this.pageSetupItem.Hint = "Page Setup";
         this.pageSetupItem.Id = 8;
         this.pageSetupItem.ImageIndex = 2;
         this.pageSetupItem.Name = "bciSendFile";
         // 
         // editPageHFItem
         // 
-        this.editPageHFItem.Caption = "Show Marks";
+        this.editPageHFItem.Caption = "Header and Footer";
         this.editPageHFItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.EditPageHF;
         this.editPageHFItem.Enabled = false;
-        this.editPageHFItem.Hint = "Show Marks";
+        this.editPageHFItem.Hint = "Header and Footer";
         this.editPageHFItem.Id = 9;
         this.editPageHFItem.ImageIndex = 15;
         this.editPageHFItem.Name = "bciShowMarks";
@@ -535,10 +535,10 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // handToolItem
         // 
         this.handToolItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.handToolItem.Caption = "Zoom";
+        this.handToolItem.Caption = "Hand Tool";
         this.handToolItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.HandTool;
         this.handToolItem.Enabled = false;
-        this.handToolItem.Hint = "Zoom";
+        this.handToolItem.Hint = "Hand Tool";
         this.handToolItem.Id = 10;
         this.handToolItem.ImageIndex = 16;
         this.handToolItem.Name = "bciZoom";
@@ -546,20 +546,20 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // magnifierItem
         // 
         this.magnifierItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.magnifierItem.Caption = "Zoom Out";
+        this.magnifierItem.Caption = "Magnifier";
         this.magnifierItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.Magnifier;
         this.magnifierItem.Enabled = false;
-        this.magnifierItem.Hint = "Zoom Out";
+        this.magnifierItem.Hint = "Magnifier";
         this.magnifierItem.Id = 11;
         this.magnifierItem.ImageIndex = 3;
         this.magnifierItem.Name = "bciZoomOut";
         // 
         // zoomOutItem
         // 
-        this.zoomOutItem.Caption = "Zoom In";
+        this.zoomOutItem.Caption = "Zoom Out";
         this.zoomOutItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ZoomOut;
         this.zoomOutItem.Enabled = false;
-        this.zoomOutItem.Hint = "Zoom In";
+        this.zoomOutItem.Hint = "Zoom Out";
         this.zoomOutItem.Id = 12;
         this.zoomOutItem.ImageIndex = 5;
         this.zoomOutItem.Name = "bciZoomIn";
@@ -585,10 +585,10 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // 
         // zoomInItem
         // 
-        this.zoomInItem.Caption = "Zoom";
+        this.zoomInItem.Caption = "Zoom In";
         this.zoomInItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ZoomIn;
         this.zoomInItem.Enabled = false;
-        this.zoomInItem.Hint = "Zoom";
+        this.zoomInItem.Hint = "Zoom In";
         this.zoomInItem.Id = 14;
         this.zoomInItem.ImageIndex = 4;
         this.zoomInItem.Name = "bciZoomTrackBar";
@@ -684,10 +684,10 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // 
         // watermarkItem
         // 
-        this.watermarkItem.Caption = "Find";
+        this.watermarkItem.Caption = "Watermark...";
         this.watermarkItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.Watermark;
         this.watermarkItem.Enabled = false;
-        this.watermarkItem.Hint = "Find";
+        this.watermarkItem.Hint = "Watermark";
         this.watermarkItem.Id = 21;
         this.watermarkItem.ImageIndex = 21;
         this.watermarkItem.Name = "bciFind";
@@ -695,10 +695,10 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // exportFileItem
         // 
         this.exportFileItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
-        this.exportFileItem.Caption = "Header / Footer";
+        this.exportFileItem.Caption = "Export...";
         this.exportFileItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportFile;
         this.exportFileItem.Enabled = false;
-        this.exportFileItem.Hint = "Header / Footer";
+        this.exportFileItem.Hint = "Export...";
         this.exportFileItem.Id = 22;
         this.exportFileItem.ImageIndex = 18;
         this.exportFileItem.Name = "bciEditPageHF";
@@ -706,20 +706,20 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // sendFileItem
         // 
         this.sendFileItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
-        this.sendFileItem.Caption = "Help";
+        this.sendFileItem.Caption = "Send via E-Mail...";
         this.sendFileItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendFile;
         this.sendFileItem.Enabled = false;
-        this.sendFileItem.Hint = "Help";
+        this.sendFileItem.Hint = "Send via E-Mail...";
         this.sendFileItem.Id = 23;
         this.sendFileItem.ImageIndex = 17;
         this.sendFileItem.Name = "bciShowHelp";
         // 
         // closePreviewItem
         // 
-        this.closePreviewItem.Caption = "Customize...";
+        this.closePreviewItem.Caption = "Close";
         this.closePreviewItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ClosePreview;
         this.closePreviewItem.Enabled = false;
-        this.closePreviewItem.Hint = "Customize";
+        this.closePreviewItem.Hint = "Close Preview";
         this.closePreviewItem.Id = 24;
         this.closePreviewItem.ImageIndex = 13;
         this.closePreviewItem.Name = "bciCustomize";
@@ -806,7 +806,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // 
         // fileSubItem
         // 
-        this.fileSubItem.Caption = "Edit";
+        this.fileSubItem.Caption = "&File";
         this.fileSubItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.File;
         this.fileSubItem.Id = 25;
         this.fileSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
@@ -820,7 +820,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // 
         // viewSubItem
         // 
-        this.viewSubItem.Caption = "Zoom";
+        this.viewSubItem.Caption = "&View";
         this.viewSubItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.View;
         this.viewSubItem.Id = 26;
         this.viewSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
@@ -830,7 +830,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // 
         // pageLayoutSubItem
         // 
-        this.pageLayoutSubItem.Caption = "Fit Options";
+        this.pageLayoutSubItem.Caption = "Page La&yout";
         this.pageLayoutSubItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.PageLayout;
         this.pageLayoutSubItem.Id = 28;
         this.pageLayoutSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
@@ -841,7 +841,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // pageLayoutFacingItem
         // 
         this.pageLayoutFacingItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.pageLayoutFacingItem.Caption = "Fit To Page";
+        this.pageLayoutFacingItem.Caption = "&Facing";
         this.pageLayoutFacingItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.PageLayoutFacing;
         this.pageLayoutFacingItem.Enabled = false;
         this.pageLayoutFacingItem.GroupIndex = 100;
@@ -851,7 +851,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // pageLayoutContinuousItem
         // 
         this.pageLayoutContinuousItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.pageLayoutContinuousItem.Caption = "Fit To Width";
+        this.pageLayoutContinuousItem.Caption = "&Continuous";
         this.pageLayoutContinuousItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.PageLayoutContinuous;
         this.pageLayoutContinuousItem.Enabled = false;
         this.pageLayoutContinuousItem.GroupIndex = 100;
@@ -876,153 +876,153 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // 
         // exportPdfItem
         // 
-        this.exportPdfItem.Caption = "All Pages";
+        this.exportPdfItem.Caption = "PDF File";
         this.exportPdfItem.Checked = true;
         this.exportPdfItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportPdf;
         this.exportPdfItem.Enabled = false;
         this.exportPdfItem.GroupIndex = 2;
-        this.exportPdfItem.Hint = "All Pages";
+        this.exportPdfItem.Hint = "PDF File";
         this.exportPdfItem.Id = 32;
         this.exportPdfItem.Name = "bbiAllPages";
         // 
         // exportHtmItem
         // 
-        this.exportHtmItem.Caption = "Left to Right";
+        this.exportHtmItem.Caption = "HTML File";
         this.exportHtmItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportHtm;
         this.exportHtmItem.Enabled = false;
         this.exportHtmItem.GroupIndex = 2;
-        this.exportHtmItem.Hint = "Left to Right";
+        this.exportHtmItem.Hint = "HTML File";
         this.exportHtmItem.Id = 33;
         this.exportHtmItem.Name = "bbiSBS";
         // 
         // exportMhtItem
         // 
-        this.exportMhtItem.Caption = "Top to Bottom";
+        this.exportMhtItem.Caption = "MHT File";
         this.exportMhtItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportMht;
         this.exportMhtItem.Enabled = false;
         this.exportMhtItem.GroupIndex = 2;
-        this.exportMhtItem.Hint = "Top to Bottom";
+        this.exportMhtItem.Hint = "MHT File";
         this.exportMhtItem.Id = 34;
         this.exportMhtItem.Name = "bbiContinuous";
         // 
         // exportRtfItem
         // 
-        this.exportRtfItem.Caption = "Two Pages";
+        this.exportRtfItem.Caption = "RTF File";
         this.exportRtfItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportRtf;
         this.exportRtfItem.Enabled = false;
         this.exportRtfItem.GroupIndex = 2;
-        this.exportRtfItem.Hint = "Two Pages";
+        this.exportRtfItem.Hint = "RTF File";
         this.exportRtfItem.Id = 35;
         this.exportRtfItem.Name = "bbiStacked";
         // 
         // exportXlsItem
         // 
-        this.exportXlsItem.Caption = "Cover";
+        this.exportXlsItem.Caption = "Excel File";
         this.exportXlsItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportXls;
         this.exportXlsItem.Enabled = false;
         this.exportXlsItem.GroupIndex = 2;
-        this.exportXlsItem.Hint = "Cover";
+        this.exportXlsItem.Hint = "Excel File";
         this.exportXlsItem.Id = 36;
         this.exportXlsItem.Name = "bbiFacing";
         // 
         // exportCsvItem
         // 
-        this.exportCsvItem.Caption = "Cover Facing";
+        this.exportCsvItem.Caption = "CSV File";
         this.exportCsvItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportCsv;
         this.exportCsvItem.Enabled = false;
         this.exportCsvItem.GroupIndex = 2;
-        this.exportCsvItem.Hint = "Cover Facing";
+        this.exportCsvItem.Hint = "CSV File";
         this.exportCsvItem.Id = 37;
         this.exportCsvItem.Name = "bbiCover";
         // 
         // exportTxtItem
         // 
-        this.exportTxtItem.Caption = "Simplex";
+        this.exportTxtItem.Caption = "Text File";
         this.exportTxtItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportTxt;
         this.exportTxtItem.Enabled = false;
         this.exportTxtItem.GroupIndex = 2;
-        this.exportTxtItem.Hint = "Simplex";
+        this.exportTxtItem.Hint = "Text File";
         this.exportTxtItem.Id = 38;
         this.exportTxtItem.Name = "bbiSimplex";
         // 
         // exportGraphicItem
         // 
-        this.exportGraphicItem.Caption = "Duplex";
+        this.exportGraphicItem.Caption = "Image File";
         this.exportGraphicItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportGraphic;
         this.exportGraphicItem.Enabled = false;
         this.exportGraphicItem.GroupIndex = 2;
-        this.exportGraphicItem.Hint = "Duplex";
+        this.exportGraphicItem.Hint = "Image File";
         this.exportGraphicItem.Id = 39;
         this.exportGraphicItem.Name = "bbiDuplex";
         // 
         // sendPdfItem
         // 
-        this.sendPdfItem.Caption = "All Pages";
+        this.sendPdfItem.Caption = "PDF File";
         this.sendPdfItem.Checked = true;
         this.sendPdfItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendPdf;
         this.sendPdfItem.Enabled = false;
         this.sendPdfItem.GroupIndex = 1;
-        this.sendPdfItem.Hint = "All Pages";
+        this.sendPdfItem.Hint = "PDF File";
         this.sendPdfItem.Id = 40;
         this.sendPdfItem.Name = "bbiAllPages1";
         // 
         // sendMhtItem
         // 
-        this.sendMhtItem.Caption = "Top to Bottom";
+        this.sendMhtItem.Caption = "MHT File";
         this.sendMhtItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendMht;
         this.sendMhtItem.Enabled = false;
         this.sendMhtItem.GroupIndex = 1;
-        this.sendMhtItem.Hint = "Top to Bottom";
+        this.sendMhtItem.Hint = "MHT File";
         this.sendMhtItem.Id = 41;
         this.sendMhtItem.Name = "bbiMain";
         // 
         // sendRtfItem
         // 
-        this.sendRtfItem.Caption = "Two Pages";
+        this.sendRtfItem.Caption = "RTF File";
         this.sendRtfItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendRtf;
         this.sendRtfItem.Enabled = false;
         this.sendRtfItem.GroupIndex = 1;
-        this.sendRtfItem.Hint = "Two Pages";
+        this.sendRtfItem.Hint = "RTF File";
         this.sendRtfItem.Id = 42;
         this.sendRtfItem.Name = "bbiNone";
         // 
         // sendXlsItem
         // 
-        this.sendXlsItem.Caption = "Cover";
+        this.sendXlsItem.Caption = "Excel File";
         this.sendXlsItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendXls;
         this.sendXlsItem.Enabled = false;
         this.sendXlsItem.GroupIndex = 1;
-        this.sendXlsItem.Hint = "Cover";
+        this.sendXlsItem.Hint = "Excel File";
         this.sendXlsItem.Id = 43;
         this.sendXlsItem.Name = "bbiFacingAndCover";
         // 
         // sendCsvItem
         // 
-        this.sendCsvItem.Caption = "Cover Facing";
+        this.sendCsvItem.Caption = "CSV File";
         this.sendCsvItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendCsv;
         this.sendCsvItem.Enabled = false;
         this.sendCsvItem.GroupIndex = 1;
-        this.sendCsvItem.Hint = "Cover Facing";
+        this.sendCsvItem.Hint = "CSV File";
         this.sendCsvItem.Id = 44;
         this.sendCsvItem.Name = "bbiCoverBottom";
         // 
         // sendTxtItem
         // 
-        this.sendTxtItem.Caption = "Simplex";
+        this.sendTxtItem.Caption = "Text File";
         this.sendTxtItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendTxt;
         this.sendTxtItem.Enabled = false;
         this.sendTxtItem.GroupIndex = 1;
-        this.sendTxtItem.Hint = "Simplex";
+        this.sendTxtItem.Hint = "Text File";
         this.sendTxtItem.Id = 45;
         this.sendTxtItem.Name = "bbiFacingBottom";
         // 
         // sendGraphicItem
         // 
-        this.sendGraphicItem.Caption = "Duplex";
+        this.sendGraphicItem.Caption = "Image File";
         this.sendGraphicItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendGraphic;
         this.sendGraphicItem.Enabled = false;
         this.sendGraphicItem.GroupIndex = 1;
-        this.sendGraphicItem.Hint = "Duplex";
+        this.sendGraphicItem.Hint = "Image File";
         this.sendGraphicItem.Id = 46;
         this.sendGraphicItem.Name = "bbiCoverBottom1";
         // 

@@ -374,20 +374,20 @@ partial class ReportPreviewForm {
         // printPreviewBarItem2
         // 
         this.printPreviewBarItem2.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.printPreviewBarItem2.Caption = "Print";
+        this.printPreviewBarItem2.Caption = "Document Map";
         this.printPreviewBarItem2.Command = DevExpress.XtraPrinting.PrintingSystemCommand.DocumentMap;
         this.printPreviewBarItem2.Enabled = false;
-        this.printPreviewBarItem2.Hint = "Print";
+        this.printPreviewBarItem2.Hint = "Document Map";
         this.printPreviewBarItem2.Id = 3;
         this.printPreviewBarItem2.ImageIndex = 19;
         this.printPreviewBarItem2.Name = "printPreviewBarItem2";
         // 
         // printPreviewBarItem3
         // 
-        this.printPreviewBarItem3.Caption = "Page Setup";
+        this.printPreviewBarItem3.Caption = "Find";
         this.printPreviewBarItem3.Command = DevExpress.XtraPrinting.PrintingSystemCommand.Find;
         this.printPreviewBarItem3.Enabled = false;
-        this.printPreviewBarItem3.Hint = "Page Setup";
+        this.printPreviewBarItem3.Hint = "Find";
         this.printPreviewBarItem3.Id = 4;
         this.printPreviewBarItem3.ImageIndex = 20;
         this.printPreviewBarItem3.Name = "printPreviewBarItem3";
@@ -396,10 +396,10 @@ partial class ReportPreviewForm {
         // printPreviewBarItem4
         // 
         this.printPreviewBarItem4.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.printPreviewBarItem4.Caption = "Export Document";
+        this.printPreviewBarItem4.Caption = "Customize";
         this.printPreviewBarItem4.Command = DevExpress.XtraPrinting.PrintingSystemCommand.Customize;
         this.printPreviewBarItem4.Enabled = false;
-        this.printPreviewBarItem4.Hint = "Export Document";
+        this.printPreviewBarItem4.Hint = "Customize";
         this.printPreviewBarItem4.Id = 5;
         this.printPreviewBarItem4.ImageIndex = 14;
         this.printPreviewBarItem4.Name = "printPreviewBarItem4";
@@ -408,20 +408,20 @@ partial class ReportPreviewForm {
         // printPreviewBarItem5
         // 
         this.printPreviewBarItem5.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.printPreviewBarItem5.Caption = "&Send via E-Mail";
+        this.printPreviewBarItem5.Caption = "&Print...";
         this.printPreviewBarItem5.Command = DevExpress.XtraPrinting.PrintingSystemCommand.Print;
         this.printPreviewBarItem5.Enabled = false;
-        this.printPreviewBarItem5.Hint = "Send via E-Mail";
+        this.printPreviewBarItem5.Hint = "Print";
         this.printPreviewBarItem5.Id = 6;
         this.printPreviewBarItem5.ImageIndex = 0;
         this.printPreviewBarItem5.Name = "printPreviewBarItem5";
         // 
         // printPreviewBarItem6
         // 
-        this.printPreviewBarItem6.Caption = "&Header and Footer...";
+        this.printPreviewBarItem6.Caption = "P&rint";
         this.printPreviewBarItem6.Command = DevExpress.XtraPrinting.PrintingSystemCommand.PrintDirect;
         this.printPreviewBarItem6.Enabled = false;
-        this.printPreviewBarItem6.Hint = "Edit Page Header/Footer";
+        this.printPreviewBarItem6.Hint = "Quick Print";
         this.printPreviewBarItem6.Id = 7;
         this.printPreviewBarItem6.ImageIndex = 1;
         this.printPreviewBarItem6.Name = "printPreviewBarItem6";
@@ -429,20 +429,20 @@ partial class ReportPreviewForm {
         // printPreviewBarItem7
         // 
         this.printPreviewBarItem7.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.printPreviewBarItem7.Caption = "Scale";
+        this.printPreviewBarItem7.Caption = "Page Set&up...";
         this.printPreviewBarItem7.Command = DevExpress.XtraPrinting.PrintingSystemCommand.PageSetup;
         this.printPreviewBarItem7.Enabled = false;
-        this.printPreviewBarItem7.Hint = "Scale";
+        this.printPreviewBarItem7.Hint = "Page Setup";
         this.printPreviewBarItem7.Id = 8;
         this.printPreviewBarItem7.ImageIndex = 2;
         this.printPreviewBarItem7.Name = "printPreviewBarItem7";
         // 
         // printPreviewBarItem8
         // 
-        this.printPreviewBarItem8.Caption = "Status Bar";
+        this.printPreviewBarItem8.Caption = "&Header and Footer...";
         this.printPreviewBarItem8.Command = DevExpress.XtraPrinting.PrintingSystemCommand.EditPageHF;
         this.printPreviewBarItem8.Enabled = false;
-        this.printPreviewBarItem8.Hint = "Status Bar";
+        this.printPreviewBarItem8.Hint = "Edit Page Header/Footer";
         this.printPreviewBarItem8.Id = 9;
         this.printPreviewBarItem8.ImageIndex = 15;
         this.printPreviewBarItem8.Name = "printPreviewBarItem8";
@@ -451,10 +451,10 @@ partial class ReportPreviewForm {
         // printPreviewBarItem9
         // 
         this.printPreviewBarItem9.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.printPreviewBarItem9.Caption = "Page Layout";
+        this.printPreviewBarItem9.Caption = "Hand Tool";
         this.printPreviewBarItem9.Command = DevExpress.XtraPrinting.PrintingSystemCommand.HandTool;
         this.printPreviewBarItem9.Enabled = false;
-        this.printPreviewBarItem9.Hint = "Page Layout";
+        this.printPreviewBarItem9.Hint = "Hand Tool";
         this.printPreviewBarItem9.Id = 10;
         this.printPreviewBarItem9.ImageIndex = 16;
         this.printPreviewBarItem9.Name = "printPreviewBarItem9";
@@ -462,20 +462,20 @@ partial class ReportPreviewForm {
         // printPreviewBarItem10
         // 
         this.printPreviewBarItem10.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.printPreviewBarItem10.Caption = "Watermark";
+        this.printPreviewBarItem10.Caption = "Magnifier";
         this.printPreviewBarItem10.Command = DevExpress.XtraPrinting.PrintingSystemCommand.Magnifier;
         this.printPreviewBarItem10.Enabled = false;
-        this.printPreviewBarItem10.Hint = "Watermark";
+        this.printPreviewBarItem10.Hint = "Magnifier";
         this.printPreviewBarItem10.Id = 11;
         this.printPreviewBarItem10.ImageIndex = 3;
         this.printPreviewBarItem10.Name = "printPreviewBarItem10";
         // 
         // printPreviewBarItem11
         // 
-        this.printPreviewBarItem11.Caption = "Export Document";
+        this.printPreviewBarItem11.Caption = "Zoom Out";
         this.printPreviewBarItem11.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ZoomOut;
         this.printPreviewBarItem11.Enabled = false;
-        this.printPreviewBarItem11.Hint = "Export Document";
+        this.printPreviewBarItem11.Hint = "Zoom Out";
         this.printPreviewBarItem11.Id = 12;
         this.printPreviewBarItem11.ImageIndex = 5;
         this.printPreviewBarItem11.Name = "printPreviewBarItem11";
@@ -501,50 +501,50 @@ partial class ReportPreviewForm {
         // 
         // printPreviewBarItem12
         // 
-        this.printPreviewBarItem12.Caption = "Show Parameters";
+        this.printPreviewBarItem12.Caption = "Zoom In";
         this.printPreviewBarItem12.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ZoomIn;
         this.printPreviewBarItem12.Enabled = false;
-        this.printPreviewBarItem12.Hint = "Show Parameters";
+        this.printPreviewBarItem12.Hint = "Zoom In";
         this.printPreviewBarItem12.Id = 14;
         this.printPreviewBarItem12.ImageIndex = 4;
         this.printPreviewBarItem12.Name = "printPreviewBarItem12";
         // 
         // printPreviewBarItem13
         // 
-        this.printPreviewBarItem13.Caption = "Search";
+        this.printPreviewBarItem13.Caption = "First Page";
         this.printPreviewBarItem13.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ShowFirstPage;
         this.printPreviewBarItem13.Enabled = false;
-        this.printPreviewBarItem13.Hint = "Search";
+        this.printPreviewBarItem13.Hint = "First Page";
         this.printPreviewBarItem13.Id = 15;
         this.printPreviewBarItem13.ImageIndex = 7;
         this.printPreviewBarItem13.Name = "printPreviewBarItem13";
         // 
         // printPreviewBarItem14
         // 
-        this.printPreviewBarItem14.Caption = "Find";
+        this.printPreviewBarItem14.Caption = "Previous Page";
         this.printPreviewBarItem14.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ShowPrevPage;
         this.printPreviewBarItem14.Enabled = false;
-        this.printPreviewBarItem14.Hint = "Find";
+        this.printPreviewBarItem14.Hint = "Previous Page";
         this.printPreviewBarItem14.Id = 16;
         this.printPreviewBarItem14.ImageIndex = 8;
         this.printPreviewBarItem14.Name = "printPreviewBarItem14";
         // 
         // printPreviewBarItem15
         // 
-        this.printPreviewBarItem15.Caption = "Find Next";
+        this.printPreviewBarItem15.Caption = "Next Page";
         this.printPreviewBarItem15.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ShowNextPage;
         this.printPreviewBarItem15.Enabled = false;
-        this.printPreviewBarItem15.Hint = "Find Next";
+        this.printPreviewBarItem15.Hint = "Next Page";
         this.printPreviewBarItem15.Id = 17;
         this.printPreviewBarItem15.ImageIndex = 9;
         this.printPreviewBarItem15.Name = "printPreviewBarItem15";
         // 
         // printPreviewBarItem16
         // 
-        this.printPreviewBarItem16.Caption = "Change Background";
+        this.printPreviewBarItem16.Caption = "Last Page";
         this.printPreviewBarItem16.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ShowLastPage;
         this.printPreviewBarItem16.Enabled = false;
-        this.printPreviewBarItem16.Hint = "Change Background";
+        this.printPreviewBarItem16.Hint = "Last Page";
         this.printPreviewBarItem16.Id = 18;
         this.printPreviewBarItem16.ImageIndex = 10;
         this.printPreviewBarItem16.Name = "printPreviewBarItem16";
@@ -553,11 +553,11 @@ partial class ReportPreviewForm {
         // 
         this.printPreviewBarItem17.ActAsDropDown = true;
         this.printPreviewBarItem17.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
-        this.printPreviewBarItem17.Caption = "Export Options";
+        this.printPreviewBarItem17.Caption = "Multiple Pages";
         this.printPreviewBarItem17.Command = DevExpress.XtraPrinting.PrintingSystemCommand.MultiplePages;
         this.printPreviewBarItem17.DropDownControl = this.multiplePagesControlContainer1;
         this.printPreviewBarItem17.Enabled = false;
-        this.printPreviewBarItem17.Hint = "Export Options";
+        this.printPreviewBarItem17.Hint = "Multiple Pages";
         this.printPreviewBarItem17.Id = 19;
         this.printPreviewBarItem17.ImageIndex = 11;
         this.printPreviewBarItem17.Name = "printPreviewBarItem17";
@@ -576,11 +576,11 @@ partial class ReportPreviewForm {
         // 
         this.printPreviewBarItem18.ActAsDropDown = true;
         this.printPreviewBarItem18.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
-        this.printPreviewBarItem18.Caption = "Watermark";
+        this.printPreviewBarItem18.Caption = "Background";
         this.printPreviewBarItem18.Command = DevExpress.XtraPrinting.PrintingSystemCommand.FillBackground;
         this.printPreviewBarItem18.DropDownControl = this.colorPopupControlContainer;
         this.printPreviewBarItem18.Enabled = false;
-        this.printPreviewBarItem18.Hint = "Watermark";
+        this.printPreviewBarItem18.Hint = "Change Background";
         this.printPreviewBarItem18.Id = 20;
         this.printPreviewBarItem18.ImageIndex = 12;
         this.printPreviewBarItem18.Name = "printPreviewBarItem18";
@@ -600,10 +600,10 @@ partial class ReportPreviewForm {
         // 
         // saveFileDialog1
         // 
-        this.saveFileDialog1.Caption = "Background";
+        this.saveFileDialog1.Caption = "Watermark";
         this.saveFileDialog1.Command = DevExpress.XtraPrinting.PrintingSystemCommand.Watermark;
         this.saveFileDialog1.Enabled = false;
-        this.saveFileDialog1.Hint = "Change Background";
+        this.saveFileDialog1.Hint = "Watermark";
         this.saveFileDialog1.Id = 21;
         this.saveFileDialog1.ImageIndex = 21;
         this.saveFileDialog1.Name = "saveFileDialog1";
@@ -611,10 +611,10 @@ partial class ReportPreviewForm {
         // printPreviewBarItem19
         // 
         this.printPreviewBarItem19.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
-        this.printPreviewBarItem19.Caption = "Close Preview";
+        this.printPreviewBarItem19.Caption = "Export Document...";
         this.printPreviewBarItem19.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportFile;
         this.printPreviewBarItem19.Enabled = false;
-        this.printPreviewBarItem19.Hint = "Close Preview";
+        this.printPreviewBarItem19.Hint = "Export Document...";
         this.printPreviewBarItem19.Id = 22;
         this.printPreviewBarItem19.ImageIndex = 18;
         this.printPreviewBarItem19.Name = "printPreviewBarItem19";
@@ -622,20 +622,20 @@ partial class ReportPreviewForm {
         // printPreviewBarItem20
         // 
         this.printPreviewBarItem20.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
-        this.printPreviewBarItem20.Caption = "Edit Page Header/Footer...";
+        this.printPreviewBarItem20.Caption = "Send via E-Mail...";
         this.printPreviewBarItem20.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendFile;
         this.printPreviewBarItem20.Enabled = false;
-        this.printPreviewBarItem20.Hint = "Edit Page Header/Footer...";
+        this.printPreviewBarItem20.Hint = "Send via E-Mail...";
         this.printPreviewBarItem20.Id = 23;
         this.printPreviewBarItem20.ImageIndex = 17;
         this.printPreviewBarItem20.Name = "printPreviewBarItem20";
         // 
         // printPreviewBarItem21
         // 
-        this.printPreviewBarItem21.Caption = "&Multiple Pages";
+        this.printPreviewBarItem21.Caption = "&Close";
         this.printPreviewBarItem21.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ClosePreview;
         this.printPreviewBarItem21.Enabled = false;
-        this.printPreviewBarItem21.Hint = "Multiple Pages";
+        this.printPreviewBarItem21.Hint = "Close Preview";
         this.printPreviewBarItem21.Id = 24;
         this.printPreviewBarItem21.ImageIndex = 13;
         this.printPreviewBarItem21.Name = "printPreviewBarItem21";
@@ -722,7 +722,7 @@ partial class ReportPreviewForm {
         // 
         // printPreviewSubItem1
         // 
-        this.printPreviewSubItem1.Caption = "P&rint";
+        this.printPreviewSubItem1.Caption = "&File";
         this.printPreviewSubItem1.Command = DevExpress.XtraPrinting.PrintingSystemCommand.File;
         this.printPreviewSubItem1.Id = 25;
         this.printPreviewSubItem1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
@@ -746,7 +746,7 @@ partial class ReportPreviewForm {
         // 
         // printPreviewSubItem3
         // 
-        this.printPreviewSubItem3.Caption = "F&older";
+        this.printPreviewSubItem3.Caption = "&Background";
         this.printPreviewSubItem3.Command = DevExpress.XtraPrinting.PrintingSystemCommand.Background;
         this.printPreviewSubItem3.Id = 27;
         this.printPreviewSubItem3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
@@ -757,7 +757,7 @@ partial class ReportPreviewForm {
         // printPreviewBarItem23
         // 
         this.printPreviewBarItem23.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.printPreviewBarItem23.Caption = "Landscape";
+        this.printPreviewBarItem23.Caption = "Facing";
         this.printPreviewBarItem23.Command = DevExpress.XtraPrinting.PrintingSystemCommand.PageLayoutFacing;
         this.printPreviewBarItem23.Enabled = false;
         this.printPreviewBarItem23.GroupIndex = 100;
@@ -767,7 +767,7 @@ partial class ReportPreviewForm {
         // printPreviewBarItem24
         // 
         this.printPreviewBarItem24.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-        this.printPreviewBarItem24.Caption = "Portrait";
+        this.printPreviewBarItem24.Caption = "Continuous";
         this.printPreviewBarItem24.Command = DevExpress.XtraPrinting.PrintingSystemCommand.PageLayoutContinuous;
         this.printPreviewBarItem24.Enabled = false;
         this.printPreviewBarItem24.GroupIndex = 100;
@@ -782,7 +782,7 @@ partial class ReportPreviewForm {
         // 
         // printPreviewSubItem4
         // 
-        this.printPreviewSubItem4.Caption = "Zoom";
+        this.printPreviewSubItem4.Caption = "&Page Layout";
         this.printPreviewSubItem4.Command = DevExpress.XtraPrinting.PrintingSystemCommand.PageLayout;
         this.printPreviewSubItem4.Id = 28;
         this.printPreviewSubItem4.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
@@ -792,153 +792,153 @@ partial class ReportPreviewForm {
         // 
         // printPreviewBarItem30
         // 
-        this.printPreviewBarItem30.Caption = "Whole Page";
+        this.printPreviewBarItem30.Caption = "PDF File";
         this.printPreviewBarItem30.Checked = true;
         this.printPreviewBarItem30.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportPdf;
         this.printPreviewBarItem30.Enabled = false;
         this.printPreviewBarItem30.GroupIndex = 2;
-        this.printPreviewBarItem30.Hint = "Whole Page";
+        this.printPreviewBarItem30.Hint = "PDF File";
         this.printPreviewBarItem30.Id = 32;
         this.printPreviewBarItem30.Name = "printPreviewBarItem30";
         // 
         // printPreviewBarItem31
         // 
-        this.printPreviewBarItem31.Caption = "Two Pages";
+        this.printPreviewBarItem31.Caption = "HTML File";
         this.printPreviewBarItem31.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportHtm;
         this.printPreviewBarItem31.Enabled = false;
         this.printPreviewBarItem31.GroupIndex = 2;
-        this.printPreviewBarItem31.Hint = "Two Pages";
+        this.printPreviewBarItem31.Hint = "HTML File";
         this.printPreviewBarItem31.Id = 33;
         this.printPreviewBarItem31.Name = "printPreviewBarItem31";
         // 
         // printPreviewBarItem32
         // 
-        this.printPreviewBarItem32.Caption = "Page Width";
+        this.printPreviewBarItem32.Caption = "MHT File";
         this.printPreviewBarItem32.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportMht;
         this.printPreviewBarItem32.Enabled = false;
         this.printPreviewBarItem32.GroupIndex = 2;
-        this.printPreviewBarItem32.Hint = "Page Width";
+        this.printPreviewBarItem32.Hint = "MHT File";
         this.printPreviewBarItem32.Id = 34;
         this.printPreviewBarItem32.Name = "printPreviewBarItem32";
         // 
         // printPreviewBarItem33
         // 
-        this.printPreviewBarItem33.Caption = "50%";
+        this.printPreviewBarItem33.Caption = "RTF File";
         this.printPreviewBarItem33.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportRtf;
         this.printPreviewBarItem33.Enabled = false;
         this.printPreviewBarItem33.GroupIndex = 2;
-        this.printPreviewBarItem33.Hint = "50%";
+        this.printPreviewBarItem33.Hint = "RTF File";
         this.printPreviewBarItem33.Id = 35;
         this.printPreviewBarItem33.Name = "printPreviewBarItem33";
         // 
         // printPreviewBarItem34
         // 
-        this.printPreviewBarItem34.Caption = "100%";
+        this.printPreviewBarItem34.Caption = "Excel File";
         this.printPreviewBarItem34.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportXls;
         this.printPreviewBarItem34.Enabled = false;
         this.printPreviewBarItem34.GroupIndex = 2;
-        this.printPreviewBarItem34.Hint = "100%";
+        this.printPreviewBarItem34.Hint = "Excel File";
         this.printPreviewBarItem34.Id = 36;
         this.printPreviewBarItem34.Name = "printPreviewBarItem34";
         // 
         // printPreviewBarItem35
         // 
-        this.printPreviewBarItem35.Caption = "150%";
+        this.printPreviewBarItem35.Caption = "CSV File";
         this.printPreviewBarItem35.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportCsv;
         this.printPreviewBarItem35.Enabled = false;
         this.printPreviewBarItem35.GroupIndex = 2;
-        this.printPreviewBarItem35.Hint = "150%";
+        this.printPreviewBarItem35.Hint = "CSV File";
         this.printPreviewBarItem35.Id = 37;
         this.printPreviewBarItem35.Name = "printPreviewBarItem35";
         // 
         // printPreviewBarItem36
         // 
-        this.printPreviewBarItem36.Caption = "200%";
+        this.printPreviewBarItem36.Caption = "Text File";
         this.printPreviewBarItem36.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportTxt;
         this.printPreviewBarItem36.Enabled = false;
         this.printPreviewBarItem36.GroupIndex = 2;
-        this.printPreviewBarItem36.Hint = "200%";
+        this.printPreviewBarItem36.Hint = "Text File";
         this.printPreviewBarItem36.Id = 38;
         this.printPreviewBarItem36.Name = "printPreviewBarItem36";
         // 
         // printPreviewBarItem37
         // 
-        this.printPreviewBarItem37.Caption = "Custom";
+        this.printPreviewBarItem37.Caption = "Image File";
         this.printPreviewBarItem37.Command = DevExpress.XtraPrinting.PrintingSystemCommand.ExportGraphic;
         this.printPreviewBarItem37.Enabled = false;
         this.printPreviewBarItem37.GroupIndex = 2;
-        this.printPreviewBarItem37.Hint = "Custom";
+        this.printPreviewBarItem37.Hint = "Image File";
         this.printPreviewBarItem37.Id = 39;
         this.printPreviewBarItem37.Name = "printPreviewBarItem37";
         // 
         // printPreviewBarItem38
         // 
-        this.printPreviewBarItem38.Caption = "Whole Page";
+        this.printPreviewBarItem38.Caption = "PDF File";
         this.printPreviewBarItem38.Checked = true;
         this.printPreviewBarItem38.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendPdf;
         this.printPreviewBarItem38.Enabled = false;
         this.printPreviewBarItem38.GroupIndex = 1;
-        this.printPreviewBarItem38.Hint = "Whole Page";
+        this.printPreviewBarItem38.Hint = "PDF File";
         this.printPreviewBarItem38.Id = 40;
         this.printPreviewBarItem38.Name = "printPreviewBarItem38";
         // 
         // printPreviewBarItem39
         // 
-        this.printPreviewBarItem39.Caption = "Page Width";
+        this.printPreviewBarItem39.Caption = "MHT File";
         this.printPreviewBarItem39.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendMht;
         this.printPreviewBarItem39.Enabled = false;
         this.printPreviewBarItem39.GroupIndex = 1;
-        this.printPreviewBarItem39.Hint = "Page Width";
+        this.printPreviewBarItem39.Hint = "MHT File";
         this.printPreviewBarItem39.Id = 41;
         this.printPreviewBarItem39.Name = "printPreviewBarItem39";
         // 
         // printPreviewBarItem40
         // 
-        this.printPreviewBarItem40.Caption = "50%";
+        this.printPreviewBarItem40.Caption = "RTF File";
         this.printPreviewBarItem40.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendRtf;
         this.printPreviewBarItem40.Enabled = false;
         this.printPreviewBarItem40.GroupIndex = 1;
-        this.printPreviewBarItem40.Hint = "50%";
+        this.printPreviewBarItem40.Hint = "RTF File";
         this.printPreviewBarItem40.Id = 42;
         this.printPreviewBarItem40.Name = "printPreviewBarItem40";
         // 
         // printPreviewBarItem41
         // 
-        this.printPreviewBarItem41.Caption = "100%";
+        this.printPreviewBarItem41.Caption = "Excel File";
         this.printPreviewBarItem41.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendXls;
         this.printPreviewBarItem41.Enabled = false;
         this.printPreviewBarItem41.GroupIndex = 1;
-        this.printPreviewBarItem41.Hint = "100%";
+        this.printPreviewBarItem41.Hint = "Excel File";
         this.printPreviewBarItem41.Id = 43;
         this.printPreviewBarItem41.Name = "printPreviewBarItem41";
         // 
         // printPreviewBarItem42
         // 
-        this.printPreviewBarItem42.Caption = "150%";
+        this.printPreviewBarItem42.Caption = "CSV File";
         this.printPreviewBarItem42.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendCsv;
         this.printPreviewBarItem42.Enabled = false;
         this.printPreviewBarItem42.GroupIndex = 1;
-        this.printPreviewBarItem42.Hint = "150%";
+        this.printPreviewBarItem42.Hint = "CSV File";
         this.printPreviewBarItem42.Id = 44;
         this.printPreviewBarItem42.Name = "printPreviewBarItem42";
         // 
         // printPreviewBarItem43
         // 
-        this.printPreviewBarItem43.Caption = "200%";
+        this.printPreviewBarItem43.Caption = "Text File";
         this.printPreviewBarItem43.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendTxt;
         this.printPreviewBarItem43.Enabled = false;
         this.printPreviewBarItem43.GroupIndex = 1;
-        this.printPreviewBarItem43.Hint = "200%";
+        this.printPreviewBarItem43.Hint = "Text File";
         this.printPreviewBarItem43.Id = 45;
         this.printPreviewBarItem43.Name = "printPreviewBarItem43";
         // 
         // printPreviewBarItem44
         // 
-        this.printPreviewBarItem44.Caption = "Custom";
+        this.printPreviewBarItem44.Caption = "Image File";
         this.printPreviewBarItem44.Command = DevExpress.XtraPrinting.PrintingSystemCommand.SendGraphic;
         this.printPreviewBarItem44.Enabled = false;
         this.printPreviewBarItem44.GroupIndex = 1;
-        this.printPreviewBarItem44.Hint = "Custom";
+        this.printPreviewBarItem44.Hint = "Image File";
         this.printPreviewBarItem44.Id = 46;
         this.printPreviewBarItem44.Name = "printPreviewBarItem44";
         // 
