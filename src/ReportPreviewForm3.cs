@@ -1574,8 +1574,8 @@ public sealed class ReportPreviewForm3 : XtraForm
         progressBar.Position = 100;
         // result holds only the return of the last ExecuteQuery. It is reset to -1 before each
         // call, so it stays -1 when that call threw. The accumulated error log is shown whenever
-        // result is not 0.
-        if (result != 0)
+        // result is not 0 or any error was logged.
+        if (result != 0 || errorLog.Length > 0)
         {
             MessageBox.Show(
                 string.Format(
