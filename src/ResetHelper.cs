@@ -29,8 +29,8 @@ internal static class ResetHelper {
         System.Array.Clear(values, index, length);
     }
     public static void Reset(System.Array values) {
-        // Clears GetLength(0) elements in flattened order, which covers the whole array only when
-        // it is one-dimensional; a null array throws here.
-        Reset(values, 0, values.GetLength(0));
+        // Clears all Length elements in flattened order, which covers the whole array for any
+        // rank; a null array throws here.
+        Reset(values, 0, values.Length);
     }
 }
