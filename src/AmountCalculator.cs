@@ -51,8 +51,6 @@ internal sealed class AmountCalculator
         return result;
     }
 
-    public string dbn(string code) { return GetValue(code); }
-
     /// <summary>
     /// Returns the raw direction code that GetDirection, ComputeAdjustment, ComputeAdjustedAmount
     /// and ComputeSignedAmount branch on.
@@ -96,8 +94,6 @@ internal sealed class AmountCalculator
 
         return result;
     }
-
-    public string dbn(double current, double previous) { return TrendLabel(current, previous); }
 
     public string GetPosition(double current, double previous) { return TrendLabel(current, previous); }
 
@@ -194,8 +190,6 @@ internal sealed class AmountCalculator
         table = null;
         return result;
     }
-
-    public string dbp(string code) { return GetDirection(code); }
 
     public string GetAccountPosition(string code) { return GetDirection(code); }
 
@@ -307,8 +301,6 @@ internal sealed class AmountCalculator
         table = null;
         return result;
     }
-
-    public double dbn(string code, double firstAmount, double secondAmount) { return ComputeAdjustment(code, firstAmount, secondAmount); }
 
     public double GetBalance(string code, double firstAmount, double secondAmount) { return ComputeAdjustment(code, firstAmount, secondAmount); }
 
@@ -455,8 +447,6 @@ internal sealed class AmountCalculator
         return result;
     }
 
-    public double dbn(string code, double balance, double newAmount, double oldAmount) { return ComputeAdjustedAmount(code, balance, newAmount, oldAmount); }
-
     public double AccumulateAmount(string code, double balance, double newAmount, double oldAmount) { return ComputeAdjustedAmount(code, balance, newAmount, oldAmount); }
 
     public double CalculateBalance(string code, double balance, double newAmount, double oldAmount) { return ComputeAdjustedAmount(code, balance, newAmount, oldAmount); }
@@ -598,8 +588,6 @@ internal sealed class AmountCalculator
         table = null;
         return result;
     }
-
-    public double dbo(string code, double balance, double debit, double credit) { return ComputeSignedAmount(code, balance, debit, credit); }
 
     /// <summary>
     /// Maps each direction code to its own label; an unknown code gives an empty string.

@@ -162,9 +162,9 @@ internal sealed class BalanceUpdater
 				kodeAkun = dataHelpers.ToStringOrEmpty(row1["KodeAkun"]);
 				debit = dataHelpers.ToDoubleOrZero(row1["JumlahD"]);
 				credit = dataHelpers.ToDoubleOrZero(row1["JumlahK"]);
-				// The running amount is passed back into dbn on every row, so the result
+				// The running amount is passed back into ComputeAdjustedAmount on every row, so the result
 				// accumulates across all accounts.
-				amount = amountCalculator.dbn(kodeAkun, amount, debit, credit);
+				amount = amountCalculator.ComputeAdjustedAmount(kodeAkun, amount, debit, credit);
 			}
 			difference = amount;
 			dataTable = null;
@@ -185,7 +185,7 @@ internal sealed class BalanceUpdater
 				kodeAkun = dataHelpers.ToStringOrEmpty(row2["KodeAkun"]);
 				debit = dataHelpers.ToDoubleOrZero(row2["JumlahD"]);
 				credit = dataHelpers.ToDoubleOrZero(row2["JumlahK"]);
-				amount = amountCalculator.dbn(kodeAkun, amount, debit, credit);
+				amount = amountCalculator.ComputeAdjustedAmount(kodeAkun, amount, debit, credit);
 			}
 			difference = difference - amount;
 			// An exact zero difference skips the posting; any tiny floating-point remainder still
@@ -206,13 +206,13 @@ internal sealed class BalanceUpdater
 				}
 				debit = 0;
 				credit = 0;
-				side = amountCalculator.dbp(localCurrency);
+				side = amountCalculator.GetDirection(localCurrency);
 				// An existing level greater than zero makes the difference add onto the current
 				// row; otherwise a new row is inserted.
 				if (level > 0)
 				{
 					queryBuilder.Begin(QueryKind.Update, "TempSaldo");
-					// When dbp returns neither D nor K, no amount column is set.
+					// When GetDirection returns neither D nor K, no amount column is set.
 					if (side.Equals("D"))
 					{
 						amount = difference;
@@ -299,7 +299,7 @@ internal sealed class BalanceUpdater
 			debit = dataHelpers.ToDoubleOrZero(dataRow1["JumlahD"]);
 			credit = dataHelpers.ToDoubleOrZero(dataRow1["JumlahK"]);
 			amount = Math.Abs(debit - credit);
-			side = amountCalculator.dbn(debit, credit);
+			side = amountCalculator.TrendLabel(debit, credit);
 			// A count of exactly 1 means one matching row to add to; any other count, including
 			// duplicates, falls through to an insert.
 			if (queryBuilder.RecordExistsWithWhere("TempSaldo", "KodeAkun", "KodeCurr", kodeAkun, AuthenticationService.ProductVersion2) == 1)
@@ -372,7 +372,7 @@ internal sealed class BalanceUpdater
 			debit = dataHelpers.ToDoubleOrZero(row3["JumlahD2"]);
 			credit = dataHelpers.ToDoubleOrZero(row3["JumlahK2"]);
 			amount = Math.Abs(debit - credit);
-			side = amountCalculator.dbn(debit, credit);
+			side = amountCalculator.TrendLabel(debit, credit);
 			queryBuilder.Begin(QueryKind.Update, "TempSaldo");
 			queryBuilder.AddUpdateColumn("KodeAkun", kodeAkun);
 			if (side.Equals("D"))

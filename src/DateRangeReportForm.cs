@@ -1165,7 +1165,7 @@ public sealed class DateRangeReportForm : DevExpress.XtraEditors.XtraForm
         DateTime dStop = (DateTime)dateEditTo.EditValue;
 
         AkuntansiSummaryReport = new ListingReport();
-        AkuntansiSummaryReport.SetTitle(periodProvider.dby());
+        AkuntansiSummaryReport.SetTitle(periodProvider.GetSiteCode());
         // If the two dates are the same, the subtitle shows one date. Otherwise it shows "start sd
         // stop".
         if (dStart == dStop)
@@ -1207,7 +1207,7 @@ public sealed class DateRangeReportForm : DevExpress.XtraEditors.XtraForm
 
         // The book month comes from periodProvider, but the book year comes from the spin editor,
         // so picking a different year moves the allowed window.
-        int iBlnBuku = periodProvider.dbz();
+        int iBlnBuku = periodProvider.GetScale();
         int iThnBuku = (int)spinEditYear.Value;
         DateTime val_sd = Convert.ToDateTime(dateEditFrom.EditValue);
         DateTime val_s = Convert.ToDateTime(dateEditTo.EditValue);

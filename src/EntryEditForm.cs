@@ -289,12 +289,12 @@ public sealed class EntryEditForm : DevExpress.XtraEditors.XtraForm
     private void ApplyNameAccess()
     {
         PeriodProvider hakAkses = new PeriodProvider(appContext);
-        // DisplayMode 1 disables the name field and replaces its value with the one from dby().
+        // DisplayMode 1 disables the name field and replaces its value with the one from GetSiteCode().
         // Any other mode leaves it editable.
         if (SettingsStore.DisplayMode == 1)
         {
             nameEdit.Enabled = false;
-            nameEdit.EditValue = hakAkses.dby();
+            nameEdit.EditValue = hakAkses.GetSiteCode();
         }
         else
         {

@@ -1131,7 +1131,7 @@ public sealed partial class JournalEntryForm : XtraForm {
         lineNumber = 0;
         credit = 0D;
         System.Data.DataTable rows = (System.Data.DataTable)journalGrid.DataSource;
-        templateId = periodProvider.dby(ResourceStrings.blt(1964389138), templateTable);
+        templateId = periodProvider.GetNextNumber(ResourceStrings.blt(1964389138), templateTable);
         queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Insert, templateTable);
         queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389138), templateId);
         queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388881), description);
@@ -1177,7 +1177,7 @@ public sealed partial class JournalEntryForm : XtraForm {
         string rowState;
         if (e.Column.FieldName.Equals(ResourceStrings.blt(1964388962))) {
             // Picking an account also fills the read-only name column from the account code.
-            string accountName = value == null ? string.Empty : amountCalculator.dbn(value.ToString());
+            string accountName = value == null ? string.Empty : amountCalculator.GetValue(value.ToString());
             journalView.SetRowCellValue(e.RowHandle, ResourceStrings.blt(1964388919), accountName);
         }
 

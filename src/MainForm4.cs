@@ -772,7 +772,7 @@ public sealed partial class MainForm4:XtraForm{
             if(!authService.CheckRight(ResourceStrings.blt(1964437016),AuthenticationService.AccessRight.Tambah,true)){ return; }
             // The new group ID comes from periodProvider before any insert, so the header and all
             // its rows share one ID.
-            sIDKeindukkan = periodProvider.dby(ResourceStrings.blt(1964389138), kode);
+            sIDKeindukkan = periodProvider.GetNextNumber(ResourceStrings.blt(1964389138), kode);
             query.Begin(OleDbQueryBuilder.QueryKind.Isi, kode);
                 query.AddInsertColumn(ResourceStrings.blt(1964389138), sIDKeindukkan);
                 query.AddInsertColumn(ResourceStrings.blt(1964388881), sNama);
@@ -889,7 +889,7 @@ public sealed partial class MainForm4:XtraForm{
     private void gvBesarPembantu_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e){
         object value = e.Value;
         if(e.Column.FieldName.Equals(ResourceStrings.blt(1964388962))){
-            string sNamaPerkiraan = value == null ? string.Empty : amountCalculator.dbn(value.ToString());
+            string sNamaPerkiraan = value == null ? string.Empty : amountCalculator.GetValue(value.ToString());
             gvBesarPembantu.SetRowCellValue(e.RowHandle, ResourceStrings.blt(1964388919), sNamaPerkiraan);
         }
     }

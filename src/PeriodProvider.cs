@@ -47,8 +47,6 @@ public sealed class PeriodProvider
         return number.ToString(Repeat(ResourceStrings.blt(1964386156), 10));
     }
 
-    public string dby(string column, string tableName) { return GetNextNumber(column, tableName); }
-
     /// <summary>
     /// The stored value is read first, then replaced by SettingsStore.DefaultLabel when ViewState
     /// is 10 or DisplayMode is 1. Either setting overrides the database.
@@ -77,8 +75,6 @@ public sealed class PeriodProvider
         table = null;
         return siteCode;
     }
-
-    public string dby() { return GetSiteCode(); }
 
     public string GetReportTitle() { return GetSiteCode(); }
 
@@ -137,8 +133,6 @@ public sealed class PeriodProvider
         table = null;
         return scale;
     }
-
-    public int dbz() { return GetScale(); }
 
     public int GetStartMonth() { return GetScale(); }
 

@@ -1177,7 +1177,7 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		DateTime dtEnd;
 		DateTime dtRangeStart = DateTime.Now;
 		DateTime dtRangeEnd = DateTime.Now;
-		iStartMonth = fx_cust.dbz();
+		iStartMonth = fx_cust.GetScale();
 		DateTime dtStart = new DateTime(iYear, 1, 1);
 		// DaysInMonth supplies the last day, so February ends on the 28th or 29th depending on the
 		// year.
@@ -1353,8 +1353,8 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 				dDebit = helper.ToDoubleOrZero(dTableBalance.Rows[0][ResourceStrings.blt(1964399950)]);
 				dCredit = helper.ToDoubleOrZero(dTableBalance.Rows[0][ResourceStrings.blt(1964399965)]);
 			}
-			// When no balance row is found, debit and credit stay at 0 before bean.dbn is applied.
-			dBalance = bean.dbn(sAccountNo, dDebit, dCredit);
+			// When no balance row is found, debit and credit stay at 0 before bean.ComputeAdjustment is applied.
+			dBalance = bean.ComputeAdjustment(sAccountNo, dDebit, dCredit);
 			dTableBalance = null;
 			if (sType.Equals(ResourceStrings.blt(1964384308)) || sType.Equals(ResourceStrings.blt(1964384276)))
 			{
@@ -1491,7 +1491,7 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 				dDebit = helper.ToDoubleOrZero(dTableBalance.Rows[0][ResourceStrings.blt(1964399950)]);
 				dCredit = helper.ToDoubleOrZero(dTableBalance.Rows[0][ResourceStrings.blt(1964399965)]);
 			}
-			dBalance = bean.dbn(sAccountNo, dDebit, dCredit);
+			dBalance = bean.ComputeAdjustment(sAccountNo, dDebit, dCredit);
 			dTableBalance = null;
 			dRunningTotal += dBalance;
 			SumChildBalances(sAccountNo, ref dRunningTotal);
@@ -1596,7 +1596,7 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		DataTable dTable;
 		string sTableName = ResourceStrings.blt(1964422621);
 		ItemListReport2 report = new ItemListReport2();
-		report.SetTitle(fx_cust.dby());
+		report.SetTitle(fx_cust.GetSiteCode());
 		report.SetSubtitle(comboBoxEdit1.EditValue.ToString().ToUpper() + ResourceStrings.blt(1964386414) + spinEdit1.Value.ToString());
 		report.SetHeader(comboBoxEdit2.EditValue.ToString().ToUpper() + ResourceStrings.blt(1964386414) + spinEdit2.Value.ToString());
 		PAR.SetCommandText(ResourceStrings.blt(1964409173));

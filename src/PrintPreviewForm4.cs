@@ -1156,7 +1156,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
     /// </summary>
     private bool CheckTglTransaksi() {
         bool rv = false;
-        int iTahun = this.clsPeriode.dbz();
+        int iTahun = this.clsPeriode.GetScale();
         int iBulan = ((int)(this.SpinThnNeraca.Value));
         System.DateTime tgl_awal = System.Convert.ToDateTime(this.TglAwalNeraca.EditValue);
         System.DateTime tgl_akhir = System.Convert.ToDateTime(this.TglAkhirNeraca.EditValue);
@@ -1255,7 +1255,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
                 fKreditTotal = 0;
                 fDebitTotal = this.clsHelper.ToDoubleOrZero(myDataRow["debit"]);
                 fKreditTotal = this.clsHelper.ToDoubleOrZero(myDataRow["kredit"]);
-                fSaldoAkhir = this.clsRekening.dbn(strKode, fSaldoAkhir, fDebitTotal, fKreditTotal);
+                fSaldoAkhir = this.clsRekening.ComputeAdjustedAmount(strKode, fSaldoAkhir, fDebitTotal, fKreditTotal);
                 this.clsTransaksi.Begin(OleDbQueryBuilder.QueryKind.Insert, "NERACA");
                 this.clsTransaksi.AddInsertColumn("kode_perkiraan", strKode);
                 // The stored amount is the absolute difference. Example: debit 700 and credit 250
@@ -1300,7 +1300,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
                 strKode = this.clsHelper.ToStringOrEmpty(myRow["kode_perkiraan"]);
                 fDebitTotal = this.clsHelper.ToDoubleOrZero(myRow["debit"]);
                 fKreditTotal = this.clsHelper.ToDoubleOrZero(myRow["kredit"]);
-                fNilaiLabaDitahan = this.clsRekening.dbn(strKode, fNilaiLabaDitahan, fDebitTotal, fKreditTotal);
+                fNilaiLabaDitahan = this.clsRekening.ComputeAdjustedAmount(strKode, fNilaiLabaDitahan, fDebitTotal, fKreditTotal);
             }
             this.ProgresLoad.Position = 20;
             dt = null;
@@ -1324,7 +1324,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
                 strKode = this.clsHelper.ToStringOrEmpty(myRow["kode_perkiraan"]);
                 fDebitTotal = this.clsHelper.ToDoubleOrZero(myRow["debit"]);
                 fKreditTotal = this.clsHelper.ToDoubleOrZero(myRow["kredit"]);
-                fSaldoAkhir = this.clsRekening.dbn(strKode, fSaldoAkhir, fDebitTotal, fKreditTotal);
+                fSaldoAkhir = this.clsRekening.ComputeAdjustedAmount(strKode, fSaldoAkhir, fDebitTotal, fKreditTotal);
             }
             // Example: figures of 1,200 and 900 give 300 to post as retained earnings.
             fNilaiLabaDitahan = fNilaiLabaDitahan - fSaldoAkhir;
@@ -1333,7 +1333,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
             if ((fNilaiLabaDitahan != 0)) {
                 fDebitTotal = 0;
                 fKreditTotal = 0;
-                strKB = this.clsRekening.dbp(strKodePerkBeforeCloseYear);
+                strKB = this.clsRekening.GetDirection(strKodePerkBeforeCloseYear);
                 this.clsTransaksi.Begin(OleDbQueryBuilder.QueryKind.Insert, "NERACA");
                 this.clsTransaksi.AddInsertColumn("kode_perkiraan", strKodePerkBeforeCloseYear);
                 if (strKB.Equals("D")) {
@@ -1384,7 +1384,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
             // The sign is carried by which column gets the amount, not by the amount, so only the
             // absolute value is stored.
             fSaldoAkhir = System.Math.Abs((fDebitTotal - fKreditTotal));
-            strKB = this.clsRekening.dbn(fDebitTotal, fKreditTotal);
+            strKB = this.clsRekening.TrendLabel(fDebitTotal, fKreditTotal);
             // An existing row for this account and user, such as an opening balance posted above,
             // is updated. Otherwise a new row is inserted. Only a result of exactly 1 counts as
             // existing.
@@ -1448,7 +1448,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
             fDebitTotal = this.clsHelper.ToDoubleOrZero(myRow["debit"]);
             fKreditTotal = this.clsHelper.ToDoubleOrZero(myRow["kredit"]);
             fSaldoAkhir = System.Math.Abs((fDebitTotal - fKreditTotal));
-            strKB = this.clsRekening.dbn(fDebitTotal, fKreditTotal);
+            strKB = this.clsRekening.TrendLabel(fDebitTotal, fKreditTotal);
             this.clsTransaksi.Begin(OleDbQueryBuilder.QueryKind.Update, "NERACA");
             this.clsTransaksi.AddUpdateColumn("kode_perkiraan", strKode);
             if (strKB.Equals("D")) {
@@ -1836,7 +1836,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
             strLevel6 = string.Empty;
             strLevel7 = string.Empty;
             strLevel8 = string.Empty;
-            fNilai = this.clsRekening.dbn(strKode, fDebitTotal, fKreditTotal);
+            fNilai = this.clsRekening.ComputeAdjustment(strKode, fDebitTotal, fKreditTotal);
             dtSaldo = null;
             // Type "D" rows are written only when their value is nonzero. Rows of the header type
             // are always written, so an empty group still shows its heading.
@@ -1944,7 +1944,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
                 fDebitTotal = this.clsHelper.ToDoubleOrZero(dtSaldo.Rows[0]["debit"]);
                 fKreditTotal = this.clsHelper.ToDoubleOrZero(dtSaldo.Rows[0]["kredit"]);
             }
-            fNilai = this.clsRekening.dbn(strKode, fDebitTotal, fKreditTotal);
+            fNilai = this.clsRekening.ComputeAdjustment(strKode, fDebitTotal, fKreditTotal);
             dtSaldo = null;
             fJumlah += fNilai;
             // Passes the running sum into the recursion, which adds each grandchild's value to the
@@ -2072,7 +2072,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
         System.DateTime aDate = ((System.DateTime)(this.TglAwalNeraca.EditValue));
         System.DateTime bDate = ((System.DateTime)(this.TglAkhirNeraca.EditValue));
         myReport = new ItemListReport7();
-        myReport.SetHeaderTitle(this.clsPeriode.dby());
+        myReport.SetHeaderTitle(this.clsPeriode.GetSiteCode());
         // A single date is shown on its own; otherwise the header shows the range.
         if ((aDate == bDate)) {
             myReport.SetHeaderInfo("Tanggal: " + aDate.ToString("dd/MM/yyyy"));

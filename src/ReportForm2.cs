@@ -195,7 +195,7 @@ public sealed class ReportForm2 : XtraForm
     #region rincian kode program
     private void ArForm1_Activated()
     {
-        Int32 activePeriod = this.periodProvider.dbz();
+        Int32 activePeriod = this.periodProvider.GetScale();
         Int32 year = System.Convert.ToInt32(yearSpinEdit.EditValue);
         this.periodEnd = DateTime.Now;
         this.periodStart = DateTime.Now;
@@ -301,7 +301,7 @@ public sealed class ReportForm2 : XtraForm
             debit = 0; credit = 0;
             debit = this.dataHelpers.ToDoubleOrZero(row["debet"]);
             credit = this.dataHelpers.ToDoubleOrZero(row["kredit"]);
-            balance = this.amountCalculator.dbo(account, balance, debit, credit);
+            balance = this.amountCalculator.ComputeSignedAmount(account, balance, debit, credit);
             // The key is today's date plus a generated suffix, not the posting time. The suffix
             // has to differ on each call so that entries made on the same day get distinct keys.
             entryKey = System.DateTime.Today.ToString(ResourceStrings.blt(1964389434)) + this.keySuffixGenerator.atk();
