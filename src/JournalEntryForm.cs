@@ -977,7 +977,7 @@ public sealed partial class JournalEntryForm : XtraForm {
                 dateValue = System.DateTime.Today;
                 // Each line key is today's date in the resource format followed by a generated
                 // suffix. Uniqueness therefore depends on the suffix within one day.
-                newId = dateValue.ToString(ResourceStrings.blt(1964389434)) + keySuffixGenerator.atk();
+                newId = dateValue.ToString(ResourceStrings.blt(1964389434)) + keySuffixGenerator.NextSuffix();
                 queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Insert, tableName);
                 queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389138), newId);
                 queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389387), lineNumber);
@@ -1071,7 +1071,7 @@ public sealed partial class JournalEntryForm : XtraForm {
                     }
                 } else if (rowState.Equals(ResourceStrings.blt(1964390005))) {
                     dateValue = System.DateTime.Today;
-                    newId = dateValue.ToString(ResourceStrings.blt(1964389434)) + keySuffixGenerator.atk();
+                    newId = dateValue.ToString(ResourceStrings.blt(1964389434)) + keySuffixGenerator.NextSuffix();
                     queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Insert, tableName);
                     queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389138), newId);
                     queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389387), lineNumber);

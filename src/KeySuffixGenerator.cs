@@ -33,9 +33,4 @@ public sealed class KeySuffixGenerator
     {
         return NextKey();
     }
-
-    public string atk()
-    {
-        return NextKey();
-    }
 }

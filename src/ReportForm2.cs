@@ -304,7 +304,7 @@ public sealed class ReportForm2 : XtraForm
             balance = this.amountCalculator.ComputeSignedAmount(account, balance, debit, credit);
             // The key is today's date plus a generated suffix, not the posting time. The suffix
             // has to differ on each call so that entries made on the same day get distinct keys.
-            entryKey = System.DateTime.Today.ToString(ResourceStrings.blt(1964389434)) + this.keySuffixGenerator.atk();
+            entryKey = System.DateTime.Today.ToString(ResourceStrings.blt(1964389434)) + this.keySuffixGenerator.NextSuffix();
             this.queryBuilder.Begin(OleDbQueryBuilder.QueryKind.transaksi_insert, targetTable);
             this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389138), (object)entryKey);
             // sequence is shared with the retained-earnings insert, so that row continues the
@@ -400,7 +400,7 @@ public sealed class ReportForm2 : XtraForm
         if (difference != 0)
         {
             debit = 0; credit = 0;
-            entryKey = System.DateTime.Today.ToString(ResourceStrings.blt(1964389434)) + this.keySuffixGenerator.atk();
+            entryKey = System.DateTime.Today.ToString(ResourceStrings.blt(1964389434)) + this.keySuffixGenerator.NextSuffix();
             this.queryBuilder.Begin(OleDbQueryBuilder.QueryKind.transaksi_insert, targetTable);
             this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389138), (object)entryKey);
             this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389387), (object)sequence);
