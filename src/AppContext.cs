@@ -31,7 +31,7 @@ public sealed class AppContext
     /// <summary>
     /// Opens the database; 0 when it opened, -1 when it could not be opened.
     /// </summary>
-    public int aeh()
+    public int OpenDatabase()
     {
         int result = -1;
         try

@@ -967,8 +967,8 @@ public sealed partial class JournalEntryForm : XtraForm {
             string templateName = string.Empty;
             if (((object)templateLookUp.EditValue).ToString().Trim().Equals(string.Empty)) {
                 SelectionDialog dialog = new SelectionDialog();
-                templateChoice = dialog.epi();
-                templateName = dialog.eph();
+                templateChoice = dialog.ShowAndGetChoice();
+                templateName = dialog.GetTemplateName();
             }
 
             // Line numbers start at 1 and follow the grid's row order.

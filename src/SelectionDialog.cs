@@ -3,8 +3,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 /// <summary>
-/// Offers to keep the journal's lines as a template: epi shows the dialog and returns 1 to save
-/// them under the name that eph then returns, 2 not to.
+/// Offers to keep the journal's lines as a template: ShowAndGetChoice shows the dialog and
+/// returns 1 to save them under the name that GetTemplateName then returns, 2 not to.
 /// </summary>
 public sealed class SelectionDialog : XtraForm
 {
@@ -43,13 +43,13 @@ public sealed class SelectionDialog : XtraForm
         Text = AppMessages.AppName;
     }
 
-    public int epi()
+    public int ShowAndGetChoice()
     {
         ShowDialog();
         return choice;
     }
 
-    public string eph()
+    public string GetTemplateName()
     {
         return nameEdit.Text.Trim();
     }

@@ -101,7 +101,7 @@ public sealed class SetupValidator
 		int num = 0;
 		OleDbQueryBuilder queryBuilder;
 		AppContext context = new AppContext(databasePath, ResourceStrings.blt(1964440953), ResourceStrings.blt(1964441318));
-		if (context.aeh() != 0)
+		if (context.OpenDatabase() != 0)
 		{
 			result = 3;
 		}

@@ -36,7 +36,7 @@ static class TestDb
     public static AppContext Open(params string[] sql)
     {
         AppContext context = new AppContext(Create(sql), "Admin", string.Empty);
-        if (context.aeh() != 0) { throw new InvalidOperationException("the database did not open"); }
+        if (context.OpenDatabase() != 0) { throw new InvalidOperationException("the database did not open"); }
         return context;
     }
 
