@@ -1031,7 +1031,7 @@ public sealed class PrintPreviewForm : DevExpress.XtraEditors.XtraForm
     private void update_Balance()
     {
         BalanceUpdater balanceUpdater = new BalanceUpdater(appContext);
-        balanceUpdater.UpdateBalances(ToDate1, this.periode.DateTime, this.periode.DateTime, true);
+        balanceUpdater.UpdateBalances(FromDate1, this.periode.DateTime, this.periode.DateTime, true);
     }
 
     /// <summary>
@@ -1635,7 +1635,7 @@ public sealed class PrintPreviewForm : DevExpress.XtraEditors.XtraForm
         ToDate1 = DateTime.Now;
         // Both dates are passed by reference and overwritten. The DateTime.Now values above only
         // matter if the helper leaves them unchanged.
-        dataHelpers.GetMonthRange(Month, Year, ref ToDate1, ref FromDate1);
+        dataHelpers.GetMonthRange(Month, Year, ref FromDate1, ref ToDate1);
         return exist;
     }
 
@@ -1650,7 +1650,7 @@ public sealed class PrintPreviewForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void cmdOK_Click(Object sender, EventArgs e)
     {
-        // Fills FromDate1 and ToDate1. update_Balance reads ToDate1, so this must run first.
+        // Fills FromDate1 and ToDate1. update_Balance reads FromDate1, so this must run first.
         this.get_Date_Period();
         this.update_Balance();
         this.fill_Group();

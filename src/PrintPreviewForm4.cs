@@ -1156,14 +1156,14 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
     /// </summary>
     private bool CheckTglTransaksi() {
         bool rv = false;
-        int iTahun = this.clsPeriode.GetScale();
-        int iBulan = ((int)(this.SpinThnNeraca.Value));
+        int iBulan = this.clsPeriode.GetScale();
+        int iTahun = ((int)(this.SpinThnNeraca.Value));
         System.DateTime tgl_awal = System.Convert.ToDateTime(this.TglAwalNeraca.EditValue);
         System.DateTime tgl_akhir = System.Convert.ToDateTime(this.TglAkhirNeraca.EditValue);
         // Placeholder values only. GetMonthRange overwrites both fields through ref.
         this.PeriodeAkhir = System.DateTime.Now;
         this.PeriodeAwal = System.DateTime.Now;
-        this.clsHelper.GetMonthRange(iTahun, iBulan, ref this.PeriodeAwal, ref this.PeriodeAkhir);
+        this.clsHelper.GetMonthRange(iBulan, iTahun, ref this.PeriodeAwal, ref this.PeriodeAkhir);
         // Both ends are inclusive: a range that starts on the first day of the period or ends on
         // its last day is accepted.
         if ((this.PeriodeAwal <= tgl_awal)

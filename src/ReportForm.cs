@@ -1525,7 +1525,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
     {
         bool vb = false;
 
-        int iTahun = periodProvider.GetStartMonth();
+        int iBulan = periodProvider.GetStartMonth();
         int iSaatIni = (int)yearSpinEdit.Value;
 
         // Convert.ToDateTime turns a null EditValue into DateTime.MinValue, so an empty start date
@@ -1537,7 +1537,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         periodStart = DateTime.Now;
         // GetMonthRange overwrites both range ends by ref. The DateTime.Now assignments above only
         // give the ref arguments a definite value.
-        dataHelpers.GetMonthRange(iTahun, iSaatIni, ref periodStart, ref periodEnd);
+        dataHelpers.GetMonthRange(iBulan, iSaatIni, ref periodStart, ref periodEnd);
 
         // Both ends are inclusive, and only the selected dates are compared, not their order. An
         // inverted range inside the window passes here and is caught by ValidateDateOrder.
