@@ -965,7 +965,7 @@ public sealed partial class JournalEntryForm : XtraForm {
             // returned name once the insert succeeds.
             int templateChoice = 2;
             string templateName = string.Empty;
-            if (((object)templateLookUp.EditValue).ToString().Trim().Equals(string.Empty)) {
+            if (templateLookUp.EditValue.ToString().Trim().Equals(string.Empty)) {
                 SelectionDialog dialog = new SelectionDialog();
                 templateChoice = dialog.ShowAndGetChoice();
                 templateName = dialog.GetTemplateName();
@@ -1235,7 +1235,7 @@ public sealed partial class JournalEntryForm : XtraForm {
     /// Each such change rebuilds the grid.
     /// </summary>
     private void TemplateLookUp_EditValueChanged(object sender, System.EventArgs e) {
-        LoadTemplateRows(((object)templateLookUp.EditValue).ToString());
+        LoadTemplateRows(templateLookUp.EditValue.ToString());
     }
 
     private void SaveButton_Click(object sender, System.EventArgs e) {

@@ -102,7 +102,7 @@ public sealed class LedgerProcessor
 		queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Delete, ResourceStrings.GetString(1964400118));
 		// Clears only this user's rows before rebuilding. Without this, the inserts below would
 		// add to stale data from the previous run.
-		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), (object)AuthenticationService.ProductVersion2, string.Empty);
+		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 		try {
 			result = -1;
 			result = queryBuilder.ExecuteQuery();
@@ -131,8 +131,8 @@ public sealed class LedgerProcessor
 		dateLimit = dateFrom;
 		dateLimit = dateLimit.AddMinutes(-1);
 		queryBuilder.SetCommandText(sql);
-		queryBuilder.AddParameter(ResourceStrings.GetString(1964404716), (object)periodStart);
-		queryBuilder.AddParameter(ResourceStrings.GetString(1964379825), (object)dateLimit);
+		queryBuilder.AddParameter(ResourceStrings.GetString(1964404716), periodStart);
+		queryBuilder.AddParameter(ResourceStrings.GetString(1964379825), dateLimit);
 		table = queryBuilder.FillTable(tableName);
 		foreach (DataRow row in table.Rows) {
 			accountCode = helpers.ToStringOrEmpty(row[ResourceStrings.GetString(1964388962)]);
@@ -148,19 +148,19 @@ public sealed class LedgerProcessor
 			credit = helpers.ToDoubleOrZero(row[ResourceStrings.GetString(1964388740)]);
 			sum = calculator.AccumulateAmount(accountCode, sum, debit, credit);
 			queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.GetString(1964400118));
-			queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), (object)accountCode);
+			queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), accountCode);
 			// Only the net of the row is stored, on whichever side is larger. Debit 500 and credit
 			// 200 gives debit 300 and credit 0. When they are equal, the credit column gets 0 and
 			// the debit column 0.
 			sum = Math.Abs(debit - credit);
 			if (debit > credit) {
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399950), (object)sum);
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399965), (object)0);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399950), sum);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399965), 0);
 			} else {
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399965), (object)sum);
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399950), (object)0);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399965), sum);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399950), 0);
 			}
-			queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), (object)AuthenticationService.ProductVersion2);
+			queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), AuthenticationService.ProductVersion2);
 			try {
 				result = -1;
 				result = queryBuilder.ExecuteQuery();
@@ -179,8 +179,8 @@ public sealed class LedgerProcessor
 		dateLimit = dateFrom;
 		dateLimit = dateLimit.AddMinutes(-1);
 		queryBuilder.SetCommandText(sql);
-		queryBuilder.AddParameter(ResourceStrings.GetString(1964404716), (object)periodStart);
-		queryBuilder.AddParameter(ResourceStrings.GetString(1964379825), (object)dateLimit);
+		queryBuilder.AddParameter(ResourceStrings.GetString(1964404716), periodStart);
+		queryBuilder.AddParameter(ResourceStrings.GetString(1964379825), dateLimit);
 		table = queryBuilder.FillTable(tableName);
 		// Sums all cost-of-sales postings before the range into one figure, across all accounts,
 		// using AccumulateAmount's sign rules per account.
@@ -205,8 +205,8 @@ public sealed class LedgerProcessor
 		dateLimit = dateFrom;
 		dateLimit = dateLimit.AddMinutes(-1);
 		queryBuilder.SetCommandText(sql);
-		queryBuilder.AddParameter(ResourceStrings.GetString(1964404716), (object)periodStart);
-		queryBuilder.AddParameter(ResourceStrings.GetString(1964379825), (object)dateLimit);
+		queryBuilder.AddParameter(ResourceStrings.GetString(1964404716), periodStart);
+		queryBuilder.AddParameter(ResourceStrings.GetString(1964379825), dateLimit);
 		table = queryBuilder.FillTable(tableName);
 		sum = 0;
 		foreach (DataRow row in table.Rows) {
@@ -227,17 +227,17 @@ public sealed class LedgerProcessor
 			credit = 0;
 			positionType = calculator.GetAccountPosition(profitAccount);
 			queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.GetString(1964400118));
-			queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), (object)profitAccount);
+			queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), profitAccount);
 			if (positionType.Equals(ResourceStrings.GetString(1964384308))) {
 				sum = costTotal;
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399950), (object)sum);
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399965), (object)0);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399950), sum);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399965), 0);
 			} else if (positionType.Equals(ResourceStrings.GetString(1964386284))) {
 				sum = costTotal;
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399965), (object)sum);
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399950), (object)0);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399965), sum);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399950), 0);
 			}
-			queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), (object)AuthenticationService.ProductVersion2);
+			queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), AuthenticationService.ProductVersion2);
 			try {
 				result = -1;
 				result = queryBuilder.ExecuteQuery();
@@ -259,8 +259,8 @@ public sealed class LedgerProcessor
 		dateLimit = dateTo;
 		dateLimit = dateLimit.AddMinutes(1439);
 		queryBuilder.SetCommandText(sql);
-		queryBuilder.AddParameter(ResourceStrings.GetString(1964379825), (object)dateFrom);
-		queryBuilder.AddParameter(ResourceStrings.GetString(1964379782), (object)dateLimit);
+		queryBuilder.AddParameter(ResourceStrings.GetString(1964379825), dateFrom);
+		queryBuilder.AddParameter(ResourceStrings.GetString(1964379782), dateLimit);
 		table = queryBuilder.FillTable(tableName);
 		foreach (DataRow row in table.Rows) {
 			accountCode = helpers.ToStringOrEmpty(row[ResourceStrings.GetString(1964388962)]);
@@ -277,18 +277,18 @@ public sealed class LedgerProcessor
 			// Accounts that already have an opening row are updated with the in-range values. All
 			// others get a new row. The net value is split to one side by GetPosition, the same
 			// way as in the opening step.
-			if (queryBuilder.RecordExistsWithWhere(ResourceStrings.GetString(1964400118), ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964389406), (object)accountCode, (object)AuthenticationService.ProductVersion2) == 1) {
+			if (queryBuilder.RecordExistsWithWhere(ResourceStrings.GetString(1964400118), ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964389406), accountCode, AuthenticationService.ProductVersion2) == 1) {
 				queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, ResourceStrings.GetString(1964400118));
-				queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964388962), (object)accountCode);
+				queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964388962), accountCode);
 				if (positionType.Equals(ResourceStrings.GetString(1964384308))) {
-					queryBuilder.AddUpdateColumnWithLabel(ResourceStrings.GetString(1964399950), (object)sum, ResourceStrings.GetString(1964397498));
-					queryBuilder.AddUpdateColumnWithLabel(ResourceStrings.GetString(1964399965), (object)0, ResourceStrings.GetString(1964397498));
+					queryBuilder.AddUpdateColumnWithLabel(ResourceStrings.GetString(1964399950), sum, ResourceStrings.GetString(1964397498));
+					queryBuilder.AddUpdateColumnWithLabel(ResourceStrings.GetString(1964399965), 0, ResourceStrings.GetString(1964397498));
 				} else if (positionType.Equals(ResourceStrings.GetString(1964386284))) {
-					queryBuilder.AddUpdateColumnWithLabel(ResourceStrings.GetString(1964399950), (object)0, ResourceStrings.GetString(1964397498));
-					queryBuilder.AddUpdateColumnWithLabel(ResourceStrings.GetString(1964399965), (object)sum, ResourceStrings.GetString(1964397498));
+					queryBuilder.AddUpdateColumnWithLabel(ResourceStrings.GetString(1964399950), 0, ResourceStrings.GetString(1964397498));
+					queryBuilder.AddUpdateColumnWithLabel(ResourceStrings.GetString(1964399965), sum, ResourceStrings.GetString(1964397498));
 				}
-				queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), (object)accountCode, ResourceStrings.GetString(1964397442));
-				queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), (object)AuthenticationService.ProductVersion2, string.Empty);
+				queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), accountCode, ResourceStrings.GetString(1964397442));
+				queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 				try {
 					result = -1;
 					result = queryBuilder.ExecuteQuery();
@@ -298,15 +298,15 @@ public sealed class LedgerProcessor
 				}
 			} else {
 				queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.GetString(1964400118));
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), (object)accountCode);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), accountCode);
 				if (positionType.Equals(ResourceStrings.GetString(1964384308))) {
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399950), (object)sum);
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399965), (object)0);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399950), sum);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399965), 0);
 				} else if (positionType.Equals(ResourceStrings.GetString(1964386284))) {
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399950), (object)0);
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399965), (object)sum);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399950), 0);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964399965), sum);
 				}
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), (object)AuthenticationService.ProductVersion2);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), AuthenticationService.ProductVersion2);
 				try {
 					result = -1;
 					result = queryBuilder.ExecuteQuery();
@@ -320,7 +320,7 @@ public sealed class LedgerProcessor
 		table = null;
 		sql = ResourceStrings.GetString(1964397462);
 		queryBuilder.SetCommandText(sql);
-		queryBuilder.AddParameter(ResourceStrings.GetString(1964397369), (object)AuthenticationService.ProductVersion2);
+		queryBuilder.AddParameter(ResourceStrings.GetString(1964397369), AuthenticationService.ProductVersion2);
 		table = queryBuilder.FillTable(tableName);
 		// Final normalisation over all of this user's rows: each row's debit and credit are netted
 		// again so that only one side is non-zero. A row whose position matches neither branch
@@ -335,16 +335,16 @@ public sealed class LedgerProcessor
 			sum = Math.Abs(debit - credit);
 			positionType = calculator.GetPosition(debit, credit);
 			queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, ResourceStrings.GetString(1964400118));
-			queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964388962), (object)accountCode);
+			queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964388962), accountCode);
 			if (positionType.Equals(ResourceStrings.GetString(1964384308))) {
-				queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964399950), (object)sum);
-				queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964399965), (object)0);
+				queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964399950), sum);
+				queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964399965), 0);
 			} else if (positionType.Equals(ResourceStrings.GetString(1964386284))) {
-				queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964399950), (object)0);
-				queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964399965), (object)sum);
+				queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964399950), 0);
+				queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964399965), sum);
 			}
-			queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), (object)accountCode, ResourceStrings.GetString(1964397442));
-			queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), (object)AuthenticationService.ProductVersion2, string.Empty);
+			queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), accountCode, ResourceStrings.GetString(1964397442));
+			queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 			try {
 				result = -1;
 				result = queryBuilder.ExecuteQuery();
@@ -358,7 +358,7 @@ public sealed class LedgerProcessor
 		// back.
 		if (result != 0 || errors.Length > 0)
 		{
-			MessageBox.Show(string.Format(ResourceStrings.GetString(1964377556), (object)errors), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(string.Format(ResourceStrings.GetString(1964377556), errors), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 	}
 
@@ -381,7 +381,7 @@ public sealed class LedgerProcessor
 		if (cbStr == 1) {
 			reportIndex = 0;
 			queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Delete, ResourceStrings.GetString(1964397343));
-			queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), (object)AuthenticationService.ProductVersion2, string.Empty);
+			queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 			try {
 				queryBuilder.ExecuteQuery();
 			} catch (DataAccessException ex) {
@@ -398,18 +398,18 @@ public sealed class LedgerProcessor
 			accountType = helpers.ToStringOrEmpty(row[ResourceStrings.GetString(1964397162)]);
 			accountName = helpers.ToStringOrEmpty(row[ResourceStrings.GetString(1964388919)]);
 			position = helpers.ToStringOrEmpty(row[ResourceStrings.GetString(1964397183)]);
-			if (queryBuilder.RecordExistsWithWhere(ResourceStrings.GetString(1964397343), ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964389406), (object)accountCode, (object)AuthenticationService.ProductVersion2) == 0) {
+			if (queryBuilder.RecordExistsWithWhere(ResourceStrings.GetString(1964397343), ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964389406), accountCode, AuthenticationService.ProductVersion2) == 0) {
 				// reportIndex gives each new row its display order. Because it is a field, the
 				// numbering continues across recursive calls and across columns, until the next
 				// column-1 export resets it.
 				reportIndex = reportIndex + 1;
 				queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.GetString(1964397343));
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), (object)accountCode);
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389387), (object)reportIndex);
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397162), (object)accountType);
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397134), (object)accountName);
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), (object)AuthenticationService.ProductVersion2);
-				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397183), (object)position);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), accountCode);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389387), reportIndex);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397162), accountType);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397134), accountName);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), AuthenticationService.ProductVersion2);
+				queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397183), position);
 				try {
 					queryBuilder.ExecuteQuery();
 				} catch (DataAccessException ex) {
@@ -424,15 +424,15 @@ public sealed class LedgerProcessor
 				// Subtotal rows use the account code plus a fixed suffix. ComputeTotals later
 				// strips the last three characters of such codes to find the parent again.
 				subtotalCode = accountCode + ResourceStrings.GetString(1964397149);
-				if (queryBuilder.RecordExistsWithWhere(ResourceStrings.GetString(1964397343), ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964389406), (object)subtotalCode, (object)AuthenticationService.ProductVersion2) == 0) {
+				if (queryBuilder.RecordExistsWithWhere(ResourceStrings.GetString(1964397343), ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964389406), subtotalCode, AuthenticationService.ProductVersion2) == 0) {
 					reportIndex = reportIndex + 1;
 					queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.GetString(1964397343));
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), (object)subtotalCode);
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389387), (object)reportIndex);
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397162), (object)ResourceStrings.GetString(1964397095));
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397134), (object)(ResourceStrings.GetString(1964397102) + accountName));
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), (object)AuthenticationService.ProductVersion2);
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397183), (object)ResourceStrings.GetString(1964386204));
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), subtotalCode);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389387), reportIndex);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397162), ResourceStrings.GetString(1964397095));
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397134), ResourceStrings.GetString(1964397102) + accountName);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), AuthenticationService.ProductVersion2);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397183), ResourceStrings.GetString(1964386204));
 					try {
 						queryBuilder.ExecuteQuery();
 					} catch (DataAccessException ex) {
@@ -446,12 +446,12 @@ public sealed class LedgerProcessor
 					if (cbStr == 1) {
 						reportIndex = reportIndex + 1;
 						queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.GetString(1964397343));
-						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), (object)ResourceStrings.GetString(1964397030));
-						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389387), (object)reportIndex);
-						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397162), (object)ResourceStrings.GetString(1964397095));
-						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397134), (object)label);
-						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), (object)AuthenticationService.ProductVersion2);
-						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397183), (object)ResourceStrings.GetString(1964386204));
+						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964397030));
+						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389387), reportIndex);
+						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397162), ResourceStrings.GetString(1964397095));
+						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397134), label);
+						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), AuthenticationService.ProductVersion2);
+						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397183), ResourceStrings.GetString(1964386204));
 						try {
 							queryBuilder.ExecuteQuery();
 						} catch (DataAccessException ex) {
@@ -463,12 +463,12 @@ public sealed class LedgerProcessor
 					if (cbStr == 1) {
 						reportIndex = reportIndex + 1;
 						queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.GetString(1964397343));
-						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), (object)ResourceStrings.GetString(1964397012));
-						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389387), (object)reportIndex);
-						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397162), (object)ResourceStrings.GetString(1964397095));
-						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397134), (object)label);
-						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), (object)AuthenticationService.ProductVersion2);
-						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397183), (object)ResourceStrings.GetString(1964386204));
+						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964397012));
+						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389387), reportIndex);
+						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397162), ResourceStrings.GetString(1964397095));
+						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397134), label);
+						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), AuthenticationService.ProductVersion2);
+						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397183), ResourceStrings.GetString(1964386204));
 						try {
 							queryBuilder.ExecuteQuery();
 						} catch (DataAccessException ex) {
@@ -480,7 +480,7 @@ public sealed class LedgerProcessor
 		}
 		if (errors.Length > 0)
 		{
-			MessageBox.Show(string.Format(ResourceStrings.GetString(1964377556), (object)errors), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(string.Format(ResourceStrings.GetString(1964377556), errors), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 	}
 
@@ -505,7 +505,7 @@ public sealed class LedgerProcessor
 		progressBar.Position = 75;
 		sql = ResourceStrings.GetString(1964396965);
 		queryBuilder.SetCommandText(sql);
-		queryBuilder.AddParameter(ResourceStrings.GetString(1964396909), (object)parentCode);
+		queryBuilder.AddParameter(ResourceStrings.GetString(1964396909), parentCode);
 		foreach (DataRow row in queryBuilder.FillTable(tableName).Rows) {
 			accountCode = helpers.ToStringOrEmpty(row[ResourceStrings.GetString(1964389017)]);
 			helpers.ToStringOrEmpty(row[ResourceStrings.GetString(1964397211)]);
@@ -518,8 +518,8 @@ public sealed class LedgerProcessor
 			sql = ResourceStrings.GetString(1964396913);
 			sql += ResourceStrings.GetString(1964396781);
 			queryBuilder.SetCommandText(sql);
-			queryBuilder.AddParameter(ResourceStrings.GetString(1964377636), (object)accountCode);
-			queryBuilder.AddParameter(ResourceStrings.GetString(1964397369), (object)AuthenticationService.ProductVersion2);
+			queryBuilder.AddParameter(ResourceStrings.GetString(1964377636), accountCode);
+			queryBuilder.AddParameter(ResourceStrings.GetString(1964397369), AuthenticationService.ProductVersion2);
 			table = queryBuilder.FillTable(tableName);
 			// A child with no working row has its balance computed from debit 0 and credit 0.
 			if (table.Rows.Count > 0) {
@@ -531,21 +531,21 @@ public sealed class LedgerProcessor
 			// Only accounts of these two types get a report row. The recursion below still
 			// descends into children of other types.
 			if (accountType.Equals(ResourceStrings.GetString(1964384308)) || accountType.Equals(ResourceStrings.GetString(1964384276))) {
-				if (queryBuilder.RecordExistsWithWhere(ResourceStrings.GetString(1964397343), ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964389406), (object)accountCode, (object)AuthenticationService.ProductVersion2) == 0) {
+				if (queryBuilder.RecordExistsWithWhere(ResourceStrings.GetString(1964397343), ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964389406), accountCode, AuthenticationService.ProductVersion2) == 0) {
 					reportIndex = reportIndex + 1;
 					queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.GetString(1964397343));
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), (object)accountCode);
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389387), (object)reportIndex);
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397162), (object)accountType);
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397134), (object)accountName);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), accountCode);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389387), reportIndex);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397162), accountType);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397134), accountName);
 					// A group-type account with a zero balance leaves the column untouched rather
 					// than writing 0, so the cell stays empty. Other types always write their
 					// amount, zero included.
 					if (!accountType.EndsWith(ResourceStrings.GetString(1964384276)) || amount != 0) {
-						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964396673) + column.ToString(), (object)amount);
+						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964396673) + column.ToString(), amount);
 					}
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), (object)AuthenticationService.ProductVersion2);
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397183), (object)position);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), AuthenticationService.ProductVersion2);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397183), position);
 					try {
 						queryBuilder.ExecuteQuery();
 					} catch (DataAccessException ex) {
@@ -554,10 +554,10 @@ public sealed class LedgerProcessor
 				} else {
 					queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, ResourceStrings.GetString(1964397343));
 					if (!accountType.EndsWith(ResourceStrings.GetString(1964384276)) || amount != 0) {
-						queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964396673) + column.ToString(), (object)amount);
+						queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964396673) + column.ToString(), amount);
 					}
-					queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), (object)accountCode, ResourceStrings.GetString(1964397442));
-					queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), (object)AuthenticationService.ProductVersion2, string.Empty);
+					queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), accountCode, ResourceStrings.GetString(1964397442));
+					queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 					try {
 						queryBuilder.ExecuteQuery();
 					} catch (DataAccessException ex) {
@@ -569,16 +569,16 @@ public sealed class LedgerProcessor
 			// The group subtotal is created or reset to 0 here. ComputeTotals later replaces it
 			// with the summed descendants.
 			if (accountType.Equals(ResourceStrings.GetString(1964384276))) {
-				if (queryBuilder.RecordExistsWithWhere(ResourceStrings.GetString(1964397343), ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964389406), (object)(accountCode + ResourceStrings.GetString(1964397149)), (object)AuthenticationService.ProductVersion2) == 0) {
+				if (queryBuilder.RecordExistsWithWhere(ResourceStrings.GetString(1964397343), ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964389406), accountCode + ResourceStrings.GetString(1964397149), AuthenticationService.ProductVersion2) == 0) {
 					reportIndex = reportIndex + 1;
 					queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.GetString(1964397343));
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), (object)(accountCode + ResourceStrings.GetString(1964397149)));
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389387), (object)reportIndex);
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397162), (object)ResourceStrings.GetString(1964397095));
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397134), (object)(ResourceStrings.GetString(1964397102) + accountName));
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964396673) + column.ToString(), (object)0);
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), (object)AuthenticationService.ProductVersion2);
-					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397183), (object)position);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), accountCode + ResourceStrings.GetString(1964397149));
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389387), reportIndex);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397162), ResourceStrings.GetString(1964397095));
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397134), ResourceStrings.GetString(1964397102) + accountName);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964396673) + column.ToString(), 0);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964389406), AuthenticationService.ProductVersion2);
+					queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964397183), position);
 					try {
 						queryBuilder.ExecuteQuery();
 					} catch (DataAccessException ex) {
@@ -586,9 +586,9 @@ public sealed class LedgerProcessor
 					}
 				} else {
 					queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, ResourceStrings.GetString(1964397343));
-					queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964396673) + column.ToString(), (object)0);
-					queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), (object)(accountCode + ResourceStrings.GetString(1964397149)), ResourceStrings.GetString(1964397442));
-					queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), (object)AuthenticationService.ProductVersion2, string.Empty);
+					queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964396673) + column.ToString(), 0);
+					queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), accountCode + ResourceStrings.GetString(1964397149), ResourceStrings.GetString(1964397442));
+					queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 					try {
 						queryBuilder.ExecuteQuery();
 					} catch (DataAccessException ex) {
@@ -599,7 +599,7 @@ public sealed class LedgerProcessor
 		}
 		if (errors.Length > 0)
 		{
-			MessageBox.Show(string.Format(ResourceStrings.GetString(1964377556), (object)errors), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(string.Format(ResourceStrings.GetString(1964377556), errors), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 	}
 
@@ -616,7 +616,7 @@ public sealed class LedgerProcessor
 		runningTotal = total;
 		progressBar.Position = 80;
 		queryBuilder.SetCommandText(ResourceStrings.GetString(1964396965));
-		queryBuilder.AddParameter(ResourceStrings.GetString(1964396909), (object)parentCode);
+		queryBuilder.AddParameter(ResourceStrings.GetString(1964396909), parentCode);
 		foreach (DataRow row in queryBuilder.FillTable(tableName).Rows) {
 			accountCode = helpers.ToStringOrEmpty(row[ResourceStrings.GetString(1964389017)]);
 			helpers.ToStringOrEmpty(row[ResourceStrings.GetString(1964397211)]);
@@ -628,8 +628,8 @@ public sealed class LedgerProcessor
 			sql = ResourceStrings.GetString(1964396913);
 			sql += ResourceStrings.GetString(1964396781);
 			queryBuilder.SetCommandText(sql);
-			queryBuilder.AddParameter(ResourceStrings.GetString(1964377636), (object)accountCode);
-			queryBuilder.AddParameter(ResourceStrings.GetString(1964397369), (object)AuthenticationService.ProductVersion2);
+			queryBuilder.AddParameter(ResourceStrings.GetString(1964377636), accountCode);
+			queryBuilder.AddParameter(ResourceStrings.GetString(1964397369), AuthenticationService.ProductVersion2);
 			table = queryBuilder.FillTable(tableName);
 			if (table.Rows.Count > 0) {
 				debit = helpers.ToDoubleOrZero(table.Rows[0][ResourceStrings.GetString(1964399950)]);
@@ -660,7 +660,7 @@ public sealed class LedgerProcessor
 		errors = string.Empty;
 		progressBar.Position = 90;
 		queryBuilder.SetCommandText(ResourceStrings.GetString(1964396693));
-		queryBuilder.AddParameter(ResourceStrings.GetString(1964397369), (object)AuthenticationService.ProductVersion2);
+		queryBuilder.AddParameter(ResourceStrings.GetString(1964397369), AuthenticationService.ProductVersion2);
 		double netProfit, revenue, costOfSales, operatingExpenses, otherIncome, otherExpenses;
 		foreach (DataRow row in queryBuilder.FillTable(ResourceStrings.GetString(1964396595)).Rows) {
 			total = 0;
@@ -671,11 +671,11 @@ public sealed class LedgerProcessor
 			accountCode = accountCode.Remove(accountCode.Length - 3, 3);
 			AccumulateBalance(accountCode, ref total);
 			queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, ResourceStrings.GetString(1964397343));
-			queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964396673) + column.ToString(), (object)total);
+			queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964396673) + column.ToString(), total);
 			// This update filters on the code and the user column, so it applies only to this
 			// user's row with that code.
-			queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), (object)fullCode, ResourceStrings.GetString(1964397442));
-			queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), (object)AuthenticationService.ProductVersion2, string.Empty);
+			queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), fullCode, ResourceStrings.GetString(1964397442));
+			queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 			try {
 				queryBuilder.ExecuteQuery();
 			} catch (DataAccessException ex) {
@@ -695,7 +695,7 @@ public sealed class LedgerProcessor
 		sql += ResourceStrings.GetString(1964396550);
 		sql += ResourceStrings.GetString(1964398575);
 		queryBuilder.SetCommandText(sql);
-		queryBuilder.AddParameter(ResourceStrings.GetString(1964397369), (object)AuthenticationService.ProductVersion2);
+		queryBuilder.AddParameter(ResourceStrings.GetString(1964397369), AuthenticationService.ProductVersion2);
 		foreach (DataRow row in queryBuilder.FillTable(ResourceStrings.GetString(1964396595)).Rows) {
 			value = helpers.ToDoubleOrZero(row[ResourceStrings.GetString(1964396673) + column.ToString()]);
 			code = helpers.ToStringOrEmpty(row[ResourceStrings.GetString(1964388962)]);
@@ -718,19 +718,19 @@ public sealed class LedgerProcessor
 		grossProfit = revenue - costOfSales;
 		netProfit = grossProfit - operatingExpenses + otherIncome - otherExpenses;
 		queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, ResourceStrings.GetString(1964397343));
-		queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964396673) + column.ToString(), (object)grossProfit);
+		queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964396673) + column.ToString(), grossProfit);
 		// The summary rows are matched by code and user, like the subtotal update above.
-		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), (object)ResourceStrings.GetString(1964397030), ResourceStrings.GetString(1964397442));
-		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), (object)AuthenticationService.ProductVersion2, string.Empty);
+		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), ResourceStrings.GetString(1964397030), ResourceStrings.GetString(1964397442));
+		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 		try {
 			queryBuilder.ExecuteQuery();
 		} catch (DataAccessException ex) {
 			errors = errors + ex.Message + ResourceStrings.GetString(1964390812);
 		}
 		queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, ResourceStrings.GetString(1964397343));
-		queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964396673) + column.ToString(), (object)netProfit);
-		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), (object)ResourceStrings.GetString(1964397012), ResourceStrings.GetString(1964397442));
-		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), (object)AuthenticationService.ProductVersion2, string.Empty);
+		queryBuilder.AddUpdateColumn(ResourceStrings.GetString(1964396673) + column.ToString(), netProfit);
+		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964378921), ResourceStrings.GetString(1964397012), ResourceStrings.GetString(1964397442));
+		queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 		try {
 			queryBuilder.ExecuteQuery();
 		} catch (DataAccessException ex) {
@@ -738,7 +738,7 @@ public sealed class LedgerProcessor
 		}
 		if (errors.Length > 0)
 		{
-			MessageBox.Show(string.Format(ResourceStrings.GetString(1964377556), (object)errors), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(string.Format(ResourceStrings.GetString(1964377556), errors), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 	}
 }

@@ -256,7 +256,7 @@ public sealed class ReportForm2 : XtraForm
         // posting the same year again replaces the earlier closing entries instead of adding to
         // them.
         this.queryBuilder.Begin(OleDbQueryBuilder.QueryKind.transaksi_begintrans, targetTable); //Mulai Menjalankan Query SQL
-        this.queryBuilder.AddWhereClause(ResourceStrings.blt(1964389067), ResourceStrings.blt(1964378921), (object)(ResourceStrings.blt(1964376446) + yearSpinEdit.EditValue.ToString()), "");
+        this.queryBuilder.AddWhereClause(ResourceStrings.blt(1964389067), ResourceStrings.blt(1964378921), ResourceStrings.blt(1964376446) + yearSpinEdit.EditValue.ToString(), "");
         try
         {
             // result is reset to -1 before each execute, so if the call throws, -1 is left behind.
@@ -283,9 +283,9 @@ public sealed class ReportForm2 : XtraForm
         sql += ResourceStrings.blt(1964376137);
         sql += ResourceStrings.blt(1964378023);
         this.queryBuilder.SetCommandText(sql);
-        this.queryBuilder.AddParameter(ResourceStrings.blt(1964377985), (object)retainedAccount);
-        this.queryBuilder.AddParameter("xtgl_awal", (object)this.periodStart);
-        this.queryBuilder.AddParameter("xtgl_akhir", (object)this.periodEnd);
+        this.queryBuilder.AddParameter(ResourceStrings.blt(1964377985), retainedAccount);
+        this.queryBuilder.AddParameter("xtgl_awal", this.periodStart);
+        this.queryBuilder.AddParameter("xtgl_akhir", this.periodEnd);
         table = this.queryBuilder.FillTable(tableName);
         progressBar.Position = 10;
         foreach (DataRow row in table.Rows)
@@ -306,31 +306,31 @@ public sealed class ReportForm2 : XtraForm
             // has to differ on each call so that entries made on the same day get distinct keys.
             entryKey = System.DateTime.Today.ToString(ResourceStrings.blt(1964389434)) + this.keySuffixGenerator.NextSuffix();
             this.queryBuilder.Begin(OleDbQueryBuilder.QueryKind.transaksi_insert, targetTable);
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389138), (object)entryKey);
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389138), entryKey);
             // sequence is shared with the retained-earnings insert, so that row continues the
             // numbering. For example, three account rows get 1 to 3 and the retained row gets 4.
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389387), (object)sequence);
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389067), (object)(ResourceStrings.blt(1964376446) + yearSpinEdit.EditValue.ToString()));
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389040), (object)postingTime);
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388962), (object)account);
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388654), (object)ResourceStrings.blt(1964386164));
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388881), (object)(ResourceStrings.blt(1964378006) + yearSpinEdit.EditValue.ToString()));
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389406), (object)AuthenticationService.ProductVersion2);
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389387), sequence);
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389067), ResourceStrings.blt(1964376446) + yearSpinEdit.EditValue.ToString());
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389040), postingTime);
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388962), account);
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388654), ResourceStrings.blt(1964386164));
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388881), ResourceStrings.blt(1964378006) + yearSpinEdit.EditValue.ToString());
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389406), AuthenticationService.ProductVersion2);
             // The amount written is the row's own net, on one side only. For example, debit 500
             // and credit 200 give debet 300 and kredit 0.
             balance = Math.Abs(debit - credit);
             // Equal debit and credit fall to the credit branch and write kredit 0.
             if (debit > credit)
             {
-                this.queryBuilder.AddInsertColumn("debet", (object)balance);
-                this.queryBuilder.AddInsertColumn("kredit", (object)0);
-                this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388860), (object)ResourceStrings.blt(1964384308));
+                this.queryBuilder.AddInsertColumn("debet", balance);
+                this.queryBuilder.AddInsertColumn("kredit", 0);
+                this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388860), ResourceStrings.blt(1964384308));
             }
             else
             {
-                this.queryBuilder.AddInsertColumn("kredit", (object)balance);
-                this.queryBuilder.AddInsertColumn("debet", (object)0);
-                this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388860), (object)ResourceStrings.blt(1964386284));
+                this.queryBuilder.AddInsertColumn("kredit", balance);
+                this.queryBuilder.AddInsertColumn("debet", 0);
+                this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388860), ResourceStrings.blt(1964386284));
             }
             try
             {
@@ -353,8 +353,8 @@ public sealed class ReportForm2 : XtraForm
         sql += ResourceStrings.blt(1964377856);
         sql += ResourceStrings.blt(1964384656);
         this.queryBuilder.SetCommandText(sql);
-        this.queryBuilder.AddParameter("xtgl_awal", (object)this.periodStart);
-        this.queryBuilder.AddParameter("xtgl_akhir", (object)this.periodEnd);
+        this.queryBuilder.AddParameter("xtgl_awal", this.periodStart);
+        this.queryBuilder.AddParameter("xtgl_akhir", this.periodEnd);
         table = this.queryBuilder.FillTable(tableName);
         balance = 0;
         foreach (DataRow row in table.Rows)
@@ -372,9 +372,9 @@ public sealed class ReportForm2 : XtraForm
         sql += ResourceStrings.blt(1964376240);
         sql += ResourceStrings.blt(1964377784);
         this.queryBuilder.SetCommandText(sql);
-        this.queryBuilder.AddParameter(ResourceStrings.blt(1964377636), (object)retainedAccount);
-        this.queryBuilder.AddParameter("xtgl_awal", (object)this.periodStart);
-        this.queryBuilder.AddParameter("xtgl_akhir", (object)this.periodEnd);
+        this.queryBuilder.AddParameter(ResourceStrings.blt(1964377636), retainedAccount);
+        this.queryBuilder.AddParameter("xtgl_awal", this.periodStart);
+        this.queryBuilder.AddParameter("xtgl_akhir", this.periodEnd);
         table = this.queryBuilder.FillTable(tableName);
         debit = 0; credit = 0; balance = 0;
         // Sums every row of the retained-earnings account in the period into one debit total and
@@ -402,29 +402,29 @@ public sealed class ReportForm2 : XtraForm
             debit = 0; credit = 0;
             entryKey = System.DateTime.Today.ToString(ResourceStrings.blt(1964389434)) + this.keySuffixGenerator.NextSuffix();
             this.queryBuilder.Begin(OleDbQueryBuilder.QueryKind.transaksi_insert, targetTable);
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389138), (object)entryKey);
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389387), (object)sequence);
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389067), (object)(ResourceStrings.blt(1964376446) + yearSpinEdit.EditValue.ToString()));
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389040), (object)postingTime);
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388962), (object)retainedAccount);
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388654), (object)ResourceStrings.blt(1964386164));
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388881), (object)(ResourceStrings.blt(1964378006) + yearSpinEdit.EditValue.ToString()));
-            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389406), (object)AuthenticationService.ProductVersion2);
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389138), entryKey);
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389387), sequence);
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389067), ResourceStrings.blt(1964376446) + yearSpinEdit.EditValue.ToString());
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389040), postingTime);
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388962), retainedAccount);
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388654), ResourceStrings.blt(1964386164));
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388881), ResourceStrings.blt(1964378006) + yearSpinEdit.EditValue.ToString());
+            this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389406), AuthenticationService.ProductVersion2);
             // side only ever holds one of these two values, so exactly one amount pair and one
             // side marker are added.
             if (side.Equals(ResourceStrings.blt(1964384308)))
             {
                 balance = difference;
-                this.queryBuilder.AddInsertColumn("debet", (object)balance);
-                this.queryBuilder.AddInsertColumn("kredit", (object)0);
-                this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388860), (object)ResourceStrings.blt(1964384308));
+                this.queryBuilder.AddInsertColumn("debet", balance);
+                this.queryBuilder.AddInsertColumn("kredit", 0);
+                this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388860), ResourceStrings.blt(1964384308));
             }
             else if (side.Equals(ResourceStrings.blt(1964386284)))
             {
                 balance = difference;
-                this.queryBuilder.AddInsertColumn("kredit", (object)balance);
-                this.queryBuilder.AddInsertColumn("debet", (object)0);
-                this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388860), (object)ResourceStrings.blt(1964386284));
+                this.queryBuilder.AddInsertColumn("kredit", balance);
+                this.queryBuilder.AddInsertColumn("debet", 0);
+                this.queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388860), ResourceStrings.blt(1964386284));
             }
             try
             {
@@ -440,8 +440,8 @@ public sealed class ReportForm2 : XtraForm
         // Removes the period's working entries, inclusive at both ends of the range.
         sql = String.Format("DELETE FROM law WHERE ((tgl BETWEEN @xtgl_awal AND @xtgl_akhir))");
         this.queryBuilder.SetCommandText(sql);
-        this.queryBuilder.AddParameter("xtgl_awal", (object)this.periodStart);
-        this.queryBuilder.AddParameter("xtgl_akhir", (object)this.periodEnd);
+        this.queryBuilder.AddParameter("xtgl_awal", this.periodStart);
+        this.queryBuilder.AddParameter("xtgl_akhir", this.periodEnd);
         try
         {
             result = -1;
