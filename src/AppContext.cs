@@ -23,7 +23,7 @@ public sealed class AppContext
     /// <summary>
     /// The shared connection; null until the database has been opened.
     /// </summary>
-    public OleDbConnection aeg()
+    public OleDbConnection GetConnection()
     {
         return connection;
     }

@@ -21,7 +21,7 @@ public sealed partial class OleDbQueryBuilder
 
 	public OleDbQueryBuilder(AppContext context)
 	{
-		connection = context.aeg();
+		connection = context.GetConnection();
 	}
 
 	public void SetCommandText(String text)
