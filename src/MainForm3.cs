@@ -15,7 +15,7 @@ public sealed class MainForm3 : DevExpress.XtraEditors.XtraForm
 {
 
     private System.ComponentModel.IContainer components;
-    private OleDbQueryBuilder trans ;
+    private OleDbQueryBuilder queryBuilder ;
     private AppContext db ;
     private static MainForm3 mMain ;
     private System.Windows.Forms.Panel pnlLogo;
@@ -39,13 +39,13 @@ public sealed class MainForm3 : DevExpress.XtraEditors.XtraForm
     private System.Windows.Forms.PictureBox PictureBox1;
     private DevExpress.XtraEditors.LabelControl lblCopyRight;
 
-    private DataHelpers aes = new DataHelpers() ;
-    private AppState bon = new AppState();
+    private DataHelpers helpers = new DataHelpers() ;
+    private AppState appState = new AppState();
     public MainForm3(AppContext db)
     {
         InitializeComponent();
         this.db = db ;
-        trans = new OleDbQueryBuilder(db);
+        queryBuilder = new OleDbQueryBuilder(db);
         // Only the latest instance is reachable through GetInstance.
         mMain = this;
     }
@@ -341,8 +341,8 @@ public sealed class MainForm3 : DevExpress.XtraEditors.XtraForm
     public void LoadContent()
     {
         // Reads the company logo row. Only the first row is used.
-        trans.SetCommandText(ResourceStrings.blt(1964432362)) ;
-        System.Data.DataTable dtbl = trans.FillTable(ResourceStrings.blt(1964392346)) ;
+        queryBuilder.SetCommandText(ResourceStrings.blt(1964432362)) ;
+        System.Data.DataTable dtbl = queryBuilder.FillTable(ResourceStrings.blt(1964392346)) ;
         // A null table means the query could not be read. The form then returns early and leaves
         // logo, layout and menu visibility untouched.
         if (dtbl == null)
@@ -356,8 +356,8 @@ public sealed class MainForm3 : DevExpress.XtraEditors.XtraForm
         Image mImage = null ;
         if (dtbl.Rows.Count > 0)
         {
-            mLogo = aes.ToStringOrEmpty(dtbl.Rows[0][ResourceStrings.blt(1964432339)]);
-            mImage = aes.ToImageOrNull(dtbl.Rows[0][ResourceStrings.blt(1964432288)]);
+            mLogo = helpers.ToStringOrEmpty(dtbl.Rows[0][ResourceStrings.blt(1964432339)]);
+            mImage = helpers.ToImageOrNull(dtbl.Rows[0][ResourceStrings.blt(1964432288)]);
             picLogo.Image = mImage ;
             pnlLogo.Visible = true;
             pnlLogo.Dock = DockStyle.Fill ;
@@ -405,7 +405,7 @@ public sealed class MainForm3 : DevExpress.XtraEditors.XtraForm
         
         if (SettingsStore.DisplayMode == 0)
         {
-            lblUserLogin.Text = bon.bit();
+            lblUserLogin.Text = appState.bit();
         }
         lblCopyRight.Text = "Ver. " + System.Windows.Forms.Application.ProductVersion + " - Copyright PT. Contoh Karya Digital" ;
         

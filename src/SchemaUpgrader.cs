@@ -9,8 +9,8 @@ using System.Data;
 public sealed class SchemaUpgrader
 {
     private AppContext connectDB;
-    private OleDbQueryBuilder temp;
-    private DataHelpers toolString = new DataHelpers();
+    private OleDbQueryBuilder queryBuilder;
+    private DataHelpers helpers = new DataHelpers();
 
     public SchemaUpgrader(AppContext connectDB)
     {
@@ -19,15 +19,15 @@ public sealed class SchemaUpgrader
 
     public int ReadSchemaVersion()
     {
-        temp = new OleDbQueryBuilder(connectDB);
-        temp.SetCommandText("V");
-        DataTable dt = temp.FillTable("E");
+        queryBuilder = new OleDbQueryBuilder(connectDB);
+        queryBuilder.SetCommandText("V");
+        DataTable dt = queryBuilder.FillTable("E");
 
         // -1 when there is no table or no row, so Upgrade runs no step.
         int result = -1;
         if (dt != null && dt.Rows.Count > 0)
         {
-            result = toolString.ToInt32OrZero(dt.Rows[0]["DBVersion"]);
+            result = helpers.ToInt32OrZero(dt.Rows[0]["DBVersion"]);
         }
         return result;
     }
@@ -71,12 +71,12 @@ public sealed class SchemaUpgrader
     /// </summary>
     private void updateDBVersionTo(int dbVersion)
     {
-        temp = new OleDbQueryBuilder(connectDB);
-        temp.Begin(OleDbQueryBuilder.QueryKind.Update, "W");
-        temp.AddUpdateColumn("DBVersion", dbVersion);
+        queryBuilder = new OleDbQueryBuilder(connectDB);
+        queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, "W");
+        queryBuilder.AddUpdateColumn("DBVersion", dbVersion);
         try
         {
-            temp.ExecuteQuery();
+            queryBuilder.ExecuteQuery();
         }
         catch (Exception)
         {
@@ -85,17 +85,17 @@ public sealed class SchemaUpgrader
 
     private void upgradeFrom0To1()
     {
-        temp = new OleDbQueryBuilder(connectDB);
+        queryBuilder = new OleDbQueryBuilder(connectDB);
         string updateQuery = string.Empty; string strError = "Error : ";
         int errorCount = 0;
 
         // Each statement has its own try, so one failure does not stop the rest of the step;
         // errors are only collected.
         updateQuery = "ALTER TABLE [Donor] ALTER COLUMN [NamaKota] VARCHAR(100) NULL";
-        temp.SetCommandText(updateQuery);
+        queryBuilder.SetCommandText(updateQuery);
         try
         {
-            temp.ExecuteUpdate();
+            queryBuilder.ExecuteUpdate();
         }
         catch (Exception ex)
         {
@@ -103,21 +103,21 @@ public sealed class SchemaUpgrader
             errorCount++;
         }
 
-        temp.Begin(OleDbQueryBuilder.QueryKind.Update, "W");
-        temp.AddUpdateColumn("E", "1");
+        queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, "W");
+        queryBuilder.AddUpdateColumn("E", "1");
         try
         {
-            temp.ExecuteQuery();
+            queryBuilder.ExecuteQuery();
         }
         catch (Exception)
         {
         }
 
         updateQuery = "ALTER TABLE [Donor] ALTER COLUMN [NamaProvinsi] VARCHAR(100) NULL";
-        temp.SetCommandText(updateQuery);
+        queryBuilder.SetCommandText(updateQuery);
         try
         {
-            temp.ExecuteUpdate();
+            queryBuilder.ExecuteUpdate();
         }
         catch (Exception ex)
         {
@@ -126,10 +126,10 @@ public sealed class SchemaUpgrader
         }
 
         updateQuery = "ALTER TABLE [Sales] ALTER COLUMN [NamaKota] VARCHAR(100) NULL";
-        temp.SetCommandText(updateQuery);
+        queryBuilder.SetCommandText(updateQuery);
         try
         {
-            temp.ExecuteUpdate();
+            queryBuilder.ExecuteUpdate();
         }
         catch (Exception ex)
         {
@@ -148,15 +148,15 @@ public sealed class SchemaUpgrader
 
     private void upgradeFrom1To2()
     {
-        temp = new OleDbQueryBuilder(connectDB);
+        queryBuilder = new OleDbQueryBuilder(connectDB);
         string updateQuery = string.Empty; string strError = "Error : ";
         int errorCount = 0;
 
         updateQuery = "ALTER TABLE [Memorize] ADD [BelumDikonfirmasi] BIT NULL";
-        temp.SetCommandText(updateQuery);
+        queryBuilder.SetCommandText(updateQuery);
         try
         {
-            temp.ExecuteUpdate();
+            queryBuilder.ExecuteUpdate();
         }
         catch (Exception ex)
         {
@@ -165,10 +165,10 @@ public sealed class SchemaUpgrader
         }
 
         updateQuery = "ALTER TABLE [Memorize] ADD [DateModified] DATETIME NULL";
-        temp.SetCommandText(updateQuery);
+        queryBuilder.SetCommandText(updateQuery);
         try
         {
-            temp.ExecuteUpdate();
+            queryBuilder.ExecuteUpdate();
         }
         catch (Exception ex)
         {
@@ -186,15 +186,15 @@ public sealed class SchemaUpgrader
 
     private void upgradeFrom2to3()
     {
-        temp = new OleDbQueryBuilder(connectDB);
+        queryBuilder = new OleDbQueryBuilder(connectDB);
         string updateQuery = string.Empty; string strError = "Error : ";
         int errorCount = 0;
 
         updateQuery = "ALTER TABLE [Inventory] ADD [HargaJual] FLOAT NULL";
-        temp.SetCommandText(updateQuery);
+        queryBuilder.SetCommandText(updateQuery);
         try
         {
-            temp.ExecuteUpdate();
+            queryBuilder.ExecuteUpdate();
         }
         catch (Exception ex)
         {
@@ -203,10 +203,10 @@ public sealed class SchemaUpgrader
         }
 
         updateQuery = "ALTER TABLE [Inventory] ADD [AkunPendapatan] VARCHAR(20) NULL";
-        temp.SetCommandText(updateQuery);
+        queryBuilder.SetCommandText(updateQuery);
         try
         {
-            temp.ExecuteUpdate();
+            queryBuilder.ExecuteUpdate();
         }
         catch (Exception ex)
         {
@@ -215,10 +215,10 @@ public sealed class SchemaUpgrader
         }
 
         updateQuery = "ALTER TABLE [SalesCenter] ADD [HargaJual] FLOAT NULL";
-        temp.SetCommandText(updateQuery);
+        queryBuilder.SetCommandText(updateQuery);
         try
         {
-            temp.ExecuteUpdate();
+            queryBuilder.ExecuteUpdate();
         }
         catch (Exception ex)
         {
@@ -227,10 +227,10 @@ public sealed class SchemaUpgrader
         }
 
         updateQuery = "ALTER TABLE [SalesCenter] ADD [AkunPendapatan] VARCHAR(20) NULL";
-        temp.SetCommandText(updateQuery);
+        queryBuilder.SetCommandText(updateQuery);
         try
         {
-            temp.ExecuteUpdate();
+            queryBuilder.ExecuteUpdate();
         }
         catch (Exception ex)
         {
@@ -248,15 +248,15 @@ public sealed class SchemaUpgrader
 
     private void upgradeFrom3to4()
     {
-        temp = new OleDbQueryBuilder(connectDB);
+        queryBuilder = new OleDbQueryBuilder(connectDB);
         string updateQuery = string.Empty; string strError = "Error : ";
         int errorCount = 0;
 
         updateQuery = "ALTER TABLE ReportKas ALTER COLUMN Dibayarkan VARCHAR(150) NULL";
-        temp.SetCommandText(updateQuery);
+        queryBuilder.SetCommandText(updateQuery);
         try
         {
-            temp.ExecuteUpdate();
+            queryBuilder.ExecuteUpdate();
         }
         catch (Exception ex)
         {
@@ -270,15 +270,15 @@ public sealed class SchemaUpgrader
 
     private void upgradeFrom4to5()
     {
-        temp = new OleDbQueryBuilder(connectDB);
+        queryBuilder = new OleDbQueryBuilder(connectDB);
         string updateQuery = "ALTER TABLE [ReportKas] ALTER COLUMN [NoRef] VARCHAR(30) NULL"; ;
         string strError = "Error : ";
         int errorCount = 0;
 
-        temp.SetCommandText(updateQuery);
+        queryBuilder.SetCommandText(updateQuery);
         try
         {
-            temp.ExecuteUpdate();
+            queryBuilder.ExecuteUpdate();
             // Reached only when the ALTER succeeded; on failure the version stays at 4 and the
             // step runs again next time.
             updateDBVersionTo(5);

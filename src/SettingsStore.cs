@@ -22,14 +22,14 @@ public sealed class SettingsStore
     public static string DefaultLabel = "020401C" ;
     public static int DisplayMode = 0;
 
-    private OleDbQueryBuilder trans ;
+    private OleDbQueryBuilder queryBuilder ;
 
-    private DataHelpers aes = new DataHelpers() ;
-    private AppContext Global ;
-    public SettingsStore(AppContext a)
+    private DataHelpers helpers = new DataHelpers() ;
+    private AppContext appContext ;
+    public SettingsStore(AppContext context)
     {
-        this.Global = a ;
-        trans = new OleDbQueryBuilder(Global) ;
+        this.appContext = context ;
+        queryBuilder = new OleDbQueryBuilder(appContext) ;
 
     }
 
@@ -42,12 +42,12 @@ public sealed class SettingsStore
         System.Data.DataTable dtbl = null ;
         // Builds a new query builder on every call so that no state is left over from an earlier
         // query.
-        trans = new OleDbQueryBuilder(Global) ;
+        queryBuilder = new OleDbQueryBuilder(appContext) ;
         string mSTime = "0000" ;
-        trans.SetCommandText("Select Version from IdentUtil") ;
+        queryBuilder.SetCommandText("Select Version from IdentUtil") ;
         try
         {
-            dtbl = trans.FillTable(ResourceStrings.blt(1964392346)) ;
+            dtbl = queryBuilder.FillTable(ResourceStrings.blt(1964392346)) ;
         }
         catch (System.Exception)
         {
@@ -59,7 +59,7 @@ public sealed class SettingsStore
         }
         if (dtbl.Rows.Count > 0)
         {
-            mSTime = aes.ToStringOrEmpty(dtbl.Rows[0][ResourceStrings.blt(1964392300)]) ;
+            mSTime = helpers.ToStringOrEmpty(dtbl.Rows[0][ResourceStrings.blt(1964392300)]) ;
         }
         dtbl = null ;
         return mSTime ;
@@ -71,11 +71,11 @@ public sealed class SettingsStore
     /// </summary>
     public void SaveSetting(string version)
     {
-        trans.Begin(OleDbQueryBuilder.QueryKind.Update, ResourceStrings.blt(1964392305)) ;
-        trans.AddUpdateColumn(ResourceStrings.blt(1964392300), version) ;
+        queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Update, ResourceStrings.blt(1964392305)) ;
+        queryBuilder.AddUpdateColumn(ResourceStrings.blt(1964392300), version) ;
         try
         {
-            trans.ExecuteQuery() ;
+            queryBuilder.ExecuteQuery() ;
         }
         catch (DataAccessException ex)
         {

@@ -97,7 +97,7 @@ public sealed class SetupValidator
 	public int ValidateDatabase(string databasePath)
 	{
 		int result = -1;
-		DataTable dta;
+		DataTable schemaTable;
 		int num = 0;
 		OleDbQueryBuilder queryBuilder;
 		AppContext context = new AppContext(databasePath, ResourceStrings.blt(1964440953), ResourceStrings.blt(1964441318));
@@ -108,8 +108,8 @@ public sealed class SetupValidator
 		else
 		{
 			queryBuilder = new OleDbQueryBuilder(context);
-			dta = queryBuilder.GetTableSchema();
-			foreach (DataRow dataRow in dta.Rows)
+			schemaTable = queryBuilder.GetTableSchema();
+			foreach (DataRow dataRow in schemaTable.Rows)
 			{
 				if (this.IsRequiredTable(this.helpers.ToStringOrEmpty(dataRow[ResourceStrings.blt(1964440909)])))
 				{
@@ -120,14 +120,14 @@ public sealed class SetupValidator
 			// count twice.
 			if (this.requiredTables.Count == num)
 			{
-				dta = null;
+				schemaTable = null;
 				queryBuilder.SetCommandText(ResourceStrings.blt(1964440924));
-				dta = queryBuilder.FillTable(ResourceStrings.blt(1964392346));
+				schemaTable = queryBuilder.FillTable(ResourceStrings.blt(1964392346));
 				string text = string.Empty;
 				// An empty result leaves text empty, which fails the marker check.
-				if (dta.Rows.Count > 0)
+				if (schemaTable.Rows.Count > 0)
 				{
-					text = this.helpers.ToStringOrEmpty(dta.Rows[0][ResourceStrings.blt(1964440882)]);
+					text = this.helpers.ToStringOrEmpty(schemaTable.Rows[0][ResourceStrings.blt(1964440882)]);
 				}
 				if (text.Equals(ResourceStrings.blt(1964440832)))
 				{
