@@ -288,19 +288,19 @@ public sealed class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
     private void ApplyNameAccess()
     {
-        PeriodProvider hakAkses = new PeriodProvider(appContext);
+        PeriodProvider periodProvider = new PeriodProvider(appContext);
         // DisplayMode 1 disables the name field and replaces its value with the one from GetSiteCode().
         // Any other mode leaves it editable.
         if (SettingsStore.DisplayMode == 1)
         {
             nameEdit.Enabled = false;
-            nameEdit.EditValue = hakAkses.GetSiteCode();
+            nameEdit.EditValue = periodProvider.GetSiteCode();
         }
         else
         {
             nameEdit.Enabled = true;
         }
-        hakAkses = null;
+        periodProvider = null;
     }
 
     private void closeButton_Click(object sender, System.EventArgs e)

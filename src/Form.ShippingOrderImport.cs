@@ -37,7 +37,7 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
     private SimpleButton btnShow;
     private DateTime dtmPeriodStart;
     private String sourceMode = String.Empty;
-    private DataHelpers myClass = new DataHelpers();
+    private DataHelpers helpers = new DataHelpers();
 
     #endregion
 
@@ -406,7 +406,7 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
         if (status && DT.Rows.Count > 0)
         {
             
-            result = this.myClass.ToStringOrEmpty(DT.Rows[0][ResourceStrings.Get(1964403376)]);
+            result = this.helpers.ToStringOrEmpty(DT.Rows[0][ResourceStrings.Get(1964403376)]);
 
         }
 
@@ -641,7 +641,7 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
         // so the posting steps fall back to their first command set.
         if (table != null && table.Rows.Count > 0)
         {
-            variant = this.myClass.ToStringOrEmpty(table.Rows[0][ResourceStrings.Get(1964407517)]);
+            variant = this.helpers.ToStringOrEmpty(table.Rows[0][ResourceStrings.Get(1964407517)]);
         }
 
         return variant;
@@ -692,7 +692,7 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
         // returned and the callers that check for a positive value write no line.
         foreach (DataRow row in table.Rows)
         {
-            value = this.myClass.ToDoubleOrZero(row[column]);
+            value = this.helpers.ToDoubleOrZero(row[column]);
         }
 
         return value;
@@ -862,12 +862,12 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
 
         if (settings != null)
         {
-            account1 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380838)]);
-            account2 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380875)]);
-            account3 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380773)]);
-            account4 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380785)]);
-            account5 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380863)]);
-            account6 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380808)]);
+            account1 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380838)]);
+            account2 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380875)]);
+            account3 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380773)]);
+            account4 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380785)]);
+            account5 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380863)]);
+            account6 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380808)]);
         }
 
         // first part
@@ -891,12 +891,12 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                 done++;
                 this.showProgress(done, total, ref lastPercent);
 
-                remark = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964404733)]);
+                remark = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964404733)]);
                 // The amount is the product of two source columns. For example, 4 and 2500 give
                 // 10000, and if either column is empty it counts as 0, so the lines carry 0.
-                amount = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964404672)]) * this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964404690)]);
-                number = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964404652)]);
-                date = (DateTime)this.myClass.ToDateOrNull(row[ResourceStrings.Get(1964404671)]);
+                amount = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964404672)]) * this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964404690)]);
+                number = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964404652)]);
+                date = (DateTime)this.helpers.ToDateOrNull(row[ResourceStrings.Get(1964404671)]);
 
                 choice = this.confirmReplace(dialog, ref mode, number);
 
@@ -933,9 +933,9 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
             foreach (DataRow row in table.Rows)
             {
 
-                amount = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964404290)]);
-                number = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
-                date = (DateTime)this.myClass.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
+                amount = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964404290)]);
+                number = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
+                date = (DateTime)this.helpers.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
 
                 choice = this.confirmReplace(dialog, ref mode, number);
 
@@ -969,9 +969,9 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
             foreach (DataRow row in table.Rows)
             {
 
-                amount = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964404290)]);
-                number = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
-                date = (DateTime)this.myClass.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
+                amount = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964404290)]);
+                number = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
+                date = (DateTime)this.helpers.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
 
                 choice = this.confirmReplace(dialog, ref mode, number);
 
@@ -1016,12 +1016,12 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
 
         if (settings != null)
         {
-            account1 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380738)]);
-            account2 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380763)]);
-            account3 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380715)]);
-            account4 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380676)]);
-            account5 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380691)]);
-            account6 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380648)]);
+            account1 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380738)]);
+            account2 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380763)]);
+            account3 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380715)]);
+            account4 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380676)]);
+            account5 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380691)]);
+            account6 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380648)]);
         }
 
         this.showStatus(ResourceStrings.Get(1964404086));
@@ -1043,18 +1043,18 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                 done++;
                 this.showProgress(done, total, ref lastPercent);
 
-                addition = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403872)]);
-                reduction = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403890)]);
-                baseValue = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403853)]);
-                deduction = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403868)]);
+                addition = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403872)]);
+                reduction = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403890)]);
+                baseValue = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403853)]);
+                deduction = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403868)]);
                 // The net value adds the addition and removes the reduction, so the two separate
                 // lines below for those amounts bring the document back to the base value on the
                 // credit side.
                 netValue = baseValue + addition - reduction;
                 remaining = baseValue;
-                entryType = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964403827)]);
-                number = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
-                date = (DateTime)this.myClass.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
+                entryType = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964403827)]);
+                number = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
+                date = (DateTime)this.helpers.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
 
                 choice = this.confirmReplace(dialog, ref mode, number);
 
@@ -1137,8 +1137,8 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
 
         if (settings != null)
         {
-            account1 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380627)]);
-            account2 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380612)]);
+            account1 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380627)]);
+            account2 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380612)]);
         }
 
         this.showStatus(ResourceStrings.Get(1964401643));
@@ -1160,9 +1160,9 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                 done++;
                 this.showProgress(done, total, ref lastPercent);
 
-                amount = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964401484)]);
-                number = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
-                date = (DateTime)this.myClass.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
+                amount = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964401484)]);
+                number = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
+                date = (DateTime)this.helpers.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
 
                 choice = this.confirmReplace(dialog, ref mode, number);
 
@@ -1207,12 +1207,12 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
 
         if (settings != null)
         {
-            account1 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380584)]);
-            account2 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380545)]);
-            account3 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380561)]);
-            account4 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380514)]);
-            account5 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380537)]);
-            account6 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380502)]);
+            account1 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380584)]);
+            account2 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380545)]);
+            account3 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380561)]);
+            account4 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380514)]);
+            account5 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380537)]);
+            account6 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380502)]);
         }
 
         this.showStatus(ResourceStrings.Get(1964401452));
@@ -1237,17 +1237,17 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                 done++;
                 this.showProgress(done, total, ref lastPercent);
 
-                number = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
-                date = (DateTime)this.myClass.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
-                addition = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403872)]);
-                reduction = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403890)]);
-                baseValue = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403853)]);
-                reference = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964400997)]);
-                entryType = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964403827)]);
-                paidValue = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964401000)]);
-                billValue = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964400965)]);
-                countA = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964400979)]);
-                countB = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964400928)]);
+                number = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
+                date = (DateTime)this.helpers.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
+                addition = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403872)]);
+                reduction = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403890)]);
+                baseValue = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403853)]);
+                reference = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964400997)]);
+                entryType = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964403827)]);
+                paidValue = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964401000)]);
+                billValue = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964400965)]);
+                countA = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964400979)]);
+                countB = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964400928)]);
                 creditValue = baseValue - reduction;
                 debitValue = baseValue - addition;
 
@@ -1332,10 +1332,10 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
 
         if (settings != null)
         {
-            account1 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380467)]);
-            account2 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380454)]);
-            account3 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380676)]);
-            account4 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380691)]);
+            account1 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380467)]);
+            account2 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380454)]);
+            account3 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380676)]);
+            account4 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380691)]);
         }
 
         this.showStatus(ResourceStrings.Get(1964400895));
@@ -1375,11 +1375,11 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                 fee = 0d;
                 billValue = 0d;
                 paidValue = 0d;
-                number = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
-                reference = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964402244)]);
-                date = (DateTime)this.myClass.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
-                kind = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964389108)]);
-                amount = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964402262)]);
+                number = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
+                reference = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964402244)]);
+                date = (DateTime)this.helpers.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
+                kind = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964389108)]);
+                amount = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964402262)]);
 
                 if (kind.Equals(ResourceStrings.Get(1964402208)))
                 {
@@ -1394,9 +1394,9 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
 
                 if (detail != null && detail.Rows.Count > 0)
                 {
-                    fee = this.myClass.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964403890)]);
-                    billValue = this.myClass.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964404290)]);
-                    paidValue = this.myClass.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964401848)]);
+                    fee = this.helpers.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964403890)]);
+                    billValue = this.helpers.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964404290)]);
+                    paidValue = this.helpers.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964401848)]);
                 }
 
                 settled = 0;
@@ -1465,15 +1465,15 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
 
         if (settings != null)
         {
-            account1 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380407)]);
-            account2 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380364)]);
-            account3 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380332)]);
-            account4 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380380)]);
-            account5 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380307)]);
-            account6 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380271)]);
-            account7 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380229)]);
-            account8 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380253)]);
-            account9 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964381831)]);
+            account1 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380407)]);
+            account2 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380364)]);
+            account3 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380332)]);
+            account4 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380380)]);
+            account5 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380307)]);
+            account6 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380271)]);
+            account7 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380229)]);
+            account8 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380253)]);
+            account9 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964381831)]);
         }
 
         this.showStatus(ResourceStrings.Get(1964401735));
@@ -1521,14 +1521,14 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                 done++;
                 this.showProgress(done, total, ref lastPercent);
 
-                addition = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403872)]);
-                reduction = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403890)]);
-                extra = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964408703)]);
-                baseValue = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403853)]);
-                deduction = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403868)]);
-                entryType = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964403827)]);
-                number = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
-                date = (DateTime)this.myClass.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
+                addition = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403872)]);
+                reduction = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403890)]);
+                extra = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964408703)]);
+                baseValue = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403853)]);
+                deduction = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403868)]);
+                entryType = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964403827)]);
+                number = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
+                date = (DateTime)this.helpers.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
                 value = baseValue;
 
                 choice = this.confirmReplace(dialog, ref mode, number);
@@ -1666,13 +1666,13 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
 
         if (settings != null)
         {
-            account1 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380201)]);
-            account2 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380161)]);
-            account3 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964382179)]);
-            account4 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964380176)]);
-            account5 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964382203)]);
-            account6 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964382160)]);
-            account7 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964381846)]);
+            account1 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380201)]);
+            account2 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380161)]);
+            account3 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964382179)]);
+            account4 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964380176)]);
+            account5 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964382203)]);
+            account6 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964382160)]);
+            account7 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964381846)]);
         }
 
         this.showStatus(ResourceStrings.Get(1964405402));
@@ -1718,11 +1718,11 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                 done++;
                 this.showProgress(done, total, ref lastPercent);
 
-                addition = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403872)]);
-                reduction = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403890)]);
-                value = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403853)]);
-                number = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
-                date = (DateTime)this.myClass.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
+                addition = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403872)]);
+                reduction = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403890)]);
+                value = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403853)]);
+                number = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
+                date = (DateTime)this.helpers.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
 
                 choice = this.confirmReplace(dialog, ref mode, number);
 
@@ -1814,8 +1814,8 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
 
         if (settings != null)
         {
-            account1 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964382127)]);
-            account2 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964382084)]);
+            account1 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964382127)]);
+            account2 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964382084)]);
         }
 
         this.showStatus(ResourceStrings.Get(1964394939));
@@ -1861,9 +1861,9 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                 done++;
                 this.showProgress(done, total, ref lastPercent);
 
-                amount = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964405470)]);
-                number = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
-                date = (DateTime)this.myClass.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
+                amount = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964405470)]);
+                number = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
+                date = (DateTime)this.helpers.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
 
                 choice = this.confirmReplace(dialog, ref mode, number);
 
@@ -1910,14 +1910,14 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
 
         if (settings != null)
         {
-            account1 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964382100)]);
-            account2 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964382061)]);
-            account3 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964382029)]);
-            account4 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964382077)]);
-            account5 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964382043)]);
-            account6 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964382007)]);
-            account7 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964381965)]);
-            account8 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964381925)]);
+            account1 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964382100)]);
+            account2 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964382061)]);
+            account3 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964382029)]);
+            account4 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964382077)]);
+            account5 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964382043)]);
+            account6 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964382007)]);
+            account7 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964381965)]);
+            account8 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964381925)]);
         }
 
         this.showStatus(ResourceStrings.Get(1964395770));
@@ -1976,14 +1976,14 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                 // other case.
                 state = 0;
 
-                firstValue = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964408728)]);
-                addition = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403872)]);
-                reduction = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403890)]);
-                baseValue = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964403853)]);
-                reference = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964392452)]);
-                refKind = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964392459)]);
-                number = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
-                date = (DateTime)this.myClass.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
+                firstValue = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964408728)]);
+                addition = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403872)]);
+                reduction = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403890)]);
+                baseValue = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964403853)]);
+                reference = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964392452)]);
+                refKind = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964392459)]);
+                number = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
+                date = (DateTime)this.helpers.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
 
                 if (!reference.Equals(String.Empty))
                 {
@@ -2007,11 +2007,11 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                     if (detail != null && detail.Rows.Count > 0)
                     {
 
-                        detailType = this.myClass.ToStringOrEmpty(detail.Rows[0][ResourceStrings.Get(1964403827)]);
-                        detailValue = this.myClass.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964403853)]);
-                        countA = this.myClass.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964400979)]);
-                        countB = this.myClass.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964400928)]);
-                        detailBill = this.myClass.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964402262)]);
+                        detailType = this.helpers.ToStringOrEmpty(detail.Rows[0][ResourceStrings.Get(1964403827)]);
+                        detailValue = this.helpers.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964403853)]);
+                        countA = this.helpers.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964400979)]);
+                        countB = this.helpers.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964400928)]);
+                        detailBill = this.helpers.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964402262)]);
 
                         if (detailType.Equals(ResourceStrings.Get(1964388740)))
                         {
@@ -2149,10 +2149,10 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
 
         if (settings != null)
         {
-            account1 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964381941)]);
-            account2 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964381893)]);
-            account3 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964381905)]);
-            account4 = this.myClass.ToStringOrEmpty(settings[ResourceStrings.Get(1964381871)]);
+            account1 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964381941)]);
+            account2 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964381893)]);
+            account3 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964381905)]);
+            account4 = this.helpers.ToStringOrEmpty(settings[ResourceStrings.Get(1964381871)]);
         }
 
         this.showStatus(ResourceStrings.Get(1964399339));
@@ -2189,11 +2189,11 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
                 fee = 0d;
                 billValue = 0d;
                 paidValue = 0d;
-                number = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
-                reference = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964398698)]);
-                date = (DateTime)this.myClass.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
-                kind = this.myClass.ToStringOrEmpty(row[ResourceStrings.Get(1964389108)]);
-                amount = this.myClass.ToDoubleOrZero(row[ResourceStrings.Get(1964402262)]);
+                number = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964389067)]);
+                reference = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964398698)]);
+                date = (DateTime)this.helpers.ToDateOrNull(row[ResourceStrings.Get(1964389040)]);
+                kind = this.helpers.ToStringOrEmpty(row[ResourceStrings.Get(1964389108)]);
+                amount = this.helpers.ToDoubleOrZero(row[ResourceStrings.Get(1964402262)]);
 
                 if (kind.Equals(ResourceStrings.Get(1964402208)))
                 {
@@ -2208,9 +2208,9 @@ public sealed class ExportForm : DevExpress.XtraEditors.XtraForm
 
                 if (detail != null && detail.Rows.Count > 0)
                 {
-                    fee = this.myClass.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964403890)]);
-                    billValue = this.myClass.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964404290)]);
-                    paidValue = this.myClass.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964401848)]);
+                    fee = this.helpers.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964403890)]);
+                    billValue = this.helpers.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964404290)]);
+                    paidValue = this.helpers.ToDoubleOrZero(detail.Rows[0][ResourceStrings.Get(1964401848)]);
                 }
 
                 // The state is 1 when the bill does not exceed the paid value and 2 otherwise;

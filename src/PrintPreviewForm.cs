@@ -92,16 +92,16 @@ public sealed class PrintPreviewForm : DevExpress.XtraEditors.XtraForm
     private AppContext appContext;
     private DataHelpers dataHelpers = new DataHelpers();
 
-    public PrintPreviewForm(AppContext frm)
+    public PrintPreviewForm(AppContext context)
     {
         //
         // Required for Windows Form Designer support
         //
         InitializeComponent();
-        appContext = frm;
-        queryBuilder = new OleDbQueryBuilder(frm);
-        amountCalculator = new AmountCalculator(frm);
-        periodProvider = new PeriodProvider(frm);
+        appContext = context;
+        queryBuilder = new OleDbQueryBuilder(context);
+        amountCalculator = new AmountCalculator(context);
+        periodProvider = new PeriodProvider(context);
     }
 
     /// <summary>

@@ -82,9 +82,9 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 	private ProgressBarControl progressBarControl1;
 	private Panel panel1;
 	private System.ComponentModel.Container components = null;
-	private OleDbQueryBuilder PAR;
-	private AmountCalculator bean;
-	private PeriodProvider fx_cust;
+	private OleDbQueryBuilder queryBuilder;
+	private AmountCalculator amountCalculator;
+	private PeriodProvider periodProvider;
 	private int kodeSubAccountPendapatan;
 	private int kodeCounter = 0;
 	private LabelControl labelControl1;
@@ -95,17 +95,17 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 	private ComboBoxEdit comboBoxEdit1;
 	private LabelControl labelControl2;
 	private SimpleButton simpleButton2;
-	private AppContext btr;
+	private AppContext appContext;
 	private DataHelpers helper = new DataHelpers();
 
-	public PrintPreviewForm3(AppContext ctxar)
+	public PrintPreviewForm3(AppContext context)
 		: base()
 	{
 		InitializeComponent();
-		btr = ctxar;
-		PAR = new OleDbQueryBuilder(ctxar);
-		bean = new AmountCalculator(ctxar);
-		fx_cust = new PeriodProvider(ctxar);
+		appContext = context;
+		queryBuilder = new OleDbQueryBuilder(context);
+		amountCalculator = new AmountCalculator(context);
+		periodProvider = new PeriodProvider(context);
 	}
 
 	/// <summary>
@@ -1172,12 +1172,12 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void UpdatePeriodBalances(int iMonth, int iYear)
 	{
-		BalanceUpdater updater = new BalanceUpdater(btr);
+		BalanceUpdater updater = new BalanceUpdater(appContext);
 		int iStartMonth;
 		DateTime dtEnd;
 		DateTime dtRangeStart = DateTime.Now;
 		DateTime dtRangeEnd = DateTime.Now;
-		iStartMonth = fx_cust.GetScale();
+		iStartMonth = periodProvider.GetScale();
 		DateTime dtStart = new DateTime(iYear, 1, 1);
 		// DaysInMonth supplies the last day, so February ends on the 28th or 29th depending on the
 		// year.
@@ -1209,19 +1209,19 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		{
 			kodeCounter = 0;
 			kodeSubAccountPendapatan = 0;
-			PAR.Begin(QueryKind.Delete, ResourceStrings.blt(1964397343));
-			PAR.AddWhereClause(ResourceStrings.blt(1964389406), ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
+			queryBuilder.Begin(QueryKind.Delete, ResourceStrings.blt(1964397343));
+			queryBuilder.AddWhereClause(ResourceStrings.blt(1964389406), ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 			try
 			{
-				PAR.ExecuteQuery();
+				queryBuilder.ExecuteQuery();
 			}
 			catch (DataAccessException e1)
 			{
 				sError = sError + e1.Message + ResourceStrings.blt(1964390812);
 			}
 		}
-		PAR.SetCommandText(ResourceStrings.blt(1964409765));
-		DataTable dTable = PAR.FillTable(sTableName);
+		queryBuilder.SetCommandText(ResourceStrings.blt(1964409765));
+		DataTable dTable = queryBuilder.FillTable(sTableName);
 		kodeSubAccountPendapatan++;
 		foreach (DataRow dr in dTable.Rows)
 		{
@@ -1234,19 +1234,19 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 			// Each insert takes the next kodeCounter value, which becomes the row's display order.
 			// A parent therefore always comes before the rows that FillChildAccounts adds for its
 			// children.
-			if (PAR.RecordExistsWithWhere(ResourceStrings.blt(1964397343), ResourceStrings.blt(1964388962), ResourceStrings.blt(1964389406), sAccountNo, AuthenticationService.ProductVersion2) == 0)
+			if (queryBuilder.RecordExistsWithWhere(ResourceStrings.blt(1964397343), ResourceStrings.blt(1964388962), ResourceStrings.blt(1964389406), sAccountNo, AuthenticationService.ProductVersion2) == 0)
 			{
 				kodeCounter++;
-				PAR.Begin(QueryKind.Insert, ResourceStrings.blt(1964397343));
-				PAR.AddInsertColumn(ResourceStrings.blt(1964388962), sAccountNo);
-				PAR.AddInsertColumn(ResourceStrings.blt(1964389387), kodeCounter);
-				PAR.AddInsertColumn(ResourceStrings.blt(1964397162), sType);
-				PAR.AddInsertColumn(ResourceStrings.blt(1964397134), sName);
-				PAR.AddInsertColumn(ResourceStrings.blt(1964389406), AuthenticationService.ProductVersion2);
-				PAR.AddInsertColumn(ResourceStrings.blt(1964397183), sGroup);
+				queryBuilder.Begin(QueryKind.Insert, ResourceStrings.blt(1964397343));
+				queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388962), sAccountNo);
+				queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389387), kodeCounter);
+				queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397162), sType);
+				queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397134), sName);
+				queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389406), AuthenticationService.ProductVersion2);
+				queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397183), sGroup);
 				try
 				{
-					PAR.ExecuteQuery();
+					queryBuilder.ExecuteQuery();
 				}
 				catch (DataAccessException e1)
 				{
@@ -1260,19 +1260,19 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 			{
 				sNote = string.Empty;
 				sTotalAccountNo = sAccountNo + ResourceStrings.blt(1964397149);
-				if (PAR.RecordExistsWithWhere(ResourceStrings.blt(1964397343), ResourceStrings.blt(1964388962), ResourceStrings.blt(1964389406), sTotalAccountNo, AuthenticationService.ProductVersion2) == 0)
+				if (queryBuilder.RecordExistsWithWhere(ResourceStrings.blt(1964397343), ResourceStrings.blt(1964388962), ResourceStrings.blt(1964389406), sTotalAccountNo, AuthenticationService.ProductVersion2) == 0)
 				{
 					kodeCounter++;
-					PAR.Begin(QueryKind.Insert, ResourceStrings.blt(1964397343));
-					PAR.AddInsertColumn(ResourceStrings.blt(1964388962), sTotalAccountNo);
-					PAR.AddInsertColumn(ResourceStrings.blt(1964389387), kodeCounter);
-					PAR.AddInsertColumn(ResourceStrings.blt(1964397162), ResourceStrings.blt(1964397095));
-					PAR.AddInsertColumn(ResourceStrings.blt(1964397134), ResourceStrings.blt(1964397102) + sName);
-					PAR.AddInsertColumn(ResourceStrings.blt(1964389406), AuthenticationService.ProductVersion2);
-					PAR.AddInsertColumn(ResourceStrings.blt(1964397183), ResourceStrings.blt(1964386204));
+					queryBuilder.Begin(QueryKind.Insert, ResourceStrings.blt(1964397343));
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388962), sTotalAccountNo);
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389387), kodeCounter);
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397162), ResourceStrings.blt(1964397095));
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397134), ResourceStrings.blt(1964397102) + sName);
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389406), AuthenticationService.ProductVersion2);
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397183), ResourceStrings.blt(1964386204));
 					try
 					{
-						PAR.ExecuteQuery();
+						queryBuilder.ExecuteQuery();
 					}
 					catch (DataAccessException e1)
 					{
@@ -1287,16 +1287,16 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 					if (iColumn == 1)
 					{
 						kodeCounter++;
-						PAR.Begin(QueryKind.Insert, ResourceStrings.blt(1964397343));
-						PAR.AddInsertColumn(ResourceStrings.blt(1964388962), ResourceStrings.blt(1964409662));
-						PAR.AddInsertColumn(ResourceStrings.blt(1964389387), kodeCounter);
-						PAR.AddInsertColumn(ResourceStrings.blt(1964397162), ResourceStrings.blt(1964397095));
-						PAR.AddInsertColumn(ResourceStrings.blt(1964397134), sNote);
-						PAR.AddInsertColumn(ResourceStrings.blt(1964389406), AuthenticationService.ProductVersion2);
-						PAR.AddInsertColumn(ResourceStrings.blt(1964397183), ResourceStrings.blt(1964386204));
+						queryBuilder.Begin(QueryKind.Insert, ResourceStrings.blt(1964397343));
+						queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388962), ResourceStrings.blt(1964409662));
+						queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389387), kodeCounter);
+						queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397162), ResourceStrings.blt(1964397095));
+						queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397134), sNote);
+						queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389406), AuthenticationService.ProductVersion2);
+						queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397183), ResourceStrings.blt(1964386204));
 						try
 						{
-							PAR.ExecuteQuery();
+							queryBuilder.ExecuteQuery();
 						}
 						catch (DataAccessException e1)
 						{
@@ -1330,9 +1330,9 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		string sError = string.Empty;
 		kodeSubAccountPendapatan++;
 		sSQL = ResourceStrings.blt(1964396965);
-		PAR.SetCommandText(sSQL);
-		PAR.AddParameter(ResourceStrings.blt(1964396909), sParentAccountNo);
-		foreach (DataRow dr in PAR.FillTable(sTableName).Rows)
+		queryBuilder.SetCommandText(sSQL);
+		queryBuilder.AddParameter(ResourceStrings.blt(1964396909), sParentAccountNo);
+		foreach (DataRow dr in queryBuilder.FillTable(sTableName).Rows)
 		{
 			sAccountNo = helper.ToStringOrEmpty(dr[ResourceStrings.blt(1964389017)]);
 			helper.ToStringOrEmpty(dr[ResourceStrings.blt(1964397211)]);
@@ -1344,40 +1344,40 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 			dBalance = 0d;
 			sSQL = ResourceStrings.blt(1964396913);
 			sSQL += ResourceStrings.blt(1964396781);
-			PAR.SetCommandText(sSQL);
-			PAR.AddParameter(ResourceStrings.blt(1964377636), sAccountNo);
-			PAR.AddParameter(ResourceStrings.blt(1964397369), AuthenticationService.ProductVersion2);
-			dTableBalance = PAR.FillTable(sTableName);
+			queryBuilder.SetCommandText(sSQL);
+			queryBuilder.AddParameter(ResourceStrings.blt(1964377636), sAccountNo);
+			queryBuilder.AddParameter(ResourceStrings.blt(1964397369), AuthenticationService.ProductVersion2);
+			dTableBalance = queryBuilder.FillTable(sTableName);
 			if (dTableBalance.Rows.Count > 0)
 			{
 				dDebit = helper.ToDoubleOrZero(dTableBalance.Rows[0][ResourceStrings.blt(1964399950)]);
 				dCredit = helper.ToDoubleOrZero(dTableBalance.Rows[0][ResourceStrings.blt(1964399965)]);
 			}
-			// When no balance row is found, debit and credit stay at 0 before bean.ComputeAdjustment is applied.
-			dBalance = bean.ComputeAdjustment(sAccountNo, dDebit, dCredit);
+			// When no balance row is found, debit and credit stay at 0 before amountCalculator.ComputeAdjustment is applied.
+			dBalance = amountCalculator.ComputeAdjustment(sAccountNo, dDebit, dCredit);
 			dTableBalance = null;
 			if (sType.Equals(ResourceStrings.blt(1964384308)) || sType.Equals(ResourceStrings.blt(1964384276)))
 			{
-				if (PAR.RecordExistsWithWhere(ResourceStrings.blt(1964397343), ResourceStrings.blt(1964388962), ResourceStrings.blt(1964389406), sAccountNo, AuthenticationService.ProductVersion2) == 0)
+				if (queryBuilder.RecordExistsWithWhere(ResourceStrings.blt(1964397343), ResourceStrings.blt(1964388962), ResourceStrings.blt(1964389406), sAccountNo, AuthenticationService.ProductVersion2) == 0)
 				{
 					kodeCounter++;
-					PAR.Begin(QueryKind.Insert, ResourceStrings.blt(1964397343));
-					PAR.AddInsertColumn(ResourceStrings.blt(1964388962), sAccountNo);
-					PAR.AddInsertColumn(ResourceStrings.blt(1964389387), kodeCounter);
-					PAR.AddInsertColumn(ResourceStrings.blt(1964397162), sType);
-					PAR.AddInsertColumn(ResourceStrings.blt(1964397134), sName);
+					queryBuilder.Begin(QueryKind.Insert, ResourceStrings.blt(1964397343));
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388962), sAccountNo);
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389387), kodeCounter);
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397162), sType);
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397134), sName);
 					// The balance column is left out only when the type ends with the tested
 					// suffix and the balance is exactly 0. Every other row always gets its balance
 					// written.
 					if (!sType.EndsWith(ResourceStrings.blt(1964384276)) || dBalance != 0d)
 					{
-						PAR.AddInsertColumn(ResourceStrings.blt(1964396673) + iColumn.ToString(), dBalance);
+						queryBuilder.AddInsertColumn(ResourceStrings.blt(1964396673) + iColumn.ToString(), dBalance);
 					}
-					PAR.AddInsertColumn(ResourceStrings.blt(1964389406), AuthenticationService.ProductVersion2);
-					PAR.AddInsertColumn(ResourceStrings.blt(1964397183), sGroup);
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389406), AuthenticationService.ProductVersion2);
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397183), sGroup);
 					try
 					{
-						PAR.ExecuteQuery();
+						queryBuilder.ExecuteQuery();
 					}
 					catch (DataAccessException e1)
 					{
@@ -1386,16 +1386,16 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 				}
 				else
 				{
-					PAR.Begin(QueryKind.Update, ResourceStrings.blt(1964397343));
+					queryBuilder.Begin(QueryKind.Update, ResourceStrings.blt(1964397343));
 					if (!sType.EndsWith(ResourceStrings.blt(1964384276)) || dBalance != 0d)
 					{
-						PAR.AddUpdateColumn(ResourceStrings.blt(1964396673) + iColumn.ToString(), dBalance);
+						queryBuilder.AddUpdateColumn(ResourceStrings.blt(1964396673) + iColumn.ToString(), dBalance);
 					}
-					PAR.AddWhereClause(ResourceStrings.blt(1964388962), ResourceStrings.blt(1964378921), sAccountNo, ResourceStrings.blt(1964397442));
-					PAR.AddWhereClause(ResourceStrings.blt(1964389406), ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
+					queryBuilder.AddWhereClause(ResourceStrings.blt(1964388962), ResourceStrings.blt(1964378921), sAccountNo, ResourceStrings.blt(1964397442));
+					queryBuilder.AddWhereClause(ResourceStrings.blt(1964389406), ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 					try
 					{
-						PAR.ExecuteQuery();
+						queryBuilder.ExecuteQuery();
 					}
 					catch (DataAccessException e1)
 					{
@@ -1408,22 +1408,22 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 			FillChildAccounts(sAccountNo, iColumn);
 			if (sType.Equals(ResourceStrings.blt(1964384276)))
 			{
-				if (PAR.RecordExistsWithWhere(ResourceStrings.blt(1964397343), ResourceStrings.blt(1964388962), ResourceStrings.blt(1964389406), sAccountNo + ResourceStrings.blt(1964397149), AuthenticationService.ProductVersion2) == 0)
+				if (queryBuilder.RecordExistsWithWhere(ResourceStrings.blt(1964397343), ResourceStrings.blt(1964388962), ResourceStrings.blt(1964389406), sAccountNo + ResourceStrings.blt(1964397149), AuthenticationService.ProductVersion2) == 0)
 				{
 					kodeCounter++;
-					PAR.Begin(QueryKind.Insert, ResourceStrings.blt(1964397343));
-					PAR.AddInsertColumn(ResourceStrings.blt(1964388962), sAccountNo + ResourceStrings.blt(1964397149));
-					PAR.AddInsertColumn(ResourceStrings.blt(1964389387), kodeCounter);
-					PAR.AddInsertColumn(ResourceStrings.blt(1964397162), ResourceStrings.blt(1964397095));
-					PAR.AddInsertColumn(ResourceStrings.blt(1964397134), ResourceStrings.blt(1964397102) + sName);
+					queryBuilder.Begin(QueryKind.Insert, ResourceStrings.blt(1964397343));
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964388962), sAccountNo + ResourceStrings.blt(1964397149));
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389387), kodeCounter);
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397162), ResourceStrings.blt(1964397095));
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397134), ResourceStrings.blt(1964397102) + sName);
 					// Total rows start at 0. UpdateTotals later overwrites them with the summed
 					// subtree.
-					PAR.AddInsertColumn(ResourceStrings.blt(1964396673) + iColumn.ToString(), 0);
-					PAR.AddInsertColumn(ResourceStrings.blt(1964389406), AuthenticationService.ProductVersion2);
-					PAR.AddInsertColumn(ResourceStrings.blt(1964397183), sGroup);
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964396673) + iColumn.ToString(), 0);
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964389406), AuthenticationService.ProductVersion2);
+					queryBuilder.AddInsertColumn(ResourceStrings.blt(1964397183), sGroup);
 					try
 					{
-						PAR.ExecuteQuery();
+						queryBuilder.ExecuteQuery();
 					}
 					catch (DataAccessException e1)
 					{
@@ -1432,13 +1432,13 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 				}
 				else
 				{
-					PAR.Begin(QueryKind.Update, ResourceStrings.blt(1964397343));
-					PAR.AddUpdateColumn(ResourceStrings.blt(1964396673) + iColumn.ToString(), 0);
-					PAR.AddWhereClause(ResourceStrings.blt(1964388962), ResourceStrings.blt(1964378921), sAccountNo + ResourceStrings.blt(1964397149), ResourceStrings.blt(1964397442));
-					PAR.AddWhereClause(ResourceStrings.blt(1964389406), ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
+					queryBuilder.Begin(QueryKind.Update, ResourceStrings.blt(1964397343));
+					queryBuilder.AddUpdateColumn(ResourceStrings.blt(1964396673) + iColumn.ToString(), 0);
+					queryBuilder.AddWhereClause(ResourceStrings.blt(1964388962), ResourceStrings.blt(1964378921), sAccountNo + ResourceStrings.blt(1964397149), ResourceStrings.blt(1964397442));
+					queryBuilder.AddWhereClause(ResourceStrings.blt(1964389406), ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 					try
 					{
-						PAR.ExecuteQuery();
+						queryBuilder.ExecuteQuery();
 					}
 					catch (DataAccessException e1)
 					{
@@ -1469,9 +1469,9 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		double dRunningTotal;
 		string sTableName = ResourceStrings.blt(1964397326);
 		dRunningTotal = dTotal;
-		PAR.SetCommandText(ResourceStrings.blt(1964396965));
-		PAR.AddParameter(ResourceStrings.blt(1964396909), sParentAccountNo);
-		foreach (DataRow dr in PAR.FillTable(sTableName).Rows)
+		queryBuilder.SetCommandText(ResourceStrings.blt(1964396965));
+		queryBuilder.AddParameter(ResourceStrings.blt(1964396909), sParentAccountNo);
+		foreach (DataRow dr in queryBuilder.FillTable(sTableName).Rows)
 		{
 			sAccountNo = helper.ToStringOrEmpty(dr[ResourceStrings.blt(1964389017)]);
 			helper.ToStringOrEmpty(dr[ResourceStrings.blt(1964397211)]);
@@ -1482,16 +1482,16 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 			double dBalance = 0d;
 			sSQL = ResourceStrings.blt(1964396913);
 			sSQL += ResourceStrings.blt(1964396781);
-			PAR.SetCommandText(sSQL);
-			PAR.AddParameter(ResourceStrings.blt(1964377636), sAccountNo);
-			PAR.AddParameter(ResourceStrings.blt(1964397369), AuthenticationService.ProductVersion2);
-			dTableBalance = PAR.FillTable(sTableName);
+			queryBuilder.SetCommandText(sSQL);
+			queryBuilder.AddParameter(ResourceStrings.blt(1964377636), sAccountNo);
+			queryBuilder.AddParameter(ResourceStrings.blt(1964397369), AuthenticationService.ProductVersion2);
+			dTableBalance = queryBuilder.FillTable(sTableName);
 			if (dTableBalance.Rows.Count > 0)
 			{
 				dDebit = helper.ToDoubleOrZero(dTableBalance.Rows[0][ResourceStrings.blt(1964399950)]);
 				dCredit = helper.ToDoubleOrZero(dTableBalance.Rows[0][ResourceStrings.blt(1964399965)]);
 			}
-			dBalance = bean.ComputeAdjustment(sAccountNo, dDebit, dCredit);
+			dBalance = amountCalculator.ComputeAdjustment(sAccountNo, dDebit, dCredit);
 			dTableBalance = null;
 			dRunningTotal += dBalance;
 			SumChildBalances(sAccountNo, ref dRunningTotal);
@@ -1511,10 +1511,10 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		sAccountNo = string.Empty;
 		string sFullAccountNo = string.Empty;
 		sError = string.Empty;
-		PAR.SetCommandText(ResourceStrings.blt(1964396693));
-		PAR.AddParameter(ResourceStrings.blt(1964397369), AuthenticationService.ProductVersion2);
+		queryBuilder.SetCommandText(ResourceStrings.blt(1964396693));
+		queryBuilder.AddParameter(ResourceStrings.blt(1964397369), AuthenticationService.ProductVersion2);
 		double dSum, dFirst, dSecond;
-		foreach (DataRow dr in PAR.FillTable(ResourceStrings.blt(1964396595)).Rows)
+		foreach (DataRow dr in queryBuilder.FillTable(ResourceStrings.blt(1964396595)).Rows)
 		{
 			dTotal = 0d;
 			sAccountNo = helper.ToStringOrEmpty(dr[ResourceStrings.blt(1964388962)]);
@@ -1526,13 +1526,13 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 			sAccountNo = sAccountNo.Remove(sAccountNo.Length - 3, 3);
 			// dTotal is reset for each row, so one total never carries over into the next.
 			SumChildBalances(sAccountNo, ref dTotal);
-			PAR.Begin(QueryKind.Update, ResourceStrings.blt(1964397343));
-			PAR.AddUpdateColumn(ResourceStrings.blt(1964396673) + iColumn.ToString(), dTotal);
-			PAR.AddWhereClause(ResourceStrings.blt(1964388962), ResourceStrings.blt(1964378921), sFullAccountNo, ResourceStrings.blt(1964397442));
-			PAR.AddWhereClause(ResourceStrings.blt(1964389406), ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
+			queryBuilder.Begin(QueryKind.Update, ResourceStrings.blt(1964397343));
+			queryBuilder.AddUpdateColumn(ResourceStrings.blt(1964396673) + iColumn.ToString(), dTotal);
+			queryBuilder.AddWhereClause(ResourceStrings.blt(1964388962), ResourceStrings.blt(1964378921), sFullAccountNo, ResourceStrings.blt(1964397442));
+			queryBuilder.AddWhereClause(ResourceStrings.blt(1964389406), ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 			try
 			{
-				PAR.ExecuteQuery();
+				queryBuilder.ExecuteQuery();
 			}
 			catch (DataAccessException e1)
 			{
@@ -1547,9 +1547,9 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		dSecond = 0d;
 		sSQL += ResourceStrings.blt(1964409329);
 		sSQL += ResourceStrings.blt(1964409268);
-		PAR.SetCommandText(sSQL);
-		PAR.AddParameter(ResourceStrings.blt(1964397369), AuthenticationService.ProductVersion2);
-		foreach (DataRow dr in PAR.FillTable(ResourceStrings.blt(1964396595)).Rows)
+		queryBuilder.SetCommandText(sSQL);
+		queryBuilder.AddParameter(ResourceStrings.blt(1964397369), AuthenticationService.ProductVersion2);
+		foreach (DataRow dr in queryBuilder.FillTable(ResourceStrings.blt(1964396595)).Rows)
 		{
 			dValue = helper.ToDoubleOrZero(dr[ResourceStrings.blt(1964396673) + iColumn.ToString()]);
 			sRowAccountNo = helper.ToStringOrEmpty(dr[ResourceStrings.blt(1964388962)]);
@@ -1569,13 +1569,13 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		}
 		// If either row is absent its part stays 0, and the sum is just the other row's value.
 		dSum = dFirst + dSecond;
-		PAR.Begin(QueryKind.Update, ResourceStrings.blt(1964397343));
-		PAR.AddUpdateColumn(ResourceStrings.blt(1964396673) + iColumn.ToString(), dSum);
-		PAR.AddWhereClause(ResourceStrings.blt(1964388962), ResourceStrings.blt(1964378921), ResourceStrings.blt(1964409662), ResourceStrings.blt(1964397442));
-		PAR.AddWhereClause(ResourceStrings.blt(1964389406), ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
+		queryBuilder.Begin(QueryKind.Update, ResourceStrings.blt(1964397343));
+		queryBuilder.AddUpdateColumn(ResourceStrings.blt(1964396673) + iColumn.ToString(), dSum);
+		queryBuilder.AddWhereClause(ResourceStrings.blt(1964388962), ResourceStrings.blt(1964378921), ResourceStrings.blt(1964409662), ResourceStrings.blt(1964397442));
+		queryBuilder.AddWhereClause(ResourceStrings.blt(1964389406), ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
 		try
 		{
-			PAR.ExecuteQuery();
+			queryBuilder.ExecuteQuery();
 		}
 		catch (DataAccessException e1)
 		{
@@ -1596,12 +1596,12 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		DataTable dTable;
 		string sTableName = ResourceStrings.blt(1964422621);
 		ItemListReport2 report = new ItemListReport2();
-		report.SetTitle(fx_cust.GetSiteCode());
+		report.SetTitle(periodProvider.GetSiteCode());
 		report.SetSubtitle(comboBoxEdit1.EditValue.ToString().ToUpper() + ResourceStrings.blt(1964386414) + spinEdit1.Value.ToString());
 		report.SetHeader(comboBoxEdit2.EditValue.ToString().ToUpper() + ResourceStrings.blt(1964386414) + spinEdit2.Value.ToString());
-		PAR.SetCommandText(ResourceStrings.blt(1964409173));
-		PAR.AddParameter(ResourceStrings.blt(1964397369), AuthenticationService.ProductVersion2);
-		dTable = PAR.FillTable(sTableName);
+		queryBuilder.SetCommandText(ResourceStrings.blt(1964409173));
+		queryBuilder.AddParameter(ResourceStrings.blt(1964397369), AuthenticationService.ProductVersion2);
+		dTable = queryBuilder.FillTable(sTableName);
 		report.DataSource = dTable;
 		// The preview control is bound to the report's printing system before CreateDocument, so
 		// the generated pages appear in this form's preview.

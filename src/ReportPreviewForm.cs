@@ -5,25 +5,25 @@ using System.Data;
 using DevExpress.XtraEditors.Repository;
 
 public sealed partial class ReportPreviewForm : DevExpress.XtraEditors.XtraForm {
-    private OleDbQueryBuilder MhComb;
+    private OleDbQueryBuilder queryBuilder;
      
     private AmountCalculator _bl_data;
-    private PeriodProvider _var_global;
+    private PeriodProvider periodProvider;
 
     private AppContext _let;
 
-    private LedgerProcessor SteSceDll;
+    private LedgerProcessor ledgerProcessor;
 
     private DataHelpers _helpers = new DataHelpers();
  
-    public ReportPreviewForm(AppContext let1) {
+    public ReportPreviewForm(AppContext context) {
         InitializeComponent();
-        _let = let1;
+        _let = context;
 
-        MhComb = new OleDbQueryBuilder(let1);
-        SteSceDll = new LedgerProcessor(let1,pbrpengerjaan);
-        _bl_data = new AmountCalculator(let1);
-        _var_global = new PeriodProvider(let1);
+        queryBuilder = new OleDbQueryBuilder(context);
+        ledgerProcessor = new LedgerProcessor(context,pbrpengerjaan);
+        _bl_data = new AmountCalculator(context);
+        periodProvider = new PeriodProvider(context);
 
     }
 
@@ -98,19 +98,19 @@ public sealed partial class ReportPreviewForm : DevExpress.XtraEditors.XtraForm 
     }
     
     private void refreshReport() {
-        string MySql = "e_neraca_periode_random";
+        string tableName = "e_neraca_periode_random";
 
         // parameter
         ListingReport2 myReport = new ListingReport2();
-        myReport.SetReportTitle(_var_global.GetReportTitle());
+        myReport.SetReportTitle(periodProvider.GetReportTitle());
         // EditValue is the selected month name, so a header reads like "MARET-2024". It throws if
         // no month is selected.
         myReport.SetLeftHeader(cmbBulan_cawal.EditValue.ToString().ToUpper() + "-" + seTahun_cawal.Value.ToString());
         myReport.SetRightHeader(cmbBulan_cakhir.EditValue.ToString().ToUpper() + "-" + seTahun_cakhir.Value.ToString());
         // end of parameter
-        MhComb.SetCommandText("ConProf_app");
-        MhComb.AddParameter("@versi", AuthenticationService.ProductVersion2);
-        DataTable _dt = MhComb.FillTable(MySql);
+        queryBuilder.SetCommandText("ConProf_app");
+        queryBuilder.AddParameter("@versi", AuthenticationService.ProductVersion2);
+        DataTable _dt = queryBuilder.FillTable(tableName);
         myReport.DataSource = _dt;
         // The preview is bound to the report's printing system before CreateDocument, so the
         // control shows the document as it is built.
@@ -135,13 +135,13 @@ public sealed partial class ReportPreviewForm : DevExpress.XtraEditors.XtraForm 
         // Period 1 runs fully (load, export, totals) before period 2 is loaded, so LedgerProcessor
         // handles one month at a time. The 1 and 2 passed to ExportLedger and ComputeTotals tag
         // each result as the start or end column of the report.
-        SteSceDll.LoadMonth(cmbBulan_cawal.SelectedIndex + 1, Convert.ToInt32(seTahun_cawal.Value));
-        SteSceDll.ExportLedger(1);
-        SteSceDll.ComputeTotals(1);
+        ledgerProcessor.LoadMonth(cmbBulan_cawal.SelectedIndex + 1, Convert.ToInt32(seTahun_cawal.Value));
+        ledgerProcessor.ExportLedger(1);
+        ledgerProcessor.ComputeTotals(1);
 
-        SteSceDll.LoadMonth(cmbBulan_cakhir.SelectedIndex + 1, Convert.ToInt32(seTahun_cakhir.Value));
-        SteSceDll.ExportLedger(2);
-        SteSceDll.ComputeTotals(2);
+        ledgerProcessor.LoadMonth(cmbBulan_cakhir.SelectedIndex + 1, Convert.ToInt32(seTahun_cakhir.Value));
+        ledgerProcessor.ExportLedger(2);
+        ledgerProcessor.ComputeTotals(2);
 
         refreshReport();
     }
