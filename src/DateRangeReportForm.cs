@@ -1147,10 +1147,10 @@ public sealed class DateRangeReportForm : DevExpress.XtraEditors.XtraForm
 
     private void RunBalanceUpdate()
     {
-        BalanceUpdater formParam = new BalanceUpdater(appContext);
+        BalanceUpdater balanceUpdater = new BalanceUpdater(appContext);
         // periodStart is the start of the book period, not the start of the selected range. The
         // last argument is passed as false to the updater.
-        formParam.UpdateBalances(periodStart, dateEditFrom.DateTime, dateEditTo.DateTime, false);
+        balanceUpdater.UpdateBalances(periodStart, dateEditFrom.DateTime, dateEditTo.DateTime, false);
     }
 
     private void CreateReport()
@@ -1158,7 +1158,7 @@ public sealed class DateRangeReportForm : DevExpress.XtraEditors.XtraForm
         ListingReport AkuntansiSummaryReport;
         string sCriteria = string.Empty;
         DataTable dtProses;
-        string sSesssionReportOLEDB = "SessionReportOLEDB";
+        string tableName = "SessionReportOLEDB";
         // A direct cast is used here, so an empty date editor would throw. The load handler fills
         // both editors, so they start with values.
         DateTime dStart = (DateTime)dateEditFrom.EditValue;
@@ -1185,7 +1185,7 @@ public sealed class DateRangeReportForm : DevExpress.XtraEditors.XtraForm
         sCriteria = sCriteria + "EXEC eRP_RekapGaji_[Exc]";
         queryBuilder.SetCommandText(sCriteria);
         queryBuilder.AddParameter("[Exc]", AuthenticationService.ProductVersion2);
-        dtProses = queryBuilder.FillTable(sSesssionReportOLEDB);
+        dtProses = queryBuilder.FillTable(tableName);
 
         AkuntansiSummaryReport.DataSource = dtProses;
         // The viewer is bound to this report's printing system before CreateDocument, so the
@@ -1209,8 +1209,8 @@ public sealed class DateRangeReportForm : DevExpress.XtraEditors.XtraForm
         // so picking a different year moves the allowed window.
         int iBlnBuku = periodProvider.GetScale();
         int iThnBuku = (int)spinEditYear.Value;
-        DateTime val_sd = Convert.ToDateTime(dateEditFrom.EditValue);
-        DateTime val_s = Convert.ToDateTime(dateEditTo.EditValue);
+        DateTime dateFrom = Convert.ToDateTime(dateEditFrom.EditValue);
+        DateTime dateTo = Convert.ToDateTime(dateEditTo.EditValue);
 
         periodEnd = DateTime.Now;
         periodStart = DateTime.Now;
@@ -1220,7 +1220,7 @@ public sealed class DateRangeReportForm : DevExpress.XtraEditors.XtraForm
 
         // The selected range must lie wholly inside the book period, with both ends inclusive. The
         // From date is checked against the period start and the To date against the period end.
-        if (periodStart <= val_sd && val_s <= periodEnd)
+        if (periodStart <= dateFrom && dateTo <= periodEnd)
         {
             fRet = true;
         }

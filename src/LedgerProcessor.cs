@@ -37,19 +37,18 @@ public sealed class LedgerProcessor
 	}
 
 	/// <summary>
-	/// xval is the month (1-12) and yval the year. The range runs from day 1 to the month's last
-	/// day, e.g. month 2 of a leap year gives days 1 to 29. A month outside 1-12 makes the DateTime
-	/// constructor throw.
+	/// month runs from 1 to 12. The range runs from day 1 to the month's last day, e.g. month 2 of a
+	/// leap year gives days 1 to 29. A month outside 1-12 makes the DateTime constructor throw.
 	/// </summary>
-	public void LoadMonth(int xval, int yval) {
+	public void LoadMonth(int month, int year) {
 		periodStart = DateTime.Now;
 		periodEnd = DateTime.Now;
 		// The accounting period is derived from the configured start month and the year. Opening
 		// balances are summed from periodStart, not from the start of the calendar year.
 		int startMonth = periodProvider.GetStartMonth();
-		dateFrom = new DateTime(yval, xval, 1);
-		dateTo = new DateTime(yval, xval, helpers.DaysInMonth(xval, yval));
-		helpers.GetMonthRange(startMonth, yval, ref periodStart, ref periodEnd);
+		dateFrom = new DateTime(year, month, 1);
+		dateTo = new DateTime(year, month, helpers.DaysInMonth(month, year));
+		helpers.GetMonthRange(startMonth, year, ref periodStart, ref periodEnd);
 		BuildProfitAndLoss();
 	}
 
@@ -363,11 +362,11 @@ public sealed class LedgerProcessor
 	}
 
 	/// <summary>
-	/// cbStr is the report column number. Column 1 clears the report table and restarts the row
+	/// column is the report column number. Column 1 clears the report table and restarts the row
 	/// ordering, so it must be exported before any other column. Later columns reuse the rows and
 	/// add their own values.
 	/// </summary>
-	public void ExportLedger(int cbStr) {
+	public void ExportLedger(int column) {
 		string errors, label;
 		string accountCode = string.Empty;
 		string subtotalCode;
@@ -378,7 +377,7 @@ public sealed class LedgerProcessor
 		errors = string.Empty;
 		label = string.Empty;
 		progressBar.Position = 70;
-		if (cbStr == 1) {
+		if (column == 1) {
 			reportIndex = 0;
 			queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Delete, ResourceStrings.GetString(1964397343));
 			queryBuilder.AddWhereClause(ResourceStrings.GetString(1964389406), ResourceStrings.GetString(1964378921), AuthenticationService.ProductVersion2, string.Empty);
@@ -418,7 +417,7 @@ public sealed class LedgerProcessor
 			}
 			// The children are posted before the subtotal row is created, so the subtotal's order
 			// number falls after all of its descendants.
-			PostAccountEntries(accountCode, cbStr);
+			PostAccountEntries(accountCode, column);
 			if (accountType.Equals(ResourceStrings.GetString(1964384276))) {
 				label = string.Empty;
 				// Subtotal rows use the account code plus a fixed suffix. ComputeTotals later
@@ -443,7 +442,7 @@ public sealed class LedgerProcessor
 				// only inserted for column 1, and ComputeTotals later fills their values.
 				if (subtotalCode.Equals(ResourceStrings.GetString(1964397117))) {
 					label = ResourceStrings.GetString(1964397069);
-					if (cbStr == 1) {
+					if (column == 1) {
 						reportIndex = reportIndex + 1;
 						queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.GetString(1964397343));
 						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964397030));
@@ -460,7 +459,7 @@ public sealed class LedgerProcessor
 					}
 				} else if (subtotalCode.Equals(ResourceStrings.GetString(1964397034))) {
 					label = ResourceStrings.GetString(1964397050);
-					if (cbStr == 1) {
+					if (column == 1) {
 						reportIndex = reportIndex + 1;
 						queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.GetString(1964397343));
 						queryBuilder.AddInsertColumn(ResourceStrings.GetString(1964388962), ResourceStrings.GetString(1964397012));

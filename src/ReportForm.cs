@@ -1112,11 +1112,11 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
     {
         // The default period is the whole current month. Adding one month and subtracting one day
         // gives the last day, for example 1 Feb + 1 month - 1 day = 29 Feb in a leap year.
-        DateTime yesterday1 = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-        DateTime yesterday2 = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-        yesterday2 = yesterday2.AddMonths(1).AddDays(-1);
-        startDateEdit.EditValue = yesterday1;
-        endDateEdit.EditValue = yesterday2;
+        DateTime monthStart = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+        DateTime monthEnd = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+        monthEnd = monthEnd.AddMonths(1).AddDays(-1);
+        startDateEdit.EditValue = monthStart;
+        endDateEdit.EditValue = monthEnd;
 
         startDateEdit.Focus();
 
