@@ -19,13 +19,13 @@ public sealed class PasswordPromptForm : XtraForm
 
     private int isClose;
     private AuthenticationService authService;
-    private CustomTextEditControl toolLog_temporarily;
+    private CustomTextEditControl pinEdit;
     private AppContext connectDB;
 
     /// <summary>
     /// Stays -1 only if the dialog ends without going through either button path.
     /// </summary>
-    private int outPut = -1;
+    private int result = -1;
 
     public PasswordPromptForm(AppContext connectDB)
     {
@@ -36,7 +36,7 @@ public sealed class PasswordPromptForm : XtraForm
         this.connectDB = connectDB;
         authService = new AuthenticationService(this.connectDB);
 
-        outPut = -1;
+        result = -1;
     }
 
     protected override void Dispose(bool disposing)
@@ -60,10 +60,10 @@ public sealed class PasswordPromptForm : XtraForm
         this.textEdit1 = new TextEdit();
         this.simpleButton2 = new SimpleButton();
         this.simpleButton1 = new SimpleButton();
-        this.toolLog_temporarily = new CustomTextEditControl();
+        this.pinEdit = new CustomTextEditControl();
         ((System.ComponentModel.ISupportInitialize)this.pictureBox1).BeginInit();
         ((System.ComponentModel.ISupportInitialize)this.textEdit1.Properties).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)this.toolLog_temporarily.GetRepositoryItem()).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)this.pinEdit.GetRepositoryItem()).BeginInit();
         this.SuspendLayout();
 
         this.pictureBox1.Image = ((Image)(resources.GetObject("pictureBox1.Image")));
@@ -114,17 +114,17 @@ public sealed class PasswordPromptForm : XtraForm
         this.simpleButton1.Text = "O&k";
         this.simpleButton1.Click += new EventHandler(simpleButton1_Click);
 
-        this.toolLog_temporarily.Location = new System.Drawing.Point(199, 58);
-        this.toolLog_temporarily.Name = "toolLog_temporarily";
-        this.toolLog_temporarily.GetRepositoryItem().PasswordChar = '*';
-        this.toolLog_temporarily.Size = new System.Drawing.Size(126, 20);
-        this.toolLog_temporarily.TabIndex = 3;
-        this.toolLog_temporarily.KeyDown += new KeyEventHandler(textEdit2_KeyDown);
+        this.pinEdit.Location = new System.Drawing.Point(199, 58);
+        this.pinEdit.Name = "toolLog_temporarily";
+        this.pinEdit.GetRepositoryItem().PasswordChar = '*';
+        this.pinEdit.Size = new System.Drawing.Size(126, 20);
+        this.pinEdit.TabIndex = 3;
+        this.pinEdit.KeyDown += new KeyEventHandler(pinEdit_KeyDown);
 
         this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
         this.ClientSize = new System.Drawing.Size(342, 142);
         this.ControlBox = false;
-        this.Controls.Add(this.toolLog_temporarily);
+        this.Controls.Add(this.pinEdit);
         this.Controls.Add(this.simpleButton1);
         this.Controls.Add(this.simpleButton2);
         this.Controls.Add(this.textEdit1);
@@ -139,20 +139,20 @@ public sealed class PasswordPromptForm : XtraForm
         this.Closing += new System.ComponentModel.CancelEventHandler(frmLockApp_Closing);
         ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.textEdit1.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.toolLog_temporarily.GetRepositoryItem())).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.pinEdit.GetRepositoryItem())).EndInit();
         this.ResumeLayout(false);
     }
 
     /// <summary>
-    /// ShowDialog blocks, so outPut already holds the final result when this returns.
+    /// ShowDialog blocks, so result already holds the final result when this returns.
     /// </summary>
     public int ShowAndGetResult()
     {
         this.ShowDialog();
-        return outPut;
+        return result;
     }
 
-    private void reInit()
+    private void CheckLogin()
     {
         // Whitespace-only entries count as empty. Both values are trimmed before validation.
         if (textEdit1.Text.Trim().Equals(string.Empty) == true)
@@ -162,17 +162,17 @@ public sealed class PasswordPromptForm : XtraForm
             return;
         }
 
-        if (toolLog_temporarily.Text.Trim().Equals(string.Empty) == true)
+        if (pinEdit.Text.Trim().Equals(string.Empty) == true)
         {
             MessageBox.Show("PIN belum diisi!", AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            toolLog_temporarily.Focus();
+            pinEdit.Focus();
             return;
         }
 
         // Only a return value of 0 counts as a match.
-        if (authService.ValidateUser(textEdit1.Text.Trim(), toolLog_temporarily.Text.Trim()) == 0)
+        if (authService.ValidateUser(textEdit1.Text.Trim(), pinEdit.Text.Trim()) == 0)
         {
-            outPut = 0;
+            result = 0;
 
             // Must be set before Close; otherwise the Closing handler cancels the close.
             isClose = 1;
@@ -187,7 +187,7 @@ public sealed class PasswordPromptForm : XtraForm
 
     private void simpleButton2_Click(object sender, EventArgs e)
     {
-        outPut = 2;
+        result = 2;
 
         isClose = 1;
         Close();
@@ -205,13 +205,13 @@ public sealed class PasswordPromptForm : XtraForm
 
     private void simpleButton1_Click(object sender, EventArgs e)
     {
-        reInit();
+        CheckLogin();
     }
 
     /// <summary>
     /// Enter only moves focus to Ok; it does not submit.
     /// </summary>
-    private void textEdit2_KeyDown(object sender, KeyEventArgs e)
+    private void pinEdit_KeyDown(object sender, KeyEventArgs e)
     {
         if (e.KeyCode == Keys.Enter)
         {
@@ -223,7 +223,7 @@ public sealed class PasswordPromptForm : XtraForm
     {
         if (e.KeyCode == Keys.Enter)
         {
-            toolLog_temporarily.Focus();
+            pinEdit.Focus();
         }
     }
 }

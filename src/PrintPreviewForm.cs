@@ -26,7 +26,7 @@ public sealed class PrintPreviewForm : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraPrinting.Preview.PreviewBar previewBar2;
     private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem pageOfPagesItem1;
     private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem documentMapStatusItem1;
-    private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem searchStatusItem1;
+    private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem zoomStatusItem;
     private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem documentMapItem;
     private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem findItem;
     private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem customizeItem;
@@ -165,7 +165,7 @@ public sealed class PrintPreviewForm : DevExpress.XtraEditors.XtraForm
         this.previewBar2 = new DevExpress.XtraPrinting.Preview.PreviewBar();
         this.pageOfPagesItem1 = new DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem();
         this.documentMapStatusItem1 = new DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem();
-        this.searchStatusItem1 = new DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem();
+        this.zoomStatusItem = new DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem();
         this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
         this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
         this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -303,7 +303,7 @@ public sealed class PrintPreviewForm : DevExpress.XtraEditors.XtraForm
         this.colorItem,
         this.pageOfPagesItem1,
         this.documentMapStatusItem1,
-        this.searchStatusItem1,
+        this.zoomStatusItem,
         this.documentMapItem,
         this.findItem,
         this.customizeItem,
@@ -664,7 +664,7 @@ public sealed class PrintPreviewForm : DevExpress.XtraEditors.XtraForm
         this.previewBar2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
         new DevExpress.XtraBars.LinkPersistInfo(this.pageOfPagesItem1),
         new DevExpress.XtraBars.LinkPersistInfo(this.documentMapStatusItem1),
-        new DevExpress.XtraBars.LinkPersistInfo(this.searchStatusItem1)});
+        new DevExpress.XtraBars.LinkPersistInfo(this.zoomStatusItem)});
         this.previewBar2.OptionsBar.AllowQuickCustomization = false;
         this.previewBar2.OptionsBar.DrawDragBorder = false;
         this.previewBar2.OptionsBar.UseWholeRow = true;
@@ -694,17 +694,17 @@ public sealed class PrintPreviewForm : DevExpress.XtraEditors.XtraForm
         this.documentMapStatusItem1.Type = "DocumentMapStatus";
         this.documentMapStatusItem1.Width = 200;
         // 
-        // searchStatusItem1
+        // zoomStatusItem
         // 
-        this.searchStatusItem1.AutoSize = DevExpress.XtraBars.BarStaticItemSize.Spring;
-        this.searchStatusItem1.Caption = "100%";
-        this.searchStatusItem1.Id = 2;
-        this.searchStatusItem1.LeftIndent = 1;
-        this.searchStatusItem1.Name = "searchStatusItem1";
-        this.searchStatusItem1.RightIndent = 1;
-        this.searchStatusItem1.TextAlignment = System.Drawing.StringAlignment.Near;
-        this.searchStatusItem1.Type = "ZoomStatus";
-        this.searchStatusItem1.Width = 200;
+        this.zoomStatusItem.AutoSize = DevExpress.XtraBars.BarStaticItemSize.Spring;
+        this.zoomStatusItem.Caption = "100%";
+        this.zoomStatusItem.Id = 2;
+        this.zoomStatusItem.LeftIndent = 1;
+        this.zoomStatusItem.Name = "searchStatusItem1";
+        this.zoomStatusItem.RightIndent = 1;
+        this.zoomStatusItem.TextAlignment = System.Drawing.StringAlignment.Near;
+        this.zoomStatusItem.Type = "ZoomStatus";
+        this.zoomStatusItem.Width = 200;
         // 
         // barDockControlTop
         // 

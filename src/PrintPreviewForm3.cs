@@ -75,7 +75,7 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 	private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem sendCsvItem;
 	private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem sendTxtItem;
 	private DevExpress.XtraPrinting.Preview.PrintPreviewBarCheckItem sendGraphicItem;
-	private DevExpress.XtraEditors.SimpleButton pdfPreview;
+	private DevExpress.XtraEditors.SimpleButton closeButton;
 	private DevExpress.XtraPrinting.Control.PrintControl _PrintControl1;
 	private PanelControl panelControl1;
 	private SimpleButton preview;
@@ -134,7 +134,7 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
 		this.progressBarControl1 = new DevExpress.XtraEditors.ProgressBarControl();
 		this.panel1 = new System.Windows.Forms.Panel();
-		this.pdfPreview = new DevExpress.XtraEditors.SimpleButton();
+		this.closeButton = new DevExpress.XtraEditors.SimpleButton();
 		this.preview = new DevExpress.XtraEditors.SimpleButton();
 		this._PrintBarManager1 = new DevExpress.XtraPrinting.Preview.PrintBarManager();
 		this._PreviewBar = new DevExpress.XtraPrinting.Preview.PreviewBar();
@@ -350,22 +350,22 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 		// 
 		// panel1
 		// 
-		this.panel1.Controls.Add(this.pdfPreview);
+		this.panel1.Controls.Add(this.closeButton);
 		this.panel1.Dock = System.Windows.Forms.DockStyle.Right;
 		this.panel1.Location = new System.Drawing.Point(610, 0);
 		this.panel1.Name = "panel1";
 		this.panel1.Size = new System.Drawing.Size(84, 70);
 		this.panel1.TabIndex = 19;
 		// 
-		// pdfPreview
+		// closeButton
 		// 
-		this.pdfPreview.Image = ((System.Drawing.Image)(resources.GetObject(ResourceStrings.blt(1964391547))));
-		this.pdfPreview.Location = new System.Drawing.Point(6, 10);
-		this.pdfPreview.Name = "pdfPreview";
-		this.pdfPreview.Size = new System.Drawing.Size(72, 24);
-		this.pdfPreview.TabIndex = 18;
-		this.pdfPreview.Text = "Xcell";
-		this.pdfPreview.Click += new System.EventHandler(this.simpleButton1_Click);
+		this.closeButton.Image = ((System.Drawing.Image)(resources.GetObject(ResourceStrings.blt(1964391547))));
+		this.closeButton.Location = new System.Drawing.Point(6, 10);
+		this.closeButton.Name = "pdfPreview";
+		this.closeButton.Size = new System.Drawing.Size(72, 24);
+		this.closeButton.TabIndex = 18;
+		this.closeButton.Text = "Xcell";
+		this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
 		// 
 		// preview
 		// 
@@ -1615,7 +1615,7 @@ public sealed class PrintPreviewForm3 : DevExpress.XtraEditors.XtraForm
 	/// <summary>
 	/// The button captioned "Xcell" is wired here, and it closes the form.
 	/// </summary>
-	private void simpleButton1_Click(object sender, System.EventArgs e)
+	private void closeButton_Click(object sender, System.EventArgs e)
 	{
 		Close();
 	}

@@ -56,14 +56,14 @@ partial class ReportPreviewForm {
         this.multiplePagesControlContainer1 = new DevExpress.XtraPrinting.Preview.MultiplePagesControlContainer();
         this.printPreviewBarItem18 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
         this.colorPopupControlContainer = new DevExpress.XtraPrinting.Preview.ColorPopupControlContainer();
-        this.saveFileDialog1 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
+        this.watermarkItem = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
         this.printPreviewBarItem19 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
         this.printPreviewBarItem20 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
         this.printPreviewBarItem21 = new DevExpress.XtraPrinting.Preview.PrintPreviewBarItem();
         this.statusBar = new DevExpress.XtraPrinting.Preview.PreviewBar();
         this.statusLabelItem = new DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem();
-        this.statusLabelItemPages = new DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem();
-        this.statusLabelItemFilter = new DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem();
+        this.previewStatusItem = new DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem();
+        this.zoomStatusItem = new DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem();
         this.barDockControl1 = new DevExpress.XtraBars.BarDockControl();
         this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
         this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -288,8 +288,8 @@ partial class ReportPreviewForm {
         this.printBarManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
         this.printPreviewBarItem18,
         this.statusLabelItem,
-        this.statusLabelItemPages,
-        this.statusLabelItemFilter,
+        this.previewStatusItem,
+        this.zoomStatusItem,
         this.printPreviewBarItem2,
         this.printPreviewBarItem3,
         this.printPreviewBarItem4,
@@ -307,7 +307,7 @@ partial class ReportPreviewForm {
         this.printPreviewBarItem15,
         this.printPreviewBarItem16,
         this.printPreviewBarItem17,
-        this.saveFileDialog1,
+        this.watermarkItem,
         this.printPreviewBarItem19,
         this.printPreviewBarItem20,
         this.printPreviewBarItem21,
@@ -365,7 +365,7 @@ partial class ReportPreviewForm {
         new DevExpress.XtraBars.LinkPersistInfo(this.printPreviewBarItem16),
         new DevExpress.XtraBars.LinkPersistInfo(this.printPreviewBarItem17, true),
         new DevExpress.XtraBars.LinkPersistInfo(this.printPreviewBarItem18),
-        new DevExpress.XtraBars.LinkPersistInfo(this.saveFileDialog1),
+        new DevExpress.XtraBars.LinkPersistInfo(this.watermarkItem),
         new DevExpress.XtraBars.LinkPersistInfo(this.printPreviewBarItem19, true),
         new DevExpress.XtraBars.LinkPersistInfo(this.printPreviewBarItem20),
         new DevExpress.XtraBars.LinkPersistInfo(this.printPreviewBarItem21, true)});
@@ -598,15 +598,15 @@ partial class ReportPreviewForm {
         this.colorPopupControlContainer.TabIndex = 0;
         this.colorPopupControlContainer.Visible = false;
         // 
-        // saveFileDialog1
+        // watermarkItem
         // 
-        this.saveFileDialog1.Caption = "Watermark";
-        this.saveFileDialog1.Command = DevExpress.XtraPrinting.PrintingSystemCommand.Watermark;
-        this.saveFileDialog1.Enabled = false;
-        this.saveFileDialog1.Hint = "Watermark";
-        this.saveFileDialog1.Id = 21;
-        this.saveFileDialog1.ImageIndex = 21;
-        this.saveFileDialog1.Name = "saveFileDialog1";
+        this.watermarkItem.Caption = "Watermark";
+        this.watermarkItem.Command = DevExpress.XtraPrinting.PrintingSystemCommand.Watermark;
+        this.watermarkItem.Enabled = false;
+        this.watermarkItem.Hint = "Watermark";
+        this.watermarkItem.Id = 21;
+        this.watermarkItem.ImageIndex = 21;
+        this.watermarkItem.Name = "saveFileDialog1";
         // 
         // printPreviewBarItem19
         // 
@@ -649,8 +649,8 @@ partial class ReportPreviewForm {
         this.statusBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
         this.statusBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
         new DevExpress.XtraBars.LinkPersistInfo(this.statusLabelItem),
-        new DevExpress.XtraBars.LinkPersistInfo(this.statusLabelItemPages),
-        new DevExpress.XtraBars.LinkPersistInfo(this.statusLabelItemFilter)});
+        new DevExpress.XtraBars.LinkPersistInfo(this.previewStatusItem),
+        new DevExpress.XtraBars.LinkPersistInfo(this.zoomStatusItem)});
         this.statusBar.OptionsBar.AllowQuickCustomization = false;
         this.statusBar.OptionsBar.DrawDragBorder = false;
         this.statusBar.OptionsBar.UseWholeRow = true;
@@ -668,29 +668,29 @@ partial class ReportPreviewForm {
         this.statusLabelItem.Type = "PageOfPages";
         this.statusLabelItem.Width = 200;
         // 
-        // statusLabelItemPages
+        // previewStatusItem
         // 
-        this.statusLabelItemPages.AutoSize = DevExpress.XtraBars.BarStaticItemSize.Spring;
-        this.statusLabelItemPages.Caption = "Document is being prepared...";
-        this.statusLabelItemPages.Id = 1;
-        this.statusLabelItemPages.LeftIndent = 1;
-        this.statusLabelItemPages.Name = "statusLabelItemPages";
-        this.statusLabelItemPages.RightIndent = 1;
-        this.statusLabelItemPages.TextAlignment = System.Drawing.StringAlignment.Near;
-        this.statusLabelItemPages.Type = "PreviewStatus";
-        this.statusLabelItemPages.Width = 200;
+        this.previewStatusItem.AutoSize = DevExpress.XtraBars.BarStaticItemSize.Spring;
+        this.previewStatusItem.Caption = "Document is being prepared...";
+        this.previewStatusItem.Id = 1;
+        this.previewStatusItem.LeftIndent = 1;
+        this.previewStatusItem.Name = "statusLabelItemPages";
+        this.previewStatusItem.RightIndent = 1;
+        this.previewStatusItem.TextAlignment = System.Drawing.StringAlignment.Near;
+        this.previewStatusItem.Type = "PreviewStatus";
+        this.previewStatusItem.Width = 200;
         // 
-        // statusLabelItemFilter
+        // zoomStatusItem
         // 
-        this.statusLabelItemFilter.AutoSize = DevExpress.XtraBars.BarStaticItemSize.Spring;
-        this.statusLabelItemFilter.Caption = "100%";
-        this.statusLabelItemFilter.Id = 2;
-        this.statusLabelItemFilter.LeftIndent = 1;
-        this.statusLabelItemFilter.Name = "statusLabelItemFilter";
-        this.statusLabelItemFilter.RightIndent = 1;
-        this.statusLabelItemFilter.TextAlignment = System.Drawing.StringAlignment.Near;
-        this.statusLabelItemFilter.Type = "Zoom";
-        this.statusLabelItemFilter.Width = 200;
+        this.zoomStatusItem.AutoSize = DevExpress.XtraBars.BarStaticItemSize.Spring;
+        this.zoomStatusItem.Caption = "100%";
+        this.zoomStatusItem.Id = 2;
+        this.zoomStatusItem.LeftIndent = 1;
+        this.zoomStatusItem.Name = "statusLabelItemFilter";
+        this.zoomStatusItem.RightIndent = 1;
+        this.zoomStatusItem.TextAlignment = System.Drawing.StringAlignment.Near;
+        this.zoomStatusItem.Type = "Zoom";
+        this.zoomStatusItem.Width = 200;
         // 
         // barDockControl1
         // 
@@ -751,7 +751,7 @@ partial class ReportPreviewForm {
         this.printPreviewSubItem3.Id = 27;
         this.printPreviewSubItem3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
         new DevExpress.XtraBars.LinkPersistInfo(this.printPreviewBarItem18),
-        new DevExpress.XtraBars.LinkPersistInfo(this.saveFileDialog1)});
+        new DevExpress.XtraBars.LinkPersistInfo(this.watermarkItem)});
         this.printPreviewSubItem3.Name = "printPreviewSubItem3";
         // 
         // printPreviewBarItem23
@@ -996,8 +996,8 @@ partial class ReportPreviewForm {
     private DevExpress.XtraPrinting.Preview.PreviewBar previewBar1;
     private DevExpress.XtraPrinting.Preview.PreviewBar statusBar;
     private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem statusLabelItem;
-    private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem statusLabelItemPages;
-    private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem statusLabelItemFilter;
+    private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem previewStatusItem;
+    private DevExpress.XtraPrinting.Preview.PrintPreviewStaticItem zoomStatusItem;
     private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem printPreviewBarItem2;
     private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem printPreviewBarItem3;
     private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem printPreviewBarItem4;
@@ -1016,7 +1016,7 @@ partial class ReportPreviewForm {
     private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem printPreviewBarItem16;
     private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem printPreviewBarItem17;
     private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem printPreviewBarItem18;
-    private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem saveFileDialog1;
+    private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem watermarkItem;
     private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem printPreviewBarItem19;
     private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem printPreviewBarItem20;
     private DevExpress.XtraPrinting.Preview.PrintPreviewBarItem printPreviewBarItem21;
