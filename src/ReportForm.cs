@@ -1148,7 +1148,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         Double dNilaiDebet = 0;
         Double dNilaiKredit = 0;
         int hasil = -1;
-        string ls = ResourceStrings.Get(1964388438);
+        string tableName = ResourceStrings.Get(1964388438);
 
         string sSQL;
         string sPosisi;
@@ -1167,7 +1167,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // First pass: movements between the two selected dates go into the first pair of columns.
         // The second pass below fills the second pair from a query that is keyed only on
         // ProductVersion2.
-        foreach (DataRow row0 in queryBuilder.FillTable(ls).Rows)
+        foreach (DataRow row0 in queryBuilder.FillTable(tableName).Rows)
         {
             sKode = dataHelpers.ToStringOrEmpty(row0[ResourceStrings.Get(1964388962)]);
 
@@ -1263,7 +1263,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         queryBuilder.SetCommandText(sSQL);
         queryBuilder.AddParameter(ResourceStrings.Get(1964397369), AuthenticationService.ProductVersion2);
 
-        foreach (DataRow row0 in queryBuilder.FillTable(ls).Rows)
+        foreach (DataRow row0 in queryBuilder.FillTable(tableName).Rows)
         {
             sKode = dataHelpers.ToStringOrEmpty(row0[ResourceStrings.Get(1964388962)]);
 
@@ -1350,7 +1350,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         Double dDebet, dKredit;
         int hasil;
 
-        string senu = ResourceStrings.Get(1964388438);
+        string tableName = ResourceStrings.Get(1964388438);
 
         sSQL = string.Empty;
         sKode = string.Empty;
@@ -1375,7 +1375,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         queryBuilder.SetCommandText(sSQL);
         queryBuilder.AddParameter(ResourceStrings.Get(1964397369), AuthenticationService.ProductVersion2);
 
-        foreach (DataRow row3 in queryBuilder.FillTable(senu).Rows)
+        foreach (DataRow row3 in queryBuilder.FillTable(tableName).Rows)
         {
             sKode = dataHelpers.ToStringOrEmpty(row3[ResourceStrings.Get(1964388962)]);
             sTipe = dataHelpers.ToStringOrEmpty(row3[ResourceStrings.Get(1964418782)]);
@@ -1401,9 +1401,9 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
                     hasil = -1;
                     hasil = queryBuilder.ExecuteQuery();
                 }
-                catch (DataAccessException mpk)
+                catch (DataAccessException ex)
                 {
-                    hasil_pesan = hasil_pesan + mpk.Message + "; ";
+                    hasil_pesan = hasil_pesan + ex.Message + "; ";
                 }
             }
             else if (sTipe.Equals(ResourceStrings.Get(1964386164)) || sTipe.Equals(ResourceStrings.Get(1964386172)) || sTipe.Equals(ResourceStrings.Get(1964386116)))
@@ -1421,9 +1421,9 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
                     hasil = -1;
                     hasil = queryBuilder.ExecuteQuery();
                 }
-                catch (DataAccessException mpk)
+                catch (DataAccessException ex)
                 {
-                    hasil_pesan = hasil_pesan + mpk.Message + "; ";
+                    hasil_pesan = hasil_pesan + ex.Message + "; ";
                 }
             }
             this.progressBar.Position = 90;
@@ -1523,7 +1523,7 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
 
     private bool ValidatePeriod()
     {
-        bool vb = false;
+        bool valid = false;
 
         int iBulan = periodProvider.GetStartMonth();
         int iSaatIni = (int)yearSpinEdit.Value;
@@ -1543,15 +1543,15 @@ public sealed class ReportForm : DevExpress.XtraEditors.XtraForm
         // inverted range inside the window passes here and is caught by ValidateDateOrder.
         if (periodStart <= dtTgl1 && dtTgl2 <= periodEnd)
         {
-            vb = true;
+            valid = true;
         }
         else
         {
             MessageBox.Show(string.Format("Date time Range should be between {0} and {1}", periodStart.ToString("MM/dd/yyyy"), periodEnd.ToString("MM/dd/yyyy")), AppMessages.AppName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            vb = false;
+            valid = false;
         }
 
-        return vb;
+        return valid;
     }
 
     private bool ValidateDateOrder()
