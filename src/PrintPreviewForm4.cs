@@ -1089,9 +1089,9 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
 
     private PeriodProvider clsPeriode;
 
-    private int i;
+    private int depth;
 
-    private int j;
+    private int sequenceNo;
 
     private AppContext myConnection;
 
@@ -1619,9 +1619,9 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
         strLevel6 = string.Empty;
         strLevel7 = string.Empty;
         strLevel8 = string.Empty;
-        this.j = 0;
-        this.i = 0;
-        // Clears this user's report rows first, so the sequence numbers from j start fresh.
+        this.sequenceNo = 0;
+        this.depth = 0;
+        // Clears this user's report rows first, so the sequence numbers from sequenceNo start fresh.
         this.clsTransaksi.Begin(OleDbQueryBuilder.QueryKind.Delete, ResourceStrings.blt(1964422882));
         this.clsTransaksi.AddWhereClause("user", ResourceStrings.blt(1964378921), AuthenticationService.ProductVersion2, string.Empty);
         try {
@@ -1634,7 +1634,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
         System.Data.DataTable dt = this.clsTransaksi.FillTable(strTable);
         // Top-level rows are written at depth 1. AddChildRows raises the depth to 2 for their
         // children.
-        this.i++;
+        this.depth++;
         foreach (System.Data.DataRow myRow in dt.Rows) {
             strLevel1 = string.Empty;
             strLevel2 = string.Empty;
@@ -1648,13 +1648,13 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
             strTipe = this.clsHelper.ToStringOrEmpty(myRow[ResourceStrings.blt(1964397162)]);
             strNama = this.clsHelper.ToStringOrEmpty(myRow[ResourceStrings.blt(1964388919)]);
             strGroup = this.clsHelper.ToStringOrEmpty(myRow[ResourceStrings.blt(1964422909)]);
-            this.AddRecord(strNama, this.i, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
-            // j is a running sequence number that fixes the report order. Rows are numbered
+            this.AddRecord(strNama, this.depth, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
+            // sequenceNo is a running sequence number that fixes the report order. Rows are numbered
             // depth-first: a parent, then its children, then the parent's subtotal.
-            this.j++;
+            this.sequenceNo++;
             this.clsTransaksi.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.blt(1964422882));
             this.clsTransaksi.AddInsertColumn("kode_perkiraan", strKode);
-            this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964389387), this.j);
+            this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964389387), this.sequenceNo);
             this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964397162), strTipe);
             this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964397134), strLevel1);
             this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964419344), strLevel2);
@@ -1684,15 +1684,15 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
                 strLevel6 = string.Empty;
                 strLevel7 = string.Empty;
                 strLevel8 = string.Empty;
-                this.AddRecord(ResourceStrings.blt(1964397102) + strNama, this.i, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
+                this.AddRecord(ResourceStrings.blt(1964397102) + strNama, this.depth, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
                 // The subtotal code is the parent code plus the suffix. UpdateTotals strips the
                 // last three characters to get back to the parent, so this suffix must stay three
                 // characters long.
                 strKodeTotal = strKode + ResourceStrings.blt(1964397149);
-                this.j++;
+                this.sequenceNo++;
                 this.clsTransaksi.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.blt(1964422882));
                 this.clsTransaksi.AddInsertColumn("kode_perkiraan", strKode + ResourceStrings.blt(1964397149));
-                this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964389387), this.j);
+                this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964389387), this.sequenceNo);
                 this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964397162), ResourceStrings.blt(1964397095));
                 this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964397134), strLevel1);
                 this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964419344), strLevel2);
@@ -1721,10 +1721,10 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
                     strLevel6 = string.Empty;
                     strLevel7 = string.Empty;
                     strLevel8 = string.Empty;
-                    this.j++;
+                    this.sequenceNo++;
                     this.clsTransaksi.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.blt(1964422882));
                     this.clsTransaksi.AddInsertColumn("kode_perkiraan", ResourceStrings.blt(1964397030));
-                    this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964389387), this.j);
+                    this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964389387), this.sequenceNo);
                     this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964397162), ResourceStrings.blt(1964397095));
                     this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964397134), strLevel1);
                     this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964419344), strLevel2);
@@ -1755,10 +1755,10 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
                     strLevel6 = string.Empty;
                     strLevel7 = string.Empty;
                     strLevel8 = string.Empty;
-                    this.j++;
+                    this.sequenceNo++;
                     this.clsTransaksi.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.blt(1964422882));
                     this.clsTransaksi.AddInsertColumn("kode_perkiraan", ResourceStrings.blt(1964397012));
-                    this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964389387), this.j);
+                    this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964389387), this.sequenceNo);
                     this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964397162), ResourceStrings.blt(1964397095));
                     this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964397134), strLevel1);
                     this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964419344), strLevel2);
@@ -1804,9 +1804,9 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
         strLevel6 = string.Empty;
         strLevel7 = string.Empty;
         strLevel8 = string.Empty;
-        // The field i is the current nesting depth. It goes up on entry and back down on exit, so
+        // The field depth is the current nesting depth. It goes up on entry and back down on exit, so
         // sibling rows share one level and AddRecord puts each name in the slot for its depth.
-        this.i++;
+        this.depth++;
         strSQL = ResourceStrings.blt(1964396965);
         this.clsTransaksi.SetCommandText(strSQL);
         this.clsTransaksi.AddParameter(ResourceStrings.blt(1964396909), strParent);
@@ -1841,11 +1841,11 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
             // Type "D" rows are written only when their value is nonzero. Rows of the header type
             // are always written, so an empty group still shows its heading.
             if (((strTipe.Equals("D") && (fNilai != 0)) || strTipe.Equals(ResourceStrings.blt(1964384276)))) {
-                this.AddRecord(strNama, this.i, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
-                this.j++;
+                this.AddRecord(strNama, this.depth, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
+                this.sequenceNo++;
                 this.clsTransaksi.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.blt(1964422882));
                 this.clsTransaksi.AddInsertColumn("kode_perkiraan", strKode);
-                this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964389387), this.j);
+                this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964389387), this.sequenceNo);
                 this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964397162), strTipe);
                 this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964397134), strLevel1);
                 this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964419344), strLevel2);
@@ -1881,11 +1881,11 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
                 strLevel6 = string.Empty;
                 strLevel7 = string.Empty;
                 strLevel8 = string.Empty;
-                this.AddRecord(ResourceStrings.blt(1964397102) + strNama, this.i, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
-                this.j++;
+                this.AddRecord(ResourceStrings.blt(1964397102) + strNama, this.depth, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
+                this.sequenceNo++;
                 this.clsTransaksi.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.blt(1964422882));
                 this.clsTransaksi.AddInsertColumn("kode_perkiraan", strKode + ResourceStrings.blt(1964397149));
-                this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964389387), this.j);
+                this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964389387), this.sequenceNo);
                 this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964397162), ResourceStrings.blt(1964397095));
                 this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964397134), strLevel1);
                 this.clsTransaksi.AddInsertColumn(ResourceStrings.blt(1964419344), strLevel2);
@@ -1913,7 +1913,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
         }
         // Restores the depth for the caller's next sibling. Returning early without this line
         // would shift every later row one level deeper.
-        this.i--;
+        this.depth--;
     }
 
     /// <summary>
