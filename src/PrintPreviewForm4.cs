@@ -1478,109 +1478,109 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
     }
 
     /// <summary>
-    /// Writes strKodePerk into exactly one of the eight level slots, chosen by iIndex from 1 to 8,
-    /// and clears the other seven. Any other iIndex, including a depth above 8, leaves all eight
-    /// slots empty, so the name disappears from the row.
+    /// Writes text into exactly one of the eight level slots, chosen by level from 1 to 8, and
+    /// clears the other seven. Any other level, including a depth above 8, leaves all eight slots
+    /// empty, so the name disappears from the row.
     /// </summary>
-    private void AddRecord(string strKodePerk, int iIndex, ref string strTransNo, ref string strTScreen, ref string strKT, ref string strKDD, ref string strKKK, ref string strKPd, ref string strKPk, ref string strKd) {
-        string strKS = string.Empty;
-        string strKH = string.Empty;
-        string strKB = string.Empty;
-        string strKBB = string.Empty;
-        string strKPr = string.Empty;
-        string strKPq = string.Empty;
-        string strKA = string.Empty;
-        string strKl = string.Empty;
-        switch (iIndex) {
+    private void SetLevelText(string text, int level, ref string level1, ref string level2, ref string level3, ref string level4, ref string level5, ref string level6, ref string level7, ref string level8) {
+        string value1 = string.Empty;
+        string value2 = string.Empty;
+        string value3 = string.Empty;
+        string value4 = string.Empty;
+        string value5 = string.Empty;
+        string value6 = string.Empty;
+        string value7 = string.Empty;
+        string value8 = string.Empty;
+        switch (level) {
             case 1:
-                strKS = strKodePerk;
-                strKH = string.Empty;
-                strKB = string.Empty;
-                strKBB = string.Empty;
-                strKPr = string.Empty;
-                strKPq = string.Empty;
-                strKA = string.Empty;
-                strKl = string.Empty;
+                value1 = text;
+                value2 = string.Empty;
+                value3 = string.Empty;
+                value4 = string.Empty;
+                value5 = string.Empty;
+                value6 = string.Empty;
+                value7 = string.Empty;
+                value8 = string.Empty;
                 break;
             case 2:
-                strKS = string.Empty;
-                strKH = strKodePerk;
-                strKB = string.Empty;
-                strKBB = string.Empty;
-                strKPr = string.Empty;
-                strKPq = string.Empty;
-                strKA = string.Empty;
-                strKl = string.Empty;
+                value1 = string.Empty;
+                value2 = text;
+                value3 = string.Empty;
+                value4 = string.Empty;
+                value5 = string.Empty;
+                value6 = string.Empty;
+                value7 = string.Empty;
+                value8 = string.Empty;
                 break;
             case 3:
-                strKS = string.Empty;
-                strKH = string.Empty;
-                strKB = strKodePerk;
-                strKBB = string.Empty;
-                strKPr = string.Empty;
-                strKPq = string.Empty;
-                strKA = string.Empty;
-                strKl = string.Empty;
+                value1 = string.Empty;
+                value2 = string.Empty;
+                value3 = text;
+                value4 = string.Empty;
+                value5 = string.Empty;
+                value6 = string.Empty;
+                value7 = string.Empty;
+                value8 = string.Empty;
                 break;
             case 4:
-                strKS = string.Empty;
-                strKH = string.Empty;
-                strKB = string.Empty;
-                strKBB = strKodePerk;
-                strKPr = string.Empty;
-                strKPq = string.Empty;
-                strKA = string.Empty;
-                strKl = string.Empty;
+                value1 = string.Empty;
+                value2 = string.Empty;
+                value3 = string.Empty;
+                value4 = text;
+                value5 = string.Empty;
+                value6 = string.Empty;
+                value7 = string.Empty;
+                value8 = string.Empty;
                 break;
             case 5:
-                strKS = string.Empty;
-                strKH = string.Empty;
-                strKB = string.Empty;
-                strKBB = string.Empty;
-                strKPr = strKodePerk;
-                strKPq = string.Empty;
-                strKA = string.Empty;
-                strKl = string.Empty;
+                value1 = string.Empty;
+                value2 = string.Empty;
+                value3 = string.Empty;
+                value4 = string.Empty;
+                value5 = text;
+                value6 = string.Empty;
+                value7 = string.Empty;
+                value8 = string.Empty;
                 break;
             case 6:
-                strKS = string.Empty;
-                strKH = string.Empty;
-                strKB = string.Empty;
-                strKBB = string.Empty;
-                strKPr = string.Empty;
-                strKPq = strKodePerk;
-                strKA = string.Empty;
-                strKl = string.Empty;
+                value1 = string.Empty;
+                value2 = string.Empty;
+                value3 = string.Empty;
+                value4 = string.Empty;
+                value5 = string.Empty;
+                value6 = text;
+                value7 = string.Empty;
+                value8 = string.Empty;
                 break;
             case 7:
-                strKS = string.Empty;
-                strKH = string.Empty;
-                strKB = string.Empty;
-                strKBB = string.Empty;
-                strKPr = string.Empty;
-                strKPq = string.Empty;
-                strKA = strKodePerk;
-                strKl = string.Empty;
+                value1 = string.Empty;
+                value2 = string.Empty;
+                value3 = string.Empty;
+                value4 = string.Empty;
+                value5 = string.Empty;
+                value6 = string.Empty;
+                value7 = text;
+                value8 = string.Empty;
                 break;
             case 8:
-                strKS = string.Empty;
-                strKH = string.Empty;
-                strKB = string.Empty;
-                strKBB = string.Empty;
-                strKPr = string.Empty;
-                strKPq = string.Empty;
-                strKA = string.Empty;
-                strKl = strKodePerk;
+                value1 = string.Empty;
+                value2 = string.Empty;
+                value3 = string.Empty;
+                value4 = string.Empty;
+                value5 = string.Empty;
+                value6 = string.Empty;
+                value7 = string.Empty;
+                value8 = text;
                 break;
         }
-        strTransNo = strKS;
-        strTScreen = strKH;
-        strKT = strKB;
-        strKDD = strKBB;
-        strKKK = strKPr;
-        strKPd = strKPq;
-        strKPk = strKA;
-        strKd = strKl;
+        level1 = value1;
+        level2 = value2;
+        level3 = value3;
+        level4 = value4;
+        level5 = value5;
+        level6 = value6;
+        level7 = value7;
+        level8 = value8;
     }
 
     /// <summary>
@@ -1648,7 +1648,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
             strTipe = this.clsHelper.ToStringOrEmpty(myRow[ResourceStrings.blt(1964397162)]);
             strNama = this.clsHelper.ToStringOrEmpty(myRow[ResourceStrings.blt(1964388919)]);
             strGroup = this.clsHelper.ToStringOrEmpty(myRow[ResourceStrings.blt(1964422909)]);
-            this.AddRecord(strNama, this.depth, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
+            this.SetLevelText(strNama, this.depth, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
             // sequenceNo is a running sequence number that fixes the report order. Rows are numbered
             // depth-first: a parent, then its children, then the parent's subtotal.
             this.sequenceNo++;
@@ -1684,7 +1684,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
                 strLevel6 = string.Empty;
                 strLevel7 = string.Empty;
                 strLevel8 = string.Empty;
-                this.AddRecord(ResourceStrings.blt(1964397102) + strNama, this.depth, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
+                this.SetLevelText(ResourceStrings.blt(1964397102) + strNama, this.depth, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
                 // The subtotal code is the parent code plus the suffix. UpdateTotals strips the
                 // last three characters to get back to the parent, so this suffix must stay three
                 // characters long.
@@ -1805,7 +1805,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
         strLevel7 = string.Empty;
         strLevel8 = string.Empty;
         // The field depth is the current nesting depth. It goes up on entry and back down on exit, so
-        // sibling rows share one level and AddRecord puts each name in the slot for its depth.
+        // sibling rows share one level and SetLevelText puts each name in the slot for its depth.
         this.depth++;
         strSQL = ResourceStrings.blt(1964396965);
         this.clsTransaksi.SetCommandText(strSQL);
@@ -1841,7 +1841,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
             // Type "D" rows are written only when their value is nonzero. Rows of the header type
             // are always written, so an empty group still shows its heading.
             if (((strTipe.Equals("D") && (fNilai != 0)) || strTipe.Equals(ResourceStrings.blt(1964384276)))) {
-                this.AddRecord(strNama, this.depth, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
+                this.SetLevelText(strNama, this.depth, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
                 this.sequenceNo++;
                 this.clsTransaksi.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.blt(1964422882));
                 this.clsTransaksi.AddInsertColumn("kode_perkiraan", strKode);
@@ -1881,7 +1881,7 @@ public sealed class PrintPreviewForm4 : DevExpress.XtraEditors.XtraForm {
                 strLevel6 = string.Empty;
                 strLevel7 = string.Empty;
                 strLevel8 = string.Empty;
-                this.AddRecord(ResourceStrings.blt(1964397102) + strNama, this.depth, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
+                this.SetLevelText(ResourceStrings.blt(1964397102) + strNama, this.depth, ref strLevel1, ref strLevel2, ref strLevel3, ref strLevel4, ref strLevel5, ref strLevel6, ref strLevel7, ref strLevel8);
                 this.sequenceNo++;
                 this.clsTransaksi.Begin(OleDbQueryBuilder.QueryKind.Insert, ResourceStrings.blt(1964422882));
                 this.clsTransaksi.AddInsertColumn("kode_perkiraan", strKode + ResourceStrings.blt(1964397149));
