@@ -75,7 +75,7 @@ public sealed class ReportForm2 : XtraForm
         this.yearSpinEdit.Properties.MinValue = new decimal(new int[] { 2000, 0, 0, 0 });
         this.yearSpinEdit.Size = new System.Drawing.Size(66, 20);
         this.yearSpinEdit.TabIndex = 35;
-        this.yearSpinEdit.EditValueChanged += new System.EventHandler(this.AkSpinEdit1_EditValueChanged);
+        this.yearSpinEdit.EditValueChanged += new System.EventHandler(this.yearSpinEdit_EditValueChanged);
         // 
         // yearLabel
         // 
@@ -133,7 +133,7 @@ public sealed class ReportForm2 : XtraForm
         this.postButton.Size = new System.Drawing.Size(104, 24);
         this.postButton.TabIndex = 40;
         this.postButton.Text = ResourceStrings.blt(1964390772);
-        this.postButton.Click += new System.EventHandler(this.AkSimpleButton2_Click);
+        this.postButton.Click += new System.EventHandler(this.postButton_Click);
         // 
         // cancelButton
         // 
@@ -143,7 +143,7 @@ public sealed class ReportForm2 : XtraForm
         this.cancelButton.Size = new System.Drawing.Size(72, 24);
         this.cancelButton.TabIndex = 41;
         this.cancelButton.Text = ResourceStrings.blt(1964391457);
-        this.cancelButton.Click += new System.EventHandler(this.onButtonClick_cancel);
+        this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
         // 
         // progressBar
         // 
@@ -160,7 +160,7 @@ public sealed class ReportForm2 : XtraForm
         this.helpButton.Size = new System.Drawing.Size(90, 24);
         this.helpButton.TabIndex = 45;
         this.helpButton.Text = ResourceStrings.blt(1964390898);
-        this.helpButton.Click += new System.EventHandler(this.AkForm2_HelpButtonClick);
+        this.helpButton.Click += new System.EventHandler(this.helpButton_Click);
         // 
         // ReportForm2
         // 
@@ -184,8 +184,8 @@ public sealed class ReportForm2 : XtraForm
         this.ShowInTaskbar = false;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         this.Text = ResourceStrings.blt(1964376876);
-        this.Load += new System.EventHandler(this.AkForm2_Load);
-        this.Activated += new System.EventHandler(this.AkForm2_Activated);
+        this.Load += new System.EventHandler(this.ReportForm2_Load);
+        this.Activated += new System.EventHandler(this.ReportForm2_Activated);
         ((System.ComponentModel.ISupportInitialize)(this.yearSpinEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.iconPictureBox)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.progressBar.Properties)).EndInit();
@@ -193,7 +193,7 @@ public sealed class ReportForm2 : XtraForm
         this.PerformLayout();
     }
     #region rincian kode program
-    private void ArForm1_Activated()
+    private void UpdatePeriodRange()
     {
         Int32 activePeriod = this.periodProvider.GetScale();
         Int32 year = System.Convert.ToInt32(yearSpinEdit.EditValue);
@@ -204,7 +204,7 @@ public sealed class ReportForm2 : XtraForm
         this.dataHelpers.GetMonthRange(activePeriod, year, ref periodStart, ref periodEnd); //Mendapatklan tanggal terawal dan terakhir transaksi
         periodValueLabel.Text = this.periodStart.ToString() + " s/d " + this.periodEnd.ToString();
     }
-    private void AkForm2_Load(object sender, EventArgs e)
+    private void ReportForm2_Load(object sender, EventArgs e)
     {
         String text = "";
         text += "Untuk melakukan kegiatan Posting ke Neraca, Rugi Laba, \r\n";   
@@ -216,20 +216,20 @@ public sealed class ReportForm2 : XtraForm
         // period label before any posting.
         this.yearSpinEdit.EditValue = System.DateTime.Today.Year;
     }
-    private void AkForm2_Activated(object sender, EventArgs e)
+    private void ReportForm2_Activated(object sender, EventArgs e)
     {
     }
-    private void onButtonClick_cancel(object sender, EventArgs e)
+    private void cancelButton_Click(object sender, EventArgs e)
     {
         this.Close();
     }
-    private void AkSpinEdit1_EditValueChanged(object sender, EventArgs e)
+    private void yearSpinEdit_EditValueChanged(object sender, EventArgs e)
     {
         // The period range is recomputed on every year change, so the range used for posting
         // always matches the displayed year.
-        this.ArForm1_Activated();
+        this.UpdatePeriodRange();
     }
-    private void AkSimpleButton2_Click(object sender, EventArgs e)
+    private void postButton_Click(object sender, EventArgs e)
     {
         // Posting starts only after an explicit Yes, because the steps below delete and insert
         // ledger rows.
@@ -460,7 +460,7 @@ public sealed class ReportForm2 : XtraForm
             System.Windows.Forms.MessageBox.Show(String.Format("Modul Memposting tidak berhasil dilaksanakan.\r\n${0}", errors), AppMessages.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
         }
     }
-    private void AkForm2_HelpButtonClick(object sender, EventArgs e)
+    private void helpButton_Click(object sender, EventArgs e)
     {
         System.Windows.Forms.Help.ShowHelp(this, AppMessages.BasePath, System.Windows.Forms.HelpNavigator.Topic, "postings_lrpm");
     }
