@@ -33,17 +33,15 @@ public sealed class AppContext
     /// </summary>
     public int OpenDatabase()
     {
-        int result = -1;
         try
         {
             Connect(false);
-            result = 0;
+            return 0;
         }
         catch (Exception)
         {
-            result = -1;
+            return -1;
         }
-        return result;
     }
 
     /// <summary>

@@ -308,9 +308,8 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton editorButton in Properties.Buttons)
             {
                 if (!editorButton.Visible || editorButton.Kind == ButtonPredefines.Combo || editorButton.Kind == ButtonPredefines.DropDown) { continue; }
-                EditorButton pressed = editorButton;
                 Button button = new Button { Text = editorButton.Caption ?? "...", Image = editorButton.Image, Width = 24, Margin = Padding.Empty };
-                button.Click += (s, e) => PerformClick(pressed);
+                button.Click += (s, e) => PerformClick(editorButton);
                 buttonPanel.Controls.Add(button);
             }
             if (inner is TextBoxBase box) { box.ReadOnly = Properties.ReadOnly || Properties.TextEditStyle != TextEditStyles.Standard; }
@@ -450,7 +449,7 @@ namespace DevExpress.XtraEditors
             DateTime date;
             string format = Properties.EditFormat.FormatString;
             if (format.Length > 0 && DateTime.TryParseExact(text, format, null, System.Globalization.DateTimeStyles.None, out date)) { return date; }
-            return DateTime.TryParse(text, out date) ? (object)date : EditValue;
+            return DateTime.TryParse(text, out date) ? date : EditValue;
         }
 
         protected override string DisplayText(object value)
@@ -545,8 +544,7 @@ namespace DevExpress.XtraEditors
             foreach (RadioGroupItem item in Properties.Items)
             {
                 RadioButton button = new RadioButton { Text = item.Description, AutoSize = true, Checked = Equals(item.Value, value) };
-                RadioGroupItem chosen = item;
-                button.CheckedChanged += (s, e) => { if (button.Checked) { TakeInput(chosen.Value); } };
+                button.CheckedChanged += (s, e) => { if (button.Checked) { TakeInput(item.Value); } };
                 inner.Controls.Add(button);
             }
         }

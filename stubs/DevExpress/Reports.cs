@@ -256,8 +256,7 @@ namespace DevExpress.XtraReports.UI
                 .Where(label => label.Summary != null && label.Summary.Running != SummaryRunning.None).ToList();
             GroupHeaderBand groupHeader = BandOf<GroupHeaderBand>();
             GroupFooterBand groupFooter = BandOf<GroupFooterBand>();
-            DataRow first = rows.FirstOrDefault();
-            currentRow = first;
+            currentRow = rows.FirstOrDefault();
             PrintBand(BandOf<ReportHeaderBand>(), page);
             PrintBand(BandOf<PageHeaderBand>(), page);
             string groupKey = null;

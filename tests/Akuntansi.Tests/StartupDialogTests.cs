@@ -21,7 +21,7 @@ public class StartupDialogTests
     public void BackupCopiesTheOpenDatabaseToTheChosenFile()
     {
         AppContext context = TestDb.Open("INSERT INTO coa (kode) VALUES ('11')");
-        string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "020401");
+        string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + SettingsStore.DefaultName);
         using (Modals modals = new Modals())
         {
             FileActionDialog dialog = BackupDialogAt(context, target);
