@@ -16,7 +16,7 @@ sealed class AllocationMap
     public void Initialize(bool reversed, ProfileSettings profileSettings)
     {
         settings = profileSettings;
-        length = settings.GetPrimaryProfile().ell();
+        length = settings.GetPrimaryProfile().GetBitLength();
         SetStartSector(ComputeStartSector(length, reversed));
         SetEndSector(ComputeEndSector(length, reversed));
     }
@@ -61,16 +61,16 @@ sealed class AllocationMap
     {
         // Zeros fill the space from the chain's own size up to the end sector, so the chain lands
         // right-aligned, ending at offset + GetEndSector().
-        int count = this.GetEndSector() - chain.xv();
+        int count = this.GetEndSector() - chain.GetByteLength();
         Array.Clear(buffer, offset, count);
         offset += count;
-        chain.xs(buffer, offset);
+        chain.WriteTo(buffer, offset);
         // The returned value is the number of bytes covered, counted from the original offset.
         return this.GetEndSector();
     }
 
     public BigNumber ResolveChain(BigNumber chain)
     {
-        return chain.xs(settings.GetSecondaryProfile(), settings.GetPrimaryProfile());
+        return chain.ModPow(settings.GetSecondaryProfile(), settings.GetPrimaryProfile());
     }
 }

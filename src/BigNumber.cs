@@ -29,7 +29,7 @@ internal sealed class BigNumber
     /// <summary>
     /// The number of bytes of the magnitude.
     /// </summary>
-    public int xv()
+    public int GetByteLength()
     {
         return (GetBitLength() + 7) / 8;
     }
@@ -37,9 +37,9 @@ internal sealed class BigNumber
     /// <summary>
     /// Writes the magnitude big-endian at offset; returns the number of bytes written.
     /// </summary>
-    public int xs(byte[] buffer, int offset)
+    public int WriteTo(byte[] buffer, int offset)
     {
-        int length = xv();
+        int length = GetByteLength();
         byte[] littleEndian = BigInteger.Abs(value).ToByteArray();
         for (int i = 0; i < length; i++)
         {
@@ -51,14 +51,9 @@ internal sealed class BigNumber
     /// <summary>
     /// This number to the power exponent, modulo modulus.
     /// </summary>
-    public BigNumber xs(BigNumber exponent, BigNumber modulus)
+    public BigNumber ModPow(BigNumber exponent, BigNumber modulus)
     {
         return new BigNumber(BigInteger.ModPow(value, exponent.value, modulus.value));
-    }
-
-    public int ell()
-    {
-        return GetBitLength();
     }
 
     public int GetBitLength()

@@ -36,7 +36,7 @@ internal sealed class CryptoHasher : CipherAlgorithm, IDisposable
         // Encryption then takes 255 input bytes, which keeps the value below the modulus, and
         // returns 256. Decryption takes 256 and returns 255.
         int keyBits = settings.GetPrimaryProfile()
-            .ell();
+            .GetBitLength();
         BlockLength = GetBlockLength(keyBits);
         SetInputBlockSize(GetInputBlockSize(keyBits, forEncryption));
         SetSuffixLength(GetSuffixLength(keyBits, forEncryption));
@@ -186,19 +186,19 @@ internal sealed class CryptoHasher : CipherAlgorithm, IDisposable
         int headerSize = Marshal.SizeOf(typeof(NCryptNative.KeyBlob));
         byte[] blob = new byte[headerSize
                                + settings.GetSecondaryProfile()
-                                   .xv()
+                                   .GetByteLength()
                                + settings.GetPrimaryProfile()
-                                   .xv()];
+                                   .GetByteLength()];
         WriteHeader(new NCryptNative.KeyBlob { flags = 826364754u, keyLength = settings.GetPrimaryProfile()
-                    .ell(), blockSize = settings.GetSecondaryProfile()
-                    .xv(), dataLength = settings.GetPrimaryProfile()
-                    .xv() }, blob, 0);
+                    .GetBitLength(), blockSize = settings.GetSecondaryProfile()
+                    .GetByteLength(), dataLength = settings.GetPrimaryProfile()
+                    .GetByteLength() }, blob, 0);
         {
             int offset = headerSize;
             offset += settings.GetSecondaryProfile()
-                .xs(blob, offset);
+                .WriteTo(blob, offset);
             offset += settings.GetPrimaryProfile()
-                .xs(blob, offset);
+                .WriteTo(blob, offset);
             return blob;
         }
     }
