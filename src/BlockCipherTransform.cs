@@ -5,26 +5,26 @@
 internal sealed class BlockCipherTransform : CipherAlgorithm
 {
     private AllocationMap encryption;
-    private readonly int num;
-    private readonly int num2;
+    private readonly int inputBlockSize;
+    private readonly int outputBlockSize;
     public BlockCipherTransform(bool encrypt, ProfileSettings key)
     {
         encryption = new AllocationMap();
         encryption.Initialize(encrypt, key);
-        num = encryption.GetStartSector();
-        num2 = encryption.GetEndSector();
+        inputBlockSize = encryption.GetStartSector();
+        outputBlockSize = encryption.GetEndSector();
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public int InputBlockSize()
     {
-        return num;
+        return inputBlockSize;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public int OutputBlockSize()
     {
-        return num2;
+        return outputBlockSize;
     }
 
     public int TransformBlock(byte[] input, int offset, int count, byte[] output, int start)

@@ -4,8 +4,8 @@ internal sealed class Cipher : CipherAlgorithm, IDisposable
 {
     private readonly ProfileSettings key;
     private readonly bool encrypt;
-    private readonly int num;
-    private readonly int num2;
+    private readonly int inputBlockSize;
+    private readonly int outputBlockSize;
     private CipherAlgorithm crypt;
     private bool isConfiguringCrypto;
     private readonly object ctx = new object();
@@ -14,20 +14,20 @@ internal sealed class Cipher : CipherAlgorithm, IDisposable
         this.key = key;
         this.encrypt = encrypt;
         int blockSize = key.GetPrimaryProfile().GetBitLength();
-        num = ComputeInputBlockSize(blockSize, encrypt);
-        num2 = ComputeOutputBlockSize(blockSize, encrypt);
+        inputBlockSize = ComputeInputBlockSize(blockSize, encrypt);
+        outputBlockSize = ComputeOutputBlockSize(blockSize, encrypt);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public int InputBlockSize()
     {
-        return num;
+        return inputBlockSize;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     public int OutputBlockSize()
     {
-        return num2;
+        return outputBlockSize;
     }
 
     /// <summary>

@@ -193,10 +193,10 @@ internal sealed class HashEngine
     {
         // The first 16 words are already loaded
         // update the rest (16 .. 79)
-        for (int halb = 16; halb < 80; halb++)
+        for (int t = 16; t < 80; t++)
         {
-            uint thisx = (_w[halb - 3] ^ _w[halb - 8] ^ _w[halb - 14] ^ _w[halb - 16]);
-            _w[halb] = ((thisx << 1) | (thisx >> (32 - 1)));
+            uint x = (_w[t - 3] ^ _w[t - 8] ^ _w[t - 14] ^ _w[t - 16]);
+            _w[t] = ((x << 1) | (x >> (32 - 1)));
         }
 
         // access to this[xx] / array[n] is slower than a local variable

@@ -33,21 +33,21 @@ internal static class TypeSignatureHelper
     /// </summary>
     public static ModifierStack<TypeModifier> GetTypeModifiers(Type conversionType)
     {
-        ModifierStack<TypeModifier> qs = new ModifierStack<TypeModifier>();
+        ModifierStack<TypeModifier> modifiers = new ModifierStack<TypeModifier>();
         Type type = conversionType;
         while (true)
         {
             if (type.IsArray)
             {
-                qs.Push(new TypeModifier { Kind = 1, Rank = type.GetArrayRank() });
+                modifiers.Push(new TypeModifier { Kind = 1, Rank = type.GetArrayRank() });
             }
             else if (type.IsByRef)
             {
-                qs.Push(new TypeModifier { Kind = 2 });
+                modifiers.Push(new TypeModifier { Kind = 2 });
             }
             else if (type.IsPointer)
             {
-                qs.Push(new TypeModifier { Kind = 0 });
+                modifiers.Push(new TypeModifier { Kind = 0 });
             }
             else
             {
@@ -56,7 +56,7 @@ internal static class TypeSignatureHelper
             type = type.GetElementType();
         }
 
-        return qs;
+        return modifiers;
     }
 
     /// <summary>
@@ -67,23 +67,23 @@ internal static class TypeSignatureHelper
     {
         string s = name;
         int i;
-        ModifierStack<TypeModifier> qs = new ModifierStack<TypeModifier>();
+        ModifierStack<TypeModifier> modifiers = new ModifierStack<TypeModifier>();
 
         while (true)
         {
             if (s.EndsWith("&", StringComparison.Ordinal))
             {
-                qs.Push(new TypeModifier { Kind = 2 });
+                modifiers.Push(new TypeModifier { Kind = 2 });
                 s = s.Substring(0, s.Length - 1);
             }
             else if (s.EndsWith("*", StringComparison.Ordinal))
             {
-                qs.Push(new TypeModifier { Kind = 0 });
+                modifiers.Push(new TypeModifier { Kind = 0 });
                 s = s.Substring(0, s.Length - 1);
             }
             else if (s.EndsWith("[]", StringComparison.Ordinal))
             {
-                qs.Push(new TypeModifier { Kind = 1, Rank = 1 });
+                modifiers.Push(new TypeModifier { Kind = 1, Rank = 1 });
                 s = s.Substring(0, s.Length - 2);
             }
             else if (s.EndsWith("]", StringComparison.Ordinal))
@@ -115,14 +115,14 @@ internal static class TypeSignatureHelper
                     throw new InvalidOperationException("Unmatched array dimension qualifier");
                 }
                 s = s.Substring(0, brStart);
-                qs.Push(new TypeModifier { Kind = 1, Rank = rank });
+                modifiers.Push(new TypeModifier { Kind = 1, Rank = rank });
             }
             else
             {
                 break;
             }
         }
-        return qs;
+        return modifiers;
     }
 
     public static Type ApplyTypeModifiers(Type type1, ModifierStack<TypeModifier> embellishments)
