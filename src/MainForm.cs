@@ -747,11 +747,9 @@ public sealed class MainForm : DevExpress.XtraEditors.XtraForm
             return;
         }
         string glc = String.Empty;
-        string nodeType = String.Empty;
         try
         {
             glc = treeAccounts.FocusedNode.GetDisplayText("kode");
-            nodeType = treeAccounts.FocusedNode.GetDisplayText("type");
         }
         catch (System.Exception)
         {
