@@ -13,6 +13,7 @@ public sealed class Program
 	{
         System.Windows.Forms.Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(new ThreadExceptionHandler().OnThreadException);
         DevExpress.Skins.SkinManager.EnableFormSkins();
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 
         SplashForm f = new SplashForm();
         f.Show();
@@ -27,6 +28,5 @@ public sealed class Program
         }
         // Blocks until the main window closes.
         System.Windows.Forms.Application.Run(frmBase);
-        Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 	}
 }
