@@ -65,7 +65,7 @@ static class ByteStoreProbe
             if (value != sample[index])
                 return false;
         }
-        store.__n92b3bffab2fe37233de7cb25();
+        store.Clear();
         // The store passes only if this final count is zero.
         return store.__n92b3bffab2fe37233de7cb25() == 0;
     }
