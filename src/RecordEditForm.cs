@@ -678,8 +678,9 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm {
 				result = this.queryBuilder.ExecuteQuery();
 				string keyErrors = string.Empty;
 				// Rows whose TJD holds the old key are moved to the new key. This runs even when
-				// the key is unchanged, and its error text is not added to the message shown.
+				// the key is unchanged, and its error text is shown with the save's.
 				UpdateRecordKey(this.recordKey, key, out keyErrors);
+				errors = errors + keyErrors;
 			}
 			catch (DataAccessException ex) {
 				errors = errors + ex.Message + "\r\n";
@@ -689,6 +690,8 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm {
 				// The stored key follows the saved PNR, so a second save from the same dialog
 				// targets the renamed row.
 				this.recordKey = key;
+			}
+			if (result == 0 && errors.Equals(string.Empty)) {
 				System.Windows.Forms.MessageBox.Show(string.Format("Data '{0}' telah disimpan", key), AppMessages.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 			} else {
 				System.Windows.Forms.MessageBox.Show(string.Format("Data '{0}' gagal disimpan\r{1}", key, errors), AppMessages.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
