@@ -611,15 +611,17 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm {
 		// The key is rebuilt from the two code fields, for example "11" and "0005" become
 		// "11-0005". In edit mode it may differ from recordKey if the number was changed.
 		key = this.groupCodeEdit.Text + "-" + this.accountNumberEdit.Text;
-		if (this.editMode == EditMode.Tambah) {
-			// The duplicate check always runs when adding. A result of 1 means a row with this PNR
-			// already exists.
+		if (this.editMode == EditMode.Tambah || !key.Equals(this.recordKey)) {
+			// The duplicate check runs when adding and when an edit changes the number, so that
+			// no row takes another row's key. A result of 1 means a row with this PNR already exists.
 			result = this.queryBuilder.RecordExistsWithParameter("evintentanyaperkiraanps", "PNR", key);
 			if (result == 1) {
 				System.Windows.Forms.MessageBox.Show(string.Format("Kode Hutang '{0}' sudah ada", key), AppMessages.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				this.accountNumberEdit.Focus();
 				return;
 			}
+		}
+		if (this.editMode == EditMode.Tambah) {
 			this.queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Tambah, "evintentanyaperkiraanps");
 			this.queryBuilder.AddInsertColumn("PNR", key);
 			this.queryBuilder.AddInsertColumn("TJD", this.accountLookUp.Text);
@@ -652,12 +654,6 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm {
 				System.Windows.Forms.MessageBox.Show(string.Format("Data '{0}' gagal disimpan\r{1}", key, errors), AppMessages.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 			}
 		} else if (this.editMode == EditMode.Edit) {
-			// A changed number is checked the same way, so that it cannot take another row's key.
-			if (!key.Equals(this.recordKey) && this.queryBuilder.RecordExistsWithParameter("evintentanyaperkiraanps", "PNR", key) == 1) {
-				System.Windows.Forms.MessageBox.Show(string.Format("Kode Hutang '{0}' sudah ada", key), AppMessages.AppName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
-				this.accountNumberEdit.Focus();
-				return;
-			}
 			this.queryBuilder.Begin(OleDbQueryBuilder.QueryKind.Edit, "evintentanyaperkiraanps");
 			this.queryBuilder.AddUpdateColumn("PNR", key);
 			this.queryBuilder.AddUpdateColumn("TJD", this.accountLookUp.Text);
